@@ -1,0 +1,42 @@
+using WeldaVo.MessageControls;
+using NornetixDriver;
+using System;
+
+namespace WeldaVo
+{
+    /// <summary>
+    /// Internal, unlike the public Bmb and Unknown types. Its createPropertyGrid returns null, so
+    /// callers must check for null.
+    /// </summary>
+    [Serializable]
+    class ClassComponentsVcb : ClassComponentsBase
+    {
+        public ClassComponentsVcb() {
+            
+        }
+        protected override void getDriverValues()
+        {
+            
+        }
+        protected override void refreshModBusParams()
+        {
+            
+            
+            
+        }
+        protected override void refreshServiceParams()
+        {
+            
+
+            
+        }
+        protected override void refreshErrors()
+        {
+            
+        }
+        public override object createPropertyGrid()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using WeldaVo.Footprint;
+using NornetixCSM.Tool;
+using DevExpress.Utils;
+using NornetixCSM.Install.Tool.Tester;
+using NornetixCSM.Install.Tool;
+using DevExpress.XtraGrid.Columns;
+
+namespace WeldaVo.GUI
+{
+    public partial class UserControlChildFileInformation : UserControlBase
+    {
+        /// <summary>
+        /// Steps are numbered from zero in declaration order, so inserting or reordering one
+        /// changes every later step's value.
+        /// </summary>
+        enum WizardSteps
+        {
+            Welcome,
+            ConceptConfiguration,
+            ConceptControlDhw,
+            ConceptControlCh,
+            ConceptBackupDhw,
+            ConceptBackupCh,
+            CheckThreeWayValve,
+            CheckPump,
+            CheckFreshWaterStation,
+            Electric,
+            Hydraulic,
+            Ventilation,
+            Finish
+        }
+
+        enum WizardChoice
+        {
+            /// <summary>
+            /// Nothing is zero, so it is the value of an unassigned WizardChoice.
+            /// </summary>
+            Nothing,
+            Yes,
+            No,
+            NotAvailable,
+            CreateReport,
+            Restart,
+            Start,
+            Next
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace DorvoVan.BusinessObjects
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    public class CircPump 
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("State", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue State { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Error", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue Error { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Flow", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue Flow { get; set; }
+
+        [Newtonsoft.Json.JsonExtensionData]
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}

@@ -1,0 +1,37 @@
+namespace DorvoVan.BusinessObjects {
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Converters;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    public class Config
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("General", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public General3 General { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Ventilation", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Ventilation3 Ventilation { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("HeatRecovery", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public HeatRecovery2 HeatRecovery { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("HeatPump", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public HeatPump2 HeatPump { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("VentCool", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public VentCool2 VentCool { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("NightBoost", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public NightBoost2 NightBoost { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("WeatherHandler", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public WeatherHandler2 WeatherHandler { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Azure", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Azure Azure { get; set; }
+        
+        [Newtonsoft.Json.JsonExtensionDataAttribute]
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}

@@ -1,0 +1,28 @@
+using Newtonsoft.Json.Converters;
+using System.Collections.Generic;
+
+namespace DorvoVan.BusinessObjects
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    #pragma warning disable // Disable all warnings
+
+    public class Sensor2 
+    {
+        
+        [Newtonsoft.Json.JsonProperty("TempOda", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue TempOda { get; set; }
+        
+        [Newtonsoft.Json.JsonProperty("TempSup", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue TempSup { get; set; }
+        
+        [Newtonsoft.Json.JsonProperty("TempEta", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue TempEta { get; set; }
+        
+        [Newtonsoft.Json.JsonProperty("TempEha", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public InfoValue TempEha { get; set; }
+        
+        [Newtonsoft.Json.JsonExtensionData] 
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}
+#pragma warning restore  // Restore all warnings

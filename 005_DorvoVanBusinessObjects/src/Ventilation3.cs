@@ -1,0 +1,22 @@
+using Newtonsoft.Json.Converters;
+using System.Collections.Generic;
+
+namespace DorvoVan.BusinessObjects
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    #pragma warning disable // Disable all warnings
+
+    public class Ventilation3 
+    {
+        
+        [Newtonsoft.Json.JsonProperty("Ctrl", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Ctrl Ctrl { get; set; }
+        
+        [Newtonsoft.Json.JsonProperty("Calibration", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Calibration2 Calibration { get; set; }
+        
+        [Newtonsoft.Json.JsonExtensionData] 
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}
+#pragma warning restore  // Restore all warnings
