@@ -1,4 +1,3 @@
-using WeldaVo.Drivers.NORNETIX;
 
 namespace WeldaVo
 {

@@ -4,7 +4,6 @@ namespace WeldaVo
 
     using WeldaVo.Components;
 
-    using NornetixDriver;
 
     using System;
     using System.Collections.Generic;
@@ -1426,7 +1425,7 @@ namespace WeldaVo
             {
                 // Address-type fields go to the driver as text. All other TCP/IP parameters go as
                 // integers.
-                if (setting == Constants.Setting.IpAddress || setting == Constants.Setting.SubnetMask || setting == Constants.Setting.Gateway)
+                if (setting == Constants.Setting.TcpIpStaticIpAddress || setting == Constants.Setting.TcpIpStaticNetworkMask || setting == Constants.Setting.TcpIpStaticDefaultGateway)
                 {
                     baseResult = driver.TcpIp_paraSet(sConfigRow.parameterId, valueString);
                 }

@@ -9,7 +9,7 @@ namespace WeldaVo
     /// The class has no access modifier, so it is internal and can be used only inside this
     /// assembly.
     /// </summary>
-    class Constants
+    partial class Constants
     {
         //Common
         public const string name_ducotool = "Nornetix Network Tool";

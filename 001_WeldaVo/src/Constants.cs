@@ -11,7 +11,7 @@ namespace WeldaVo
     /// list throws KeyNotFoundException. Unknown, and NodeParaOverrule in the NodePara map, are
     /// present but map to -1 instead of an ID. ID 0 is a real parameter in most maps.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
 
         #region Helper Methods
@@ -26,6 +26,10 @@ namespace WeldaVo
             {
                 switch ((ComponentSubTypeNornetixBoxEnergy)subtype)
                 {
+                    case ComponentSubTypeNornetixBoxEnergy.COMFORT_200_1ZS_L:
+                    case ComponentSubTypeNornetixBoxEnergy.COMFORT_200_2ZS_L:
+                    case ComponentSubTypeNornetixBoxEnergy.COMFORT_200_1ZS_R:
+                    case ComponentSubTypeNornetixBoxEnergy.COMFORT_200_2ZS_R:
                     case ComponentSubTypeNornetixBoxEnergy.COMFORT_D225_L:
                     case ComponentSubTypeNornetixBoxEnergy.COMFORT_325_L:
                     case ComponentSubTypeNornetixBoxEnergy.COMFORT_D225_R:
@@ -922,6 +926,15 @@ namespace WeldaVo
                 else
                     this.writeValue = -1;
             }
+
+            // The object-initializer form used by some components: the same fields, set in the
+            // order written, with the same rule that a value stays -1 without its parameter.
+            public ModBusRow() : this(0) { }
+            public int index { get => parameterAddress; set => parameterAddress = value; }
+            public ModBusParameter ReadParameter { get => readParameter; set => readParameter = value; }
+            public int ReadValue { get => readValue; set => readValue = readParameter != ModBusParameter.None ? value : -1; }
+            public ModBusParameter WriteParameter { get => writeParameter; set => writeParameter = value; }
+            public int WriteValue { get => writeValue; set => writeValue = writeParameter != ModBusParameter.None ? value : -1; }
         }
 
 
@@ -1193,7 +1206,7 @@ namespace WeldaVo
         public enum ComponentSubTypeCommunicationPrintWifi { InstallerKit = 1, CloudConnectivity = 2, LocalConnectivity = 3 };
 
         // Enum indicating subtype for control unit clima
-        public enum ComponentSubTypeControlUnitClima { Top60 = 12, Top60Double = 13 };
+        public enum ComponentSubTypeControlUnitClima { Top60 = 12, Top60Double = 13, Max30 = 14, Max45 = 15 };
 
         // Enum indicating subtype for control unit tronic
         public enum ComponentSubTypeControlUnitTronic { Max = 8, Top50 = 9, Top60 = 10, Top60Double = 11 };
@@ -1235,9 +1248,13 @@ namespace WeldaVo
             PREMIUM_400_2ZH_L = 29,
             PREMIUM_400_1ZH_R = 30,
             PREMIUM_400_2ZH_R = 31,
+            COMFORT_200_1ZS_L = 32,
+            COMFORT_200_2ZS_L = 33,
+            COMFORT_200_1ZS_R = 34,
+            COMFORT_200_2ZS_R = 35,
             /// <summary>
             /// Every COMFORT_ member is listed in IsEnergyComfort, and a new one returns false
-            /// there until it is added. Numbers in the gaps (32–46, 51–58, 61–79 and so on) are not
+            /// there until it is added. Numbers in the gaps (36–46, 51–58, 61–79 and so on) are not
             /// defined and convert to "Default".
             /// </summary>
             COMFORT_D225_L = 47,
@@ -1338,7 +1355,8 @@ namespace WeldaVo
             UserControllerPerilex, NornetixBoxEco,CommunicationPrint, ValveSup1, ValveSup2, ValveOda, ValveSensorlessEta1, ValveSensorlessEta2, ValveCo2Eta1, ValveCo2Eta2,
             ValveRhEta1, ValveRhEta2, BoilerControl, NornetixBoxHygro,ControlUnitTronic2, UserController2, UserControllerCo22, UserControllerRh2, RoofFan, ValveCo2Rh,
             NornetixHomeConnect, HeatPumpUnit, NornetixBoxReno, Eav, EavCo2,EavRh, WeatherStation,ExternalTemperatureSensor, ExternalAirValve, ExternalAirValveCo2,
-            ExternalAirValveRh, IntelliHub, CommunicationPrintWifi};
+            ExternalAirValveRh, IntelliHub, CommunicationPrintWifi,
+            None, ControlUnitRemote, NornetixBOX, NornetixBOXFlow, NornetixBoxEnergyExtract, NornetixBoxEnergyRv, NornetixBoxEnergyLt, NornetixBoxTransfer};
 
 
         // Struct storing config row
@@ -1389,7 +1407,30 @@ namespace WeldaVo
         public enum DriverConnectionType { NoConnection, USB, BlueTooth }
 
         // Enum indicating the user action that was initiated
-        public enum DriverUserActions { BatteryRfInfoUpdate, ConnectionIssue }
+        public enum DriverUserActions { BatteryRfInfoUpdate, ConnectionIssue, NodeInfo }
+
+        // Node parameter ids read with NodeParaGet. The motion ids are the ones ComponentChildAcb
+        // reads (199, 201, 205) and 73 is the temperature the valves and controllers read; the
+        // other numbers were chosen here, as no file gives them.
+        public enum DataCoding
+        {
+            NODE_PARA_RAW_EXTERNAL_TEMPERATURE_SENSED = 73,
+            NODE_PARA_MOTION_MAXIMUM_MOTOR_STEPS = 199, NODE_PARA_MOTION_STEP_TIME = 200, NODE_PARA_MOTION_HOMING_DIRECTION = 201,
+            NODE_PARA_MOTION_STEP_SIZE = 202, NODE_PARA_MOTION_STEP_CURRENT = 203, NODE_PARA_MOTION_OPEN_DIRECTION = 205,
+            NODE_PARA_CLIMA_RAW_TEMPERATURE_CHANNEL = 210, NODE_PARA_CLIMA_RAW_TEMPERATURE_INCOMING = 211, NODE_PARA_CLIMA_HEATER = 212,
+            NODE_PARA_CLIMA_HEATER_STATUS = 213, NODE_PARA_CLIMA_INCOMING_TEMPERATURE_REQUEST = 214, NODE_PARA_CLIMA_EXTERNAL_TEMPERATURE_TRIGGER = 215
+        }
+
+        // Values of the motion parameters NODE_PARA_MOTION_HOMING_DIRECTION and _OPEN_DIRECTION.
+        public enum MotionHomingDirection { TowardOpenNornetix = 0, TowardClosed = 1 }
+        public enum MotionOpenDirection { Clockwise = 0, Counterclockwise = 1 }
+
+        // ModBus ReadType value of a node; the valves, controllers and control units give 19.
+        public enum NetworkNodeType { Actuator = 19 }
+
+        // Product versions (first part of the software version); 15047 is the IntelliAirValve
+        // that the driver identifies (Connection_checkCorrectDevice).
+        public enum ProductVersion { INTELLILAB = 15047 }
 
         // Struct storing the information about the EevCtrl
         [Serializable]
@@ -1955,7 +1996,9 @@ namespace WeldaVo
             NodeConfigUserControllerErrorMode, RenoFanSpeedCalib, CentralHumCtrlEnabled, CentralHumCtrlDelta, CentralHumCtrlTrendWeight, CentralHumCtrlThresholdOn,
             CentralHumCtrlThresholdOff, CentralHumCtrlTimeout, HeatingCtrlAntiLegionellaEnabled, HeatingCtrlControlCh, HeatingCtrlControlDhw, HeatingCtrlBackupCh,
             HeatingCtrlBackupDhw,CVPumpControlOverrunTime, WeatherStationConfiguration, FilterLifeTime,InitialSettingsUserControlOnMainScreen,
-            FrostProtectPassiveHouseEnable, FrostProtectPassiveHouseTempSupMin, FrostProtectPassiveHouseHoldOffTime, FrostProtectPassiveHouseReoccurenceTime };
+            FrostProtectPassiveHouseEnable, FrostProtectPassiveHouseTempSupMin, FrostProtectPassiveHouseHoldOffTime, FrostProtectPassiveHouseReoccurenceTime,
+            CSMAlarmMail, CSMUpstreamServer, CSMLanIP, UserControllerInfoLocation, UserControllerInfoMade, UserControllerInfoSerial,
+            UserControllerBatteryInfoLocation, UserControllerBatteryInfoMade, UserControllerBatteryInfoSerial };
 
         // stating which setting is available from a certain management section in the UI
         [Flags]  public enum SettingType

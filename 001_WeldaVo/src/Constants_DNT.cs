@@ -1149,7 +1149,7 @@ namespace WeldaVo
         /// <summary>
         /// The values are explicit, running from 0 to 4.
         /// </summary>
-        public enum RefreshFunctionType
+        public enum RefreshFunctionTypeDnt
         {
             UserSettings = 0,
             ServiceSettings = 1,

@@ -1,11 +1,7 @@
 using DorvoVan;
 using System;
 using System.Collections.Generic;
-using WeldaVo.DriverChanges;
-using WeldaVo.Translations;
-using WeldaVo.Drivers.NORNETIX;
 using static WeldaVo.Constants_DNT;
-using WeldaVo.Components.ComponentFunction;
 
 namespace WeldaVo
 {
@@ -134,5 +130,22 @@ namespace WeldaVo
         /// The return value becomes the success flag reported for the queued Setting action.
         /// </summary>
         bool changeSetting(Constants.SettingType settingType, Constants.Setting setting, int value, string valueString);
+
+        // Filled from a saved file by Network (ComponentBase holds them).
+        void SetSensorValues(Dictionary<Constants.SensorType, double> sensorValues);
+        void SetUserSettings(Dictionary<Constants.SettingType, Dictionary<Constants.Setting, Constants.ConfigRow>> values);
+        void SetRfStatistics(Constants.RfStatistics rfStatistics);
+        void SetIsInitialUpdatedTrue();
+        void SetLastUpdateAllInfo(DateTime time);
+        void SetBmbIoInfo(Dictionary<Constants.Setting, string> BmbIoInfo);
+        void SetFrostProtectInfo(Constants.FrostProtectInfo values);
+        void SetBypassInfo(Constants.BypassInfo values);
+        void SetFilterInfo(Constants.FilterInfo values);
+        void SetExtraStatus(string extraStatus);
+        void SetInitialSettings(Dictionary<Constants.Setting, Constants.ConfigRow> values);
+        void SetFanCalibration(Dictionary<Constants.FanCalib, Constants.FanCalibRow> values);
+        void SetFanPerformance(Dictionary<Constants.FanPerform, int> values);
+        void SetFanParaGet(Dictionary<Constants.Setting, Constants.ConfigRow> values);
+        void SetFanCtrlInfo(Constants.FanCtrlInfo values);
     }
 }

@@ -1,5 +1,3 @@
-using WeldaVo.AppConfigs;
-using WeldaVo.Connections;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -130,7 +128,7 @@ namespace WeldaVo
                                 parameter.originalName = parameter.originalName.Trim().ToLower();
 
                                 parameter.setting = ConvertSettingsName(settingType, parameter.originalName);
-                                if (parameter.setting != Setting.IgnoreError)
+                                if (parameter.setting != Setting.Unknown)
                                 {
                                     // The value part is rejoined with ":" because range text holds
                                     // colons: "40 [0" + ":5" + ":100]" becomes "40 [0:5:100]".

@@ -1,4 +1,4 @@
-using WeldaVo.Constants;
+using static WeldaVo.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -89,7 +89,7 @@ namespace WeldaVo
         /// </summary>
         /// <param name="nodeNumber"></param>
         /// <returns></returns>
-        public int Node_productVersionGet(int nodeNumber)
+        public int Node_productVersionGet(int nodeNumber = 1)
         {
             if (nodeNumber != 1)
             {
@@ -286,7 +286,7 @@ namespace WeldaVo
         /// Reset the node with the inserted node number.
         /// </summary>
         /// <param name="nodenummer"></param>
-        public void Node_reset(int nodenummer)
+        public void Node_reset(int nodenummer = 1)
         {
             if (nodenummer == 1)
                 Connection_sendCommand("Reset");

@@ -1,5 +1,4 @@
 using DevExpress.XtraBars.ToolbarForm;
-using WeldaVo.Connections;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using WeldaVo.Readers;
 using static System.Net.Mime.MediaTypeNames;
 using System.IO.Pipes;
 using NornetixUtils;
@@ -730,7 +729,7 @@ namespace WeldaVo
             return false;
         }
 
-        public string Connection_readBuffer()
+        public string Connection_readBuffer(bool logResponse = true)
         {
             Thread.Sleep(100);
             int bytesRead = serial.BytesToRead;
@@ -749,7 +748,7 @@ namespace WeldaVo
             // Bytes above 127 decode as '?'. A failed read returns null instead of text.
             string response = Encoding.ASCII.GetString(byteResponse);
 
-            if (logDriver) { DriverLog(response); }
+            if (logDriver && logResponse) { DriverLog(response); }
 
             return response;
         }
@@ -780,7 +779,10 @@ namespace WeldaVo
             catch (Exception) { }
         }
 
-        public List<string> Connection_sendCommandWithResponse(string cmd, int receiveTimeoutSeconds = 3, bool resendWhenNoResponse = false, bool endTriggerFailedDone = false, string endTriggerCustom = null, bool checkForExistingCommand = true, bool trimLines = true)
+        // logCommand: the command goes to the driver log; logResponse and logMessage: what is read in
+        // reply goes to the driver log. sendToInterface: this driver has one connection, the serial
+        // port of the connected device, so the command always goes there.
+        public List<string> Connection_sendCommandWithResponse(string cmd, int receiveTimeoutSeconds = 3, bool resendWhenNoResponse = false, bool endTriggerFailedDone = false, string endTriggerCustom = null, bool checkForExistingCommand = true, bool trimLines = true, bool logResponse = true, bool logMessage = true, bool logCommand = true, bool sendToInterface = false)
         {
             List<string> lines = new List<string>();
             if (checkForExistingCommand && !Connection_commandExist(cmd)) { return lines; }
@@ -788,7 +790,7 @@ namespace WeldaVo
             int resendTries = 1;
             try
             {
-                Connection_sendCommand(cmd, checkForExistingCommand: checkForExistingCommand);
+                Connection_sendCommand(cmd, checkForExistingCommand: checkForExistingCommand, logCommand: logCommand);
 
                 // The receive deadline starts only after this 1 s pause. One call can take about 1
                 // + receiveTimeoutSeconds seconds, plus the read delays, or twice that after a
@@ -800,7 +802,7 @@ namespace WeldaVo
 
                 do
                 {
-                    result_line = Connection_readBuffer().Trim();
+                    result_line = Connection_readBuffer(logResponse && logMessage).Trim();
 
                     string[] parts = result_line.Split(new char[] { '\r' }, StringSplitOptions.RemoveEmptyEntries);
                     lines.AddRange(parts.ToList<string>());
@@ -812,7 +814,7 @@ namespace WeldaVo
                     {
                         if (resendTries != 0)
                         {
-                            Connection_sendCommand(cmd);
+                            Connection_sendCommand(cmd, logCommand: logCommand);
                             Thread.Sleep(1000);
 
                             endTime = DateTime.Now.AddSeconds(receiveTimeoutSeconds);

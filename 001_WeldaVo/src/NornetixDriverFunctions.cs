@@ -1,8 +1,5 @@
-using NornetixCSM;
-using GalvaNix_Classes;
 using Newtonsoft.Json;
 using System;
-using WeldaVo.Views;
 
 namespace WeldaVo
 {
@@ -19,6 +16,9 @@ namespace WeldaVo
         private string logFilePath;
         private string backupPath;
         private string backupPathMachinename;
+
+        public delegate void UserAction(Constants.DriverUserActions userAction, string userActionInfo, out bool result);
+        public delegate void CommandOutput(string output);
 
         public event UserAction UserActionEvent;
         public event CommandOutput CommandOutputEvent;

@@ -11,7 +11,7 @@ namespace WeldaVo
     /// setter clamps the value to its range and rounds it to the property's step, so an
     /// out-of-range entry is corrected rather than rejected.
     /// </summary>
-    public class PropertyGridClass
+    public partial class PropertyGridClass
     {
 
         #region Fields
@@ -756,6 +756,14 @@ namespace WeldaVo
             // grid reports as an invalid value.
             return Enum.Parse(_enumType, (string)value);
         }
+    }
+
+    /// <summary>
+    /// The name PropertyGridClass.cs uses for the same converter.
+    /// </summary>
+    class DescriptionEnumConverter : descriptionEnumConverter
+    {
+        public DescriptionEnumConverter(Type type) : base(type) { }
     }
 
     /// <summary>

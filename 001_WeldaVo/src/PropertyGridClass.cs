@@ -14,7 +14,7 @@ namespace WeldaVo
     /// only changes what the grid shows. Every property starts hidden through [Browsable(false)]
     /// and is shown only after SetParameterVisible names it.
     /// </summary>
-    public class PropertyGridClass
+    public partial class PropertyGridClass
     {
         //value
         public enum SwitchModes {[Description("Overrule")]m0, [Description("Heatpump")]m1, [Description("Presence")]m2 }

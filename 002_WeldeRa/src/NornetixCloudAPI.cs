@@ -159,6 +159,42 @@ namespace WeldeRa
 
         #region Instance
 
+        /// <summary>
+        /// Base URL of a stand-in for the cloud (stubs/cloud), from the WELDERA_CLOUD_URL
+        /// environment variable or the constructor. When it is set, every environment's URLs
+        /// become base + "/connect/token", "/registration", "/system" and "/installerapp"; when it
+        /// is empty, the URLs above stay.
+        /// </summary>
+        private readonly string cloudBaseUrl;
+
+        public NornetixCloudAPI() : this(Environment.GetEnvironmentVariable("WELDERA_CLOUD_URL"))
+        {
+        }
+
+        public NornetixCloudAPI(string cloudBaseUrl)
+        {
+            this.cloudBaseUrl = cloudBaseUrl;
+            UseCloudBaseUrl();
+        }
+
+        /// <summary>
+        /// Points the base URLs that the api type uses at cloudBaseUrl. The ones the api type
+        /// leaves null stay null.
+        /// </summary>
+        private void UseCloudBaseUrl()
+        {
+            if (string.IsNullOrEmpty(cloudBaseUrl))
+                return;
+            string baseUrl = cloudBaseUrl.TrimEnd('/');
+
+            authentication_baseUrl_DEV = authentication_baseUrl_INT = authentication_baseUrl_TST = authentication_baseUrl_PRD = baseUrl + "/connect/token";
+            registration_baseUrl_DEV = registration_baseUrl_INT = registration_baseUrl_TST = registration_baseUrl_PRD = baseUrl + "/registration";
+            if (ducosystem_baseUrl_PRD != null)
+                ducosystem_baseUrl_DEV = ducosystem_baseUrl_INT = ducosystem_baseUrl_TST = ducosystem_baseUrl_PRD = baseUrl + "/system";
+            if (ducoinstaller_baseUrl_PRD != null)
+                ducoinstaller_baseUrl_DEV = ducoinstaller_baseUrl_INT = ducoinstaller_baseUrl_TST = ducoinstaller_baseUrl_PRD = baseUrl + "/installerapp";
+        }
+
         private static NornetixCloudAPI instance;
         /// <summary>
         /// Every caller of Instance shares one set of tokens, credentials and api type. SetApi or
@@ -270,6 +306,7 @@ namespace WeldeRa
                         break;
                     }
             }
+            UseCloudBaseUrl();
         }
 
         #endregion Instance

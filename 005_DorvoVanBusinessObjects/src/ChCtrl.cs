@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace DorvoVan.BusinessObjects
 {
+    using System = global::System;
     /// <summary>
     /// Ch Control.
     /// </summary>

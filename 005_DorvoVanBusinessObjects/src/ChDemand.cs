@@ -1,6 +1,6 @@
-using System = global::System;
 
 namespace DorvoVan.BusinessObjects {
+    using System = global::System;
     /// <summary>
     /// Ventilaiton unit central heating.
     /// </summary>

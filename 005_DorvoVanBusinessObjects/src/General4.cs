@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace DorvoVan.BusinessObjects
 {
+    using System = global::System;
     /// <summary>
     /// Json subclass for reporting General data
     /// </summary>

@@ -1,5 +1,4 @@
 using WeldaVo;
-using WeldaVo.Forms;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,13 +1,9 @@
 using DevExpress.DataAccess.ObjectBinding;
-using DevExpress.DataAccess.Wizard.Presenters;
 using DevExpress.Skins;
 using DevExpress.Utils;
-using NornetixDriver;
-using NornetixUtils.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static DuCSManager.DuCSClass;
 
 namespace WeldaVo.Components
 {
@@ -41,7 +37,7 @@ namespace WeldaVo.Components
         /// known product version wins; otherwise the row type text is matched. When nothing matches
         /// it returns false and leaves the previous initType in place.
         /// </summary>
-        public static bool IsComponent(int productVersion, Constants.NetworkRow row, NornetixDriver.NornetixDriver driver)
+        public static bool IsComponent(int productVersion, Constants.NetworkRow row, NornetixDriver driver)
         {
             if (productVersions.Contains(productVersion))
             {

@@ -1,17 +1,10 @@
-using NornetixDriver;
-using NornetixUtils.Models;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraReports.Native.Text;
 using System.Collections.Generic;
-using static DuCSManager.DuCSClass;
 using System;
 using System.Linq;
-using DorvoVan.Classes;
 using System.Xml.Linq;
 using GalvaNix;
-using DuCSManager;
 using DevExpress.XtraEditors;
-using DevExpress.XtraExport.Helpers;
 
 namespace WeldaVo.Components
 {

@@ -1,4 +1,3 @@
-using WeldaVo.Helpers;
 using WeldeRa;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Circulation_Manager;
-using Nornetix;
-using NornetixPL;
 
 namespace WeldaVo.Components
 {

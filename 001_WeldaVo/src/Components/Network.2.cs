@@ -1,4 +1,4 @@
-using WeldaVo.Constants;
+using static WeldaVo.Constants;
 using System;
 using System.Collections.Generic;
 
@@ -34,7 +34,7 @@ namespace WeldaVo.Components
                 NetworkRow row = new NetworkRow()
                 {
                     node = component.node,
-                    netw = ConvertCommunication(component.netw),
+                    netw = ConvertCommunication((GalvaNix.JsonConstants.NodeNetwork)component.netw),
                     addr = component.addr,
                     sub = component.subtype,
                     type = ((GalvaNix.JsonConstants.NodeDeviceType)component.devtype).ToString().ToLower(),
@@ -69,7 +69,7 @@ namespace WeldaVo.Components
 
                 // create & add component
                 InterfaceComponentsV2 newComponent = CreateComponent(
-                    driver: driver, nodeInfo: row, swVersion: ver, swRev: rev, serial: component.serialnb, isInitialUpdate: true);
+                    driver: driver, node: row, productVersion: ver, softwareVersion: rev, productSerial: component.serialnb, convertionFile: true);
                 // set location
                 newComponent.Location = component.location;
                 // add sensor values
@@ -431,7 +431,7 @@ namespace WeldaVo.Components
                     // hop node. Otherwise the first RF node with that address is taken. If none
                     // matches, hopNode and both hop RSSI fields fall back to -1, while hopAddress
                     // still keeps the raw hop_via.
-                    GalvaNix.BusinessObjects.NodeInfo hopInfo = component.hop_via != component.addr? network.Nodes.Find(x => ConvertCommunication(x.netw) == Communication.Rf && x.addr == component.hop_via):null;
+                    GalvaNix.BusinessObjects.NodeInfo hopInfo = component.hop_via != component.addr? network.Nodes.Find(x => ConvertCommunication((GalvaNix.JsonConstants.NodeNetwork)x.netw) == Communication.Rf && x.addr == component.hop_via):null;
                     // network.Box.General is read here without a null check, so a file with any RF
                     // node must include Box and its General section. connectionStatus is copied
                     // from the component just created, so this block has to run after

@@ -1,10 +1,7 @@
-using WeldaVo.Components.Interface;
-using WeldaVo.Persistence;
-using WeldaVo.View.UserControl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WeldaVo.Constants;
+using static WeldaVo.Constants;
 using DorvoVan;
 using DorvoVan.BusinessObjects;
 

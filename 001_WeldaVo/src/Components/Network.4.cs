@@ -1,24 +1,15 @@
-using NornetixCSM;
-using NornetixDriver;
 using GalvaNix;
-using GalvaNix.JsonStructures.EprGetResetReason;
-using GalvaNix.JsonStructures.NodeNetwork;
 using DorvoVan;
 using DorvoVan.BusinessObjects;
-using DorvoVan.StructureFieldsForGui;
-using WeldaVo.Components.Sub;
 using WeldaVo.GUI;
-using WeldaVo.GUI.Health;
 using WeldaVo.Properties;
-using WeldaVo.Views.NornetixAlert.Sub;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using static WeldaVo.Components.Constants_DNT;
-using static WeldaVo.Components.Diagnostics;
+using static WeldaVo.Constants_DNT;
 
 namespace WeldaVo.Components
 {
@@ -32,11 +23,11 @@ namespace WeldaVo.Components
         {
             switch (netw)
             {
-                case (JsonConstants.NodeNetwork.Wireless):
+                case (JsonConstants.NodeNetwork.RF):
                     return Constants.Communication.Rf;
-                case (JsonConstants.NodeNetwork.Wired):
+                case (JsonConstants.NodeNetwork.WI):
                     return Constants.Communication.Wired;
-                case (JsonConstants.NodeNetwork.Unknown):
+                case (JsonConstants.NodeNetwork.UNKN):
                     return Constants.Communication.Virtual;
                 default:
                     return Constants.Communication.None;
@@ -69,27 +60,27 @@ namespace WeldaVo.Components
         {
             switch (state)
             {
-                case (JsonConstants.NodeOperationState.AutomaticMode):
+                case (JsonConstants.NodeOperationState.AUTO):
                     return Constants.Status.AutomaticMode;
-                case (JsonConstants.NodeOperationState.Boost10min):
+                case (JsonConstants.NodeOperationState.AUT1):
                     return Constants.Status.Boost10min;
-                case (JsonConstants.NodeOperationState.Boost20min):
+                case (JsonConstants.NodeOperationState.AUT2):
                     return Constants.Status.Boost20min;
-                case (JsonConstants.NodeOperationState.Boost30min):
+                case (JsonConstants.NodeOperationState.AUT3):
                     return Constants.Status.Boost30min;
-                case (JsonConstants.NodeOperationState.PermanentManualMode1):
+                case (JsonConstants.NodeOperationState.CNT1):
                     return Constants.Status.PermanentManualMode1;
-                case (JsonConstants.NodeOperationState.PermanentManualMode2):
+                case (JsonConstants.NodeOperationState.CNT2):
                     return Constants.Status.PermanentManualMode2;
-                case (JsonConstants.NodeOperationState.PermanentManualMode3):
+                case (JsonConstants.NodeOperationState.CNT3):
                     return Constants.Status.PermanentManualMode3;
-                case (JsonConstants.NodeOperationState.EmptyHouse):
+                case (JsonConstants.NodeOperationState.EMPT):
                     return Constants.Status.EmptyHouse;
-                case (JsonConstants.NodeOperationState.ManualMode1):
+                case (JsonConstants.NodeOperationState.MAN1):
                     return Constants.Status.ManualMode1;
-                case (JsonConstants.NodeOperationState.ManualMode2):
+                case (JsonConstants.NodeOperationState.MAN2):
                     return Constants.Status.ManualMode2;
-                case (JsonConstants.NodeOperationState.ManualMode3):
+                case (JsonConstants.NodeOperationState.MAN3):
                     return Constants.Status.ManualMode3;
                 default:
                     return Constants.Status.None;

@@ -4,10 +4,9 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Threading;
 using System.Linq;
-using GalvaNix.JsonConstants;
+using static GalvaNix.JsonConstants;
 using WeldaVo.Properties;
 using System.Windows.Forms;
-using WeldaVo.Translations;
 using System.Xml.Linq;
 using System.Text.RegularExpressions;
 using static WeldaVo.Constants;
@@ -15,7 +14,6 @@ using static WeldaVo.Constants_DNT;
 using DevExpress.XtraEditors;
 using System.IO;
 using Newtonsoft.Json;
-using WeldaVo.DriverChanges;
 using ZenveRa;
 
 namespace WeldaVo.Components

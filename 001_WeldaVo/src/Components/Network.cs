@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
-using WeldaVo.Constants;
+using static WeldaVo.Constants;
 using ZenveRa;
 
 namespace WeldaVo.Components
@@ -32,10 +32,8 @@ namespace WeldaVo.Components
         /// </summary>
         private SortedDictionary<int, InterfaceComponentsV2> components;
 
-        public delegate void UserAction(object sender, UserActionEventArgs e);
         public event UserAction UserActionEvent;
 
-        public delegate void Unlock(object sender, EventArgs e);
         public event Unlock UnlockEvent;
 
         private bool firstRefresh = true;
@@ -61,7 +59,6 @@ namespace WeldaVo.Components
         }
 
 
-        public delegate void ActionProgress(object sender, ProgressInfoEventArgs e);
         public event ActionProgress ActionProgressEvent;
 
         #endregion

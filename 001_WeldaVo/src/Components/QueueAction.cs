@@ -1,4 +1,3 @@
-using WeldaVo.Drivers.NORNETIX;
 using static WeldaVo.Constants;
 using static WeldaVo.Constants_DNT;
 

@@ -1,0 +1,13 @@
+namespace DorvoVan.BusinessObjects {
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Converters;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    public class ApiInfo
+    {
+        [Newtonsoft.Json.JsonExtensionDataAttribute]
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}

@@ -1,0 +1,22 @@
+namespace DorvoVan.BusinessObjects {
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Converters;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    public class HeatRecovery
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("General", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public General5 General { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Bypass", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Bypass Bypass { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("ProtectFrost", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public ProtectFrost ProtectFrost { get; set; }
+        
+        [Newtonsoft.Json.JsonExtensionDataAttribute]
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}

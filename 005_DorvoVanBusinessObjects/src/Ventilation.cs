@@ -1,0 +1,22 @@
+namespace DorvoVan.BusinessObjects {
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Converters;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.5.2.0 (Newtonsoft.Json v13.0.1.0)")]
+    public class Ventilation
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("Calibration", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Calibration Calibration { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Fan", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Fan Fan { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("Sensor", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public Sensor2 Sensor { get; set; }
+        
+        [Newtonsoft.Json.JsonExtensionDataAttribute]
+        public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
+    }
+}

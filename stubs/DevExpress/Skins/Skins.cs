@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress control suite (DevExpress.Skins, DevExpress.UserSkins): skin registration does
+// nothing here; forms keep the look of Windows Forms.
+namespace DevExpress.Skins
+{
+    public static class SkinManager
+    {
+        public static bool FormSkinsEnabled { get; private set; }
+        public static void EnableFormSkins() { FormSkinsEnabled = true; }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    public static class BonusSkins
+    {
+        public static void Register() { }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the DevExpress control suite: applies an AppearanceObject to a Windows Forms control.
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    internal static class AppearanceHelper
+    {
+        public static void Apply(AppearanceObject a, Control c)
+        {
+            if (a == null || c == null) return;
+            if (a.Font != null) c.Font = a.Font;
+            if (!a.ForeColor.IsEmpty) c.ForeColor = a.ForeColor;
+            if (!a.BackColor.IsEmpty)
+            {
+                try { c.BackColor = a.BackColor; }
+                catch (System.ArgumentException) { c.BackColor = Color.FromArgb(255, a.BackColor); }
+            }
+        }
+    }
+}
