@@ -1,6 +1,4 @@
-using WeldaVo.MessageControls;
 using WeldaVo.Properties;
-using NornetixDriver;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -86,7 +84,7 @@ namespace WeldaVo
         public ClassComponentsBase() {
             
         }
-        public virtual void setupComponent(NornetixDriver.NornetixDriver driver, string[] nodeNetworkRow)
+        public virtual void setupComponent(NornetixDriver driver, string[] nodeNetworkRow)
         {
             
         }

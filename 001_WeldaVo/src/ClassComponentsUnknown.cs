@@ -1,5 +1,3 @@
-using WeldaVo.MessageControls;
-using NornetixDriver;
 using System;
 
 namespace WeldaVo

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Threading;
 using WeldaVo;
+using NornetixUtils;
 
 
 namespace WeldaVo

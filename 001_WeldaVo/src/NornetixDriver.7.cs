@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.ToolbarForm;
 using System;
 using System.Collections.Generic;
 using System.Linq;

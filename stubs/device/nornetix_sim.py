@@ -452,8 +452,11 @@ class Box:
                 self.add_log(1, "defrost start")
         elif self.hp_state == "defrost" and since >= 60:
             self.set_hp_state("run", t)
-        if self.hp_state in ("standby", "startup") and not demand:
-            pass
+        if self.hp_state == "run" and h.get("supply_temp", 300) > self.setting("HeatPump", "max. supply temp.", 600):
+            self.hp_errors.append((t, "t_sup high", int(h["supply_temp"])))
+            del self.hp_errors[:-20]
+            self.add_log(1, "heat pump stop: t_sup high")
+            self.set_hp_state("standby", t)
         target = 0.0
         if self.hp_state == "run":
             target = 60.0 if dhw else 40.0 + max(0, self.ch_setpoint() - h.get("supply_temp", 300)) / 5.0
@@ -466,6 +469,8 @@ class Box:
         sup += dt * (heat * 1.5 - (sup - 200) / 600.0)
         h["supply_temp"] = max(100, min(650, sup))
         h["return_temp"] = h["supply_temp"] - int(50 * heat)
+        room = h.get("room_temp", 200)
+        h["room_temp"] = room + dt * (heat * 0.05 - (room - oda) / 40000.0)
         if self.hp_state == "run" and dhw:
             h["dhw_temp"] = min(650, h.get("dhw_temp", 450) + dt * 0.2)
         else:
@@ -714,7 +719,12 @@ class Console:
             elif n.type.endswith("rh"):
                 sensor = str(b.rh_level(b.now()) // 100)
             cerr = 0 if (n.netw != "rf" or b.rf_enabled) else 10
-            tree = "1" if n.node == 1 else "%s.%d" % ("1" if n.prnt in (0, 1) else "1.%d" % n.prnt, n.node)
+            if n.node == 1:
+                tree = "1"
+            elif n.prnt in (0, 1):
+                tree = "1.%d" % n.node
+            else:
+                tree = "1.%d.%d" % (n.prnt, n.node)
             temp = str(b.room_temp()) if n.node == 1 or n.type.startswith("uc") else "-"
             errors = [e["code"] for e in b.errors if e.get("node") == n.node]
             row = [n.node, n.addr, n.type, 1, cerr, 0 if n.node == 1 else n.prnt,

@@ -50,14 +50,11 @@ namespace DevExpress.XtraPrinting
 
     public class PrintingSystemBase
     {
-        private readonly Dictionary<PrintingSystemCommand, object> visibility = new Dictionary<PrintingSystemCommand, object>();
-
         public bool ContinuousPageNumbering { get; set; }
 
-        /// <summary>Shows or hides a preview command (the plain preview window has none to hide).</summary>
+        /// <summary>Shows or hides a preview command; the plain preview window has no commands, so nothing changes.</summary>
         public void SetCommandVisibility(PrintingSystemCommand command, object value)
         {
-            visibility[command] = value;
         }
     }
 

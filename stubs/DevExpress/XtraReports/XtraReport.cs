@@ -25,7 +25,7 @@ namespace DevExpress.XtraReports.UI
         public XRControl() { Controls = new XRControlCollection(); }
 
         public string Name { get; set; }
-        public virtual string Text { get; set; }
+        public string Text { get; set; }
         public bool Visible { get; set; } = true;
         public XRControlCollection Controls { get; private set; }
     }

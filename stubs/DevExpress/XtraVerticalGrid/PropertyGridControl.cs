@@ -109,6 +109,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             refreshPosted = false;
             rowsDirty = false;
+            if (IsDisposed) return;
             base.SelectedObject = selectedObject == null ? null : new RowsView(this);
         }
 
@@ -250,8 +251,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     /// <summary>A row of the grid: a category (whose ChildRows are its properties) or a property.</summary>
     public class BaseRow
     {
-        private bool expanded = true;
-
         public BaseRow()
         {
             Properties = new RowProperties(this);
@@ -263,11 +262,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public RowProperties Properties { get; private set; }
         public VGridRows ChildRows { get; private set; }
 
-        public bool Expanded
-        {
-            get { return expanded; }
-            set { expanded = value; Changed(); }
-        }
+        public bool Expanded { get; set; } = true;
 
         /// <summary>The selected object's property that this row edits (none for a category).</summary>
         internal PropertyDescriptor Descriptor { get; set; }

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace WeldaVo.Tests
+{
+    /// <summary>
+    /// The parsers the jobs rest on, fed through NornetixDriver with replies in the device's
+    /// format (tests/data/core/replies.txt).
+    /// </summary>
+    public class CoreTests
+    {
+        [Fact]
+        public void NetworkTableGivesOneRowPerNode()
+        {
+            using (var device = new ScriptedDevice())
+            {
+                var rows = device.Driver.Netw_networkGet();
+
+                Assert.Equal(new[] { 1, 2, 3 }, rows.Keys.OrderBy(k => k).ToArray());
+                Assert.Equal("box", rows[1].type);
+                Assert.Equal(Constants.Communication.Wired, rows[1].netw);
+                Assert.Equal(Constants.Status.AutomaticMode, rows[1].stat);
+                Assert.Equal(21.5, rows[1].temp);
+                // Countdown arrives in seconds and is kept in minutes.
+                Assert.Equal(Constants.Status.ManualMode2, rows[2].stat);
+                Assert.Equal(15, rows[2].cntdwn);
+                Assert.Equal(35, rows[2].dbt);
+                Assert.Equal(1, rows[2].prnt);
+                Assert.Equal(Constants.Communication.Rf, rows[3].netw);
+                Assert.Equal(103, rows[3].addr);
+                Assert.Equal(Constants.Status.PermanentManualMode1, rows[3].stat);
+            }
+        }
+
+        [Fact]
+        public void ParameterListIsMappedToSettingsWithTheirRanges()
+        {
+            using (var device = new ScriptedDevice())
+            {
+                var settings = device.Driver.Node_configGet(2);
+
+                var automin = settings[Constants.Setting.NodeConfigAutomaticMinimum];
+                Assert.Equal(0, automin.parameterId);
+                Assert.Equal(10, automin.value);
+                Assert.Equal(0, automin.min);
+                Assert.Equal(100, automin.max);
+                var capacity = settings[Constants.Setting.NodeConfigMaximumFlow];
+                Assert.Equal(2, capacity.parameterId);
+                Assert.Equal(50, capacity.value);
+                Assert.Equal(new[] { 10, 5, 300 }, new[] { capacity.min, capacity.step, capacity.max });
+                // A worded value is converted to the device's number.
+                Assert.Equal(2, settings[Constants.Setting.NodeConfigSwitchSensorSwitchMode].value);
+                Assert.Equal(15, settings[Constants.Setting.NodeConfigManualTime].value);
+                // A label the tables don't know is left out instead of filed as Unknown.
+                Assert.False(settings.ContainsKey(Constants.Setting.Unknown));
+                Assert.Equal(5, settings.Count);
+            }
+        }
+
+        [Fact]
+        public void NodeParaGetReadsTheValueAfterTheArrow()
+        {
+            using (var device = new ScriptedDevice())
+            {
+                Assert.Equal(4, device.Driver.Node_paraGet(3, 21));
+                // Another node's product version is its parameter 0; the box's comes from swversion.
+                Assert.Equal(12035, device.Driver.Node_productVersionGet(2));
+                Assert.Equal(16056, device.Driver.Node_productVersionGet());
+                Assert.Contains("NodeParaGet 2 0", device.Received);
+            }
+        }
+
+        /// <summary>
+        /// The device end of a pseudo-terminal whose other end is the driver's serial port. Mono's
+        /// SerialPort.Open() sets modem lines that a pty lacks, so the port's stream is made on the
+        /// pty directly (Mono's own SerialPortStream, given the descriptor). Each command line
+        /// received is answered as the box does: the echo, then the reply lines from replies.txt,
+        /// or "unknown cmd".
+        /// </summary>
+        internal sealed class ScriptedDevice : IDisposable
+        {
+            public readonly NornetixDriver Driver = new NornetixDriver();
+            public readonly List<string> Received = new List<string>();
+            private readonly Dictionary<string, string> replies = ReadReplies(Path.Combine("data", "core", "replies.txt"));
+            private readonly int master;
+            private readonly SerialPort port;
+            private readonly Thread thread;
+            private volatile bool stop;
+
+            public ScriptedDevice()
+            {
+                master = posix_openpt(2 | 0x100); // O_RDWR | O_NOCTTY
+                if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
+                    throw new IOException("no pseudo-terminal");
+                string slaveName = Marshal.PtrToStringAnsi(ptsname(master));
+                int slave = open(slaveName, 2 | 0x100);
+
+                Type streamType = typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream");
+                MethodInfo setAttributes = streamType.GetMethod("set_attributes", BindingFlags.NonPublic | BindingFlags.Static);
+                setAttributes.Invoke(null, new object[] { slave, 115200, Parity.None, 8, StopBits.One, Handshake.None });
+                object stream = FormatterServices.GetUninitializedObject(streamType);
+                streamType.GetField("fd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(stream, slave);
+                streamType.GetField("read_timeout", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(stream, 100);
+                streamType.GetField("write_timeout", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(stream, 2000);
+
+                port = new SerialPort(slaveName, 115200);
+                typeof(SerialPort).GetField("stream", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(port, stream);
+                typeof(SerialPort).GetField("is_open", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(port, true);
+                typeof(NornetixDriver).GetField("serial", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Driver, port);
+
+                thread = new Thread(Answer) { IsBackground = true };
+                thread.Start();
+            }
+
+            private void Answer()
+            {
+                var pending = new StringBuilder();
+                var buffer = new byte[256];
+                var fds = new[] { new PollFd { fd = master, events = 1 } };
+                while (!stop)
+                {
+                    if (poll(fds, 1, 50) <= 0)
+                        continue;
+                    int n = (int)read(master, buffer, (IntPtr)buffer.Length);
+                    if (n <= 0)
+                        continue;
+                    pending.Append(Encoding.ASCII.GetString(buffer, 0, n));
+                    string text = pending.ToString();
+                    int end;
+                    while ((end = text.IndexOf("\r\n", StringComparison.Ordinal)) >= 0)
+                    {
+                        string command = text.Substring(0, end);
+                        text = text.Substring(end + 2);
+                        lock (Received) Received.Add(command);
+                        string reply = replies.TryGetValue(command, out string known) ? known : "unknown cmd\r\n";
+                        byte[] answer = Encoding.ASCII.GetBytes(command + "\r\n" + reply);
+                        write(master, answer, (IntPtr)answer.Length);
+                    }
+                    pending.Clear().Append(text);
+                }
+            }
+
+            private static Dictionary<string, string> ReadReplies(string path)
+            {
+                var result = new Dictionary<string, string>();
+                string command = null;
+                var reply = new StringBuilder();
+                foreach (string line in File.ReadAllLines(path).Concat(new[] { "> " }))
+                {
+                    if (line.StartsWith("#"))
+                        continue;
+                    if (line.StartsWith("> "))
+                    {
+                        if (command != null)
+                            result[command] = reply.ToString();
+                        command = line.Substring(2);
+                        reply.Clear();
+                    }
+                    else
+                    {
+                        reply.Append(line).Append("\r\n");
+                    }
+                }
+                return result;
+            }
+
+            public void Dispose()
+            {
+                stop = true;
+                thread.Join();
+                port.Close();
+                close(master);
+            }
+
+            [StructLayout(LayoutKind.Sequential)]
+            private struct PollFd { public int fd; public short events; public short revents; }
+
+            [DllImport("libc")] private static extern int posix_openpt(int flags);
+            [DllImport("libc")] private static extern int grantpt(int fd);
+            [DllImport("libc")] private static extern int unlockpt(int fd);
+            [DllImport("libc")] private static extern IntPtr ptsname(int fd);
+            [DllImport("libc")] private static extern int open(string path, int flags);
+            [DllImport("libc")] private static extern int close(int fd);
+            [DllImport("libc")] private static extern int poll([In, Out] PollFd[] fds, uint nfds, int timeout);
+            [DllImport("libc")] private static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
+            [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+        }
+    }
+}
