@@ -14,8 +14,10 @@ namespace WeldaVo.Tests
 {
     /// <summary>
     /// The parsers the jobs rest on, fed through NornetixDriver with replies in the device's
-    /// format (tests/data/core/replies.txt).
+    /// format (tests/data/core/replies.txt). In the "Network" collection, as they use the one
+    /// Network.Instance: tests in other classes that use it should join the collection.
     /// </summary>
+    [Collection("Network")]
     public class CoreTests
     {
         [Fact]
@@ -77,6 +79,89 @@ namespace WeldaVo.Tests
                 Assert.Equal(16056, device.Driver.Node_productVersionGet());
                 Assert.Contains("NodeParaGet 2 0", device.Received);
             }
+        }
+
+        [Fact]
+        public void CreateComponentPicksTheClassFromTheProductVersion()
+        {
+            using (var device = new ScriptedDevice())
+            {
+                MethodInfo create = typeof(Components.Network).GetMethod("CreateComponent", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<int, string, int, InterfaceComponentsV2> make = (node, type, productVersion) => (InterfaceComponentsV2)create.Invoke(Components.Network.Instance,
+                    new object[] { device.Driver, new Constants.NetworkRow { node = node, type = type, netw = Constants.Communication.Wired, stts = "-", tree = "1" }, productVersion, "1.2.3", "ABCDEF123456", true });
+
+                Assert.IsType<Components.ComponentChildBmbConnect>(make(1, "box", 16056));
+                Assert.IsType<Components.ComponentChildBmbEnergy>(make(1, "box", 19156));
+                // A valve asks the box what it is (a Connect here, so not an Eco's ODA valve).
+                var valve = make(2, "vlv", 12035);
+                Assert.IsType<Components.ComponentChildVcb>(valve);
+                Assert.Equal(Constants.ComponentType.ValveSensorless, valve.Type);
+                Assert.IsType<Components.ComponentChildUcb>(make(3, "uc", 12030));
+                Assert.IsType<Components.ComponentChildAcb>(make(4, "act", 0x32E8));
+                // Without a product version the type name decides.
+                var controller = make(5, "ucco2", 0);
+                Assert.IsType<Components.ComponentChildUcb>(controller);
+                Assert.Equal(Constants.ComponentType.UserControllerCo2, controller.Type);
+                // Nothing matches (and no weather station is configured): an unknown component.
+                Assert.IsType<ComponentChildUnknown>(make(6, "xyz", 0));
+                Assert.Contains("WeatherStationInfo", device.Received);
+            }
+        }
+
+        [Fact]
+        public void OldVersionComponentsAreConvertedToTheNewClasses()
+        {
+            var networkList = new List<string[]>
+            {
+                // Rows of 20 entries hold temp and info at 18 and 19; shorter ones blnc at 18.
+                new[] { "1", "1", "box", "1", "0", "0", "0", "-", "auto", "0", "20", "20", "-", "0", "255", "400", "0", "1", "21.5", "-" },
+                new[] { "2", "3", "uc", "1", "0", "1", "1", "-", "man2", "15", "35", "40", "20", "0", "255", "50", "0", "1.2", "7" },
+            };
+            var box = OldComponent("WeldaVo.ClassComponentsBmb", networkList[0], "12038", "Hall");
+            SetField(box, "sensorValues", new List<string[]> { new[] { "Fan speed (rpm)", "1200" }, new[] { "Unknown sensor", "5" } });
+            var controller = OldComponent("WeldaVo.ClassComponentsUcb", networkList[1], "12030", "Kitchen");
+            SetField(controller, "sensorValues", new List<string[]> { new[] { "CO2 (ppm)", "800" } });
+            SetField(controller, "userSettings", new List<string[]> { new[] { "0", "Automatic minimum level (%)", "10" } });
+            SetField(controller, "errors", new List<string[]> { new[] { "3", "2", "", "Network connection lost! " } });
+
+            Assert.True(Components.Network.Instance.ConvertFromOldV1File(networkList, new List<ClassComponentsInterface> { box, controller }));
+
+            var converted = Components.Network.Instance.Components;
+            Assert.IsType<Components.ComponentChildBmb>(converted[1]);
+            Assert.Equal("Hall", converted[1].Location);
+            Assert.Equal(Constants.Status.AutomaticMode, converted[1].nodeNetworkRow.stat);
+            Assert.Equal(1200, converted[1].SensorValues[Constants.SensorType.FanspeedFiltered]);
+            Assert.Single(converted[1].SensorValues);
+
+            var uc = converted[2];
+            Assert.IsType<Components.ComponentChildUcb>(uc);
+            Assert.Equal(12030, uc.ProductVersion);
+            Assert.Equal(3, uc.nodeNetworkRow.addr);
+            Assert.Equal(7, uc.nodeNetworkRow.blnc);
+            Assert.Equal(Constants.Status.ManualMode2, uc.nodeNetworkRow.stat);
+            Assert.Equal(800, uc.SensorValues[Constants.SensorType.CO2]);
+            Assert.Equal(10, uc.UserSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigAutomaticMinimum].value);
+            Assert.Equal(Constants.ErrorType.ErrorConnectionLost, uc.Errors.Single().error);
+            Assert.Equal(Constants.ErrorPriority.Error, uc.NetworkStatus);
+        }
+
+        /// <summary>An older version's component as its file holds it: the fields it saved.</summary>
+        private static ClassComponentsInterface OldComponent(string className, string[] networkRow, string productVersion, string location)
+        {
+            var component = (ClassComponentsInterface)Activator.CreateInstance(typeof(ClassComponentsInterface).Assembly.GetType(className), true);
+            SetField(component, "nodeNetworkRow", networkRow);
+            SetField(component, "productVersion", productVersion);
+            SetField(component, "softwareVersion", "1.2.3");
+            SetField(component, "productSerial", "ABCDEF123456");
+            SetField(component, "location", location);
+            foreach (var list in new[] { "sensorValues", "userSettings", "serviceSettings", "errors", "fanCalib", "fanPerform" })
+                SetField(component, list, new List<string[]>());
+            return component;
+        }
+
+        private static void SetField(object target, string name, object value)
+        {
+            typeof(ClassComponentsBase).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
         }
 
         /// <summary>

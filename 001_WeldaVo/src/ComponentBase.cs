@@ -21,6 +21,7 @@ namespace WeldaVo
     {
         // Basic info
         public Constants.NetworkRow nodeNetworkRow;
+        Constants.NetworkRow InterfaceComponentsV2.nodeNetworkRow => nodeNetworkRow;
         public Dictionary<int, Constants.RfSwitchInfo> rfSwitchInfo;
         [NonSerialized]
         protected NornetixDriver driver;

@@ -1145,6 +1145,11 @@ namespace WeldaVo
             SendCommand = 23,
             ManualRefreshAllErrors = 24,
             WeatherStationTrigger = 25,
+            RefreshComponentInfo = 26,
+            RefreshAllComponentInfo = 27,
+            ManualRefreshAllDeviceSpecific = 28,
+            ManualRefreshAllSensors = 29,
+            ManualRefreshAllInfo = 30,
         }
         /// <summary>
         /// The values are explicit, running from 0 to 4.

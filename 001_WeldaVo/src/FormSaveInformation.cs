@@ -91,6 +91,8 @@ namespace WeldaVo
 
             // step 1: creation of a document-object
             Document document = new Document(PageSize.A4);
+            // iTextSharp.LGPLv2.Core leaves the stream open when the document closes.
+            FileStream pdfStream = null;
 
             // On a document or I/O error this returns false before Close, the viewer reload and
             // the copy. The viewer then keeps showing the previous preview, and no target file is
@@ -98,7 +100,7 @@ namespace WeldaVo
             try
             {
                 // step 2: we create a writer that listens to the document
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(tempSaveLocation, FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, pdfStream = new FileStream(tempSaveLocation, FileMode.Create));
                 // The page event handler is registered before Open, so it receives the events of
                 // the first page too.
                 TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
@@ -134,6 +136,7 @@ namespace WeldaVo
 
             // step 6: we close the document
             document.Close();
+            pdfStream.Close();
 
             // The temp file is loaded only after Close, because the PDF is complete only once the
             // document is closed.
@@ -372,7 +375,7 @@ namespace WeldaVo
             headerTable.SetWidths(headerWidths);
             headerTable.WidthPercentage = 100;
 
-            Font headerFont = FontFactory.GetFont("Verdana", 20, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            Font headerFont = FontFactory.GetFont("Verdana", 20, iTextSharp.text.Font.BOLD, BaseColor.Black);
             Paragraph headerPar = new Paragraph(comboBox1.Items[comboBox1.SelectedIndex].ToString() + "\n", headerFont);
 
             if (comboBox1.Items[comboBox1.SelectedIndex].ToString() == "ModBus addresslist")
@@ -405,7 +408,9 @@ namespace WeldaVo
             headerTable.AddCell(headerCell);
 
             // The logo resource is converted as a JPEG and shown at 40% of its size.
-            Image nornetix_logo = Image.GetInstance((System.Drawing.Image)WeldaVo.Properties.Resources.Ducologo_white, ImageFormat.Jpeg);
+            MemoryStream logoJpeg = new MemoryStream();
+            ((System.Drawing.Image)WeldaVo.Properties.Resources.Ducologo_white).Save(logoJpeg, ImageFormat.Jpeg);
+            Image nornetix_logo = Image.GetInstance(logoJpeg.ToArray());
             nornetix_logo.ScalePercent(40f);
             headerCell = new PdfPCell(nornetix_logo);
             headerCell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
@@ -444,11 +449,11 @@ namespace WeldaVo
             componentTable.SetWidths(componentWidths);
             componentTable.WidthPercentage = 100;
 
-            Font componentFont = FontFactory.GetFont("Verdana", 16, iTextSharp.text.Font.BOLD, BaseColor.WHITE);
+            Font componentFont = FontFactory.GetFont("Verdana", 16, iTextSharp.text.Font.BOLD, BaseColor.White);
             PdfPCell cell1 = new PdfPCell(new Phrase(component.getComponentName() + " - Node: " + component.getNodenumber(), componentFont));
             cell1.BorderWidth = 3f;
             cell1.BorderWidthBottom = 0.5f;
-            cell1.BackgroundColor = BaseColor.BLACK;
+            cell1.BackgroundColor = BaseColor.Black;
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             cell1.Colspan = 2;
             componentTable.AddCell(cell1);
@@ -630,11 +635,11 @@ namespace WeldaVo
             componentTable.SetWidths(componentWidths);
             componentTable.WidthPercentage = 100;
 
-            Font componentFont = FontFactory.GetFont("Verdana", 16, iTextSharp.text.Font.BOLD, BaseColor.WHITE);
+            Font componentFont = FontFactory.GetFont("Verdana", 16, iTextSharp.text.Font.BOLD, BaseColor.White);
             PdfPCell cell1 = new PdfPCell(new Phrase(component.getComponentName() + " - Node: " + component.getNodenumber(), componentFont));
             cell1.BorderWidth = 3f;
             cell1.BorderWidthBottom = 0.5f;
-            cell1.BackgroundColor = BaseColor.BLACK;
+            cell1.BackgroundColor = BaseColor.Black;
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             cell1.Colspan = 2;
             componentTable.AddCell(cell1);

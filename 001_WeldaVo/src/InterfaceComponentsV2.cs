@@ -132,6 +132,7 @@ namespace WeldaVo
         bool changeSetting(Constants.SettingType settingType, Constants.Setting setting, int value, string valueString);
 
         // Filled from a saved file by Network (ComponentBase holds them).
+        Constants.NetworkRow nodeNetworkRow { get; }
         void SetSensorValues(Dictionary<Constants.SensorType, double> sensorValues);
         void SetUserSettings(Dictionary<Constants.SettingType, Dictionary<Constants.Setting, Constants.ConfigRow>> values);
         void SetRfStatistics(Constants.RfStatistics rfStatistics);

@@ -13,7 +13,6 @@ namespace WeldaVo
     /// </summary>
     public partial class PropertyGridClass
     {
-
         #region Fields
 
         int p_minAuto;
@@ -47,6 +46,9 @@ namespace WeldaVo
         actTypes p_actType;
 
         #endregion
+
+        /// <summary>The older components (ClassComponentsBase.2.cs) build the grid without a node number.</summary>
+        public PropertyGridClass() { }
 
         #region Properties
         

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Drawing;
 using System.Collections.Generic;
 using System;
 using System.Linq;

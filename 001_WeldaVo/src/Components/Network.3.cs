@@ -569,7 +569,7 @@ namespace WeldaVo.Components
                         }
                         if (component.InitialSettings.ContainsKey(Setting.InitialSettingsCountry))
                         {
-                            dntFile.Config.General.Setup.Country = new Country() { Val = component.InitialSettings[Setting.InitialSettingsCountry].value };
+                            dntFile.Config.General.Setup.Country = new DorvoVan.BusinessObjects.Country() { Val = component.InitialSettings[Setting.InitialSettingsCountry].value };
                         }
 
 

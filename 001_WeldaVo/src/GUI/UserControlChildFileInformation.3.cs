@@ -252,7 +252,7 @@ namespace WeldaVo.GUI
       // type is ignored.
       if (this.layoutControlItemEcoStartupControl.Visibility == LayoutVisibility.Always && this.checkEditEcoStartupControl.Checked)
       {
-        ReportEcoStartupControl reportEcoStartupControl = new ReportEcoStartupControl(new WeldaVo.PDF.PdfEcoStartupControl(this.fileInformation));
+        ReportEcoStartupControl reportEcoStartupControl = new ReportEcoStartupControl(new WeldaVo.GUI.PdfEcoStartupControl(this.fileInformation));
         reportEcoStartupControl.CreateDocument();
 
         if (xtraReport1 == null)

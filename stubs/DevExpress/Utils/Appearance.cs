@@ -58,7 +58,7 @@ namespace DevExpress.Utils
         public WordWrap WordWrap { get { return wordWrap; } set { wordWrap = value; Changed?.Invoke(this, EventArgs.Empty); } }
 
         /// <summary>The WinForms alignment that these options describe.</summary>
-        public ContentAlignment ToContentAlignment(ContentAlignment fallback)
+        internal ContentAlignment ToContentAlignment(ContentAlignment fallback)
         {
             int col = hAlignment == HorzAlignment.Near ? 0 : hAlignment == HorzAlignment.Center ? 1 : hAlignment == HorzAlignment.Far ? 2 : -1;
             int row = vAlignment == VertAlignment.Top ? 0 : vAlignment == VertAlignment.Center ? 1 : vAlignment == VertAlignment.Bottom ? 2 : -1;

@@ -11,8 +11,11 @@ namespace DevExpress.Utils
 {
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection() { Images = new Images(this); }
-        public ImageCollection(IContainer container) : this() { container?.Add(this); }
+        public ImageCollection(IContainer container)
+        {
+            Images = new Images(this);
+            container?.Add(this);
+        }
 
         public Size ImageSize { get; set; } = new Size(16, 16);
         public Images Images { get; private set; }
@@ -34,7 +37,7 @@ namespace DevExpress.Utils
     {
     }
 
-    public class Images : IEnumerable<Image>
+    public class Images
     {
         private readonly List<Image> images = new List<Image>();
         private readonly List<string> keys = new List<string>();
@@ -53,14 +56,6 @@ namespace DevExpress.Utils
                 int i = keys.IndexOf(name);
                 return i >= 0 ? images[i] : null;
             }
-        }
-
-        public void Add(Image image) { Add(image, null); }
-
-        public void Add(Image image, string name)
-        {
-            images.Add(image);
-            keys.Add(name);
         }
 
         internal void Insert(int index, Image image, string name)
@@ -83,8 +78,5 @@ namespace DevExpress.Utils
             }
             keys[index] = name;
         }
-
-        public IEnumerator<Image> GetEnumerator() => images.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

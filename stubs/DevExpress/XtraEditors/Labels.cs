@@ -213,6 +213,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowCaption()
         {
+            if (Properties == null) return;
             string shown = string.IsNullOrEmpty(Properties.Caption) ? editValue?.ToString() ?? string.Empty : Properties.Caption;
             base.Text = shown;
             LinkArea = new LinkArea(0, shown.Length);

@@ -36,7 +36,6 @@ namespace DevExpress.XtraEditors
 
         public BaseButtonCollection CustomHeaderButtons { get; private set; }
         public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 
         public event BaseButtonEventHandler CustomButtonClick;
 
@@ -65,12 +64,11 @@ namespace DevExpress.XtraEditors
             Height = 20;
         }
 
-        public Color LineColor { get; set; } = SystemColors.ControlDark;
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var pen = new Pen(LineColor))
+            using (var pen = new Pen(SystemColors.ControlDark))
                 e.Graphics.DrawLine(pen, Padding.Left, Height / 2, Width - Padding.Right - 1, Height / 2);
         }
 
@@ -241,7 +239,7 @@ namespace DevExpress.XtraEditors
             {
                 RadioGroupItem item = Properties.Items[i];
                 int index = i;
-                var button = new RadioButton { Text = item.Description, Enabled = item.Enabled, Checked = i == selectedIndex, AutoCheck = true };
+                var button = new RadioButton { Text = item.Description, Checked = i == selectedIndex, AutoCheck = true };
                 button.CheckedChanged += (s, e) => { if (!updating && button.Checked) SelectedIndex = index; };
                 Controls.Add(button);
             }
@@ -267,12 +265,5 @@ namespace DevExpress.XtraEditors
             base.OnSizeChanged(e);
             PlaceButtons();
         }
-    }
-}
-
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    public class DXErrorProvider : System.Windows.Forms.ErrorProvider
-    {
     }
 }

@@ -36,7 +36,6 @@ namespace DevExpress.XtraEditors
         {
             AppearanceHelper.Apply(properties.Appearance, this);
             UseSystemPasswordChar = properties.UseSystemPasswordChar;
-            ReadOnly = properties.ReadOnly;
         }
 
         protected override void OnTextChanged(EventArgs e)

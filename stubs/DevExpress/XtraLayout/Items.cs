@@ -73,10 +73,9 @@ namespace DevExpress.XtraLayout
         }
 
         public Utils.Padding Spacing { get; set; }
-        public object Tag { get; set; }
 
         /// <summary>The group that holds this item.</summary>
-        public LayoutGroup Parent { get; internal set; }
+        internal LayoutGroup Parent { get; set; }
 
         public string Text { get { return text; } set { text = value; OnChanged(); } }
         public bool TextVisible { get { return textVisible; } set { textVisible = value; OnChanged(); } }
@@ -103,13 +102,10 @@ namespace DevExpress.XtraLayout
             set { size = value; SizeSet = true; OnChanged(); }
         }
 
-        public int Width => Bounds.Width;
-        public int Height => Bounds.Height;
-
         internal bool IsVisibleSetting => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
 
         /// <summary>The layout control this item is part of, through its groups.</summary>
-        public virtual LayoutControl Owner => Parent?.Owner;
+        internal virtual LayoutControl Owner => Parent?.Owner;
 
         protected void OnChanged()
         {
@@ -186,7 +182,7 @@ namespace DevExpress.XtraLayout
             PaddingSet = false;
         }
 
-        public override LayoutControl Owner => RootOwner ?? TabOwner?.Owner ?? base.Owner;
+        internal override LayoutControl Owner => RootOwner ?? TabOwner?.Owner ?? base.Owner;
 
         public LayoutGroupItemCollection Items { get; private set; }
         public AppearanceObject AppearanceGroup { get; private set; }
@@ -233,20 +229,6 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem()
         {
             var item = new LayoutControlItem();
-            Items.Add(item);
-            return item;
-        }
-
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            LayoutControlItem item = AddItem();
-            item.Text = text;
-            item.Control = control;
-            return item;
-        }
-
-        public BaseLayoutItem AddItem(BaseLayoutItem item)
-        {
             Items.Add(item);
             return item;
         }
@@ -300,11 +282,8 @@ namespace DevExpress.XtraLayout
                 if (selectedIndex == value) return;
                 selectedIndex = value;
                 OnChanged();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public event EventHandler SelectedPageChanged;
     }
 
     public class TabbedControlGroup : TabbedGroup
@@ -318,10 +297,7 @@ namespace DevExpress.XtraLayout
 
         internal LayoutGroupItemCollection(LayoutGroup owner) { this.owner = owner; }
 
-        public int Count => items.Count;
-        public BaseLayoutItem this[int index] => items[index];
-
-        public void Add(BaseLayoutItem item)
+        internal void Add(BaseLayoutItem item)
         {
             if (item == null || items.Contains(item)) return;
             item.Parent?.Items.Remove(item);
@@ -335,7 +311,7 @@ namespace DevExpress.XtraLayout
             foreach (BaseLayoutItem item in newItems) Add(item);
         }
 
-        public void Remove(BaseLayoutItem item)
+        internal void Remove(BaseLayoutItem item)
         {
             if (!items.Remove(item)) return;
             LayoutControl control = owner.Owner;
@@ -356,8 +332,6 @@ namespace DevExpress.XtraLayout
             control?.RequestLayout();
         }
 
-        public bool Contains(BaseLayoutItem item) => items.Contains(item);
-
         public IEnumerator<BaseLayoutItem> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -369,11 +343,11 @@ namespace DevExpress.XtraLayout
 
         internal LayoutGroupCollection(TabbedGroup owner) { this.owner = owner; }
 
-        public int Count => pages.Count;
-        public LayoutControlGroup this[int index] => pages[index];
-        public int IndexOf(LayoutControlGroup page) => pages.IndexOf(page);
+        internal int Count => pages.Count;
+        internal LayoutControlGroup this[int index] => pages[index];
+        internal int IndexOf(LayoutControlGroup page) => pages.IndexOf(page);
 
-        public void Add(LayoutControlGroup page)
+        internal void Add(LayoutControlGroup page)
         {
             if (page == null || pages.Contains(page)) return;
             pages.Add(page);
@@ -440,31 +414,33 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Items kept out of the layout (shown only in the customization form).</summary>
-    public class HiddenItemsCollection : List<BaseLayoutItem>
+    public class HiddenItemsCollection : IEnumerable<BaseLayoutItem>
     {
-        internal LayoutControl Owner;
+        private readonly List<BaseLayoutItem> items = new List<BaseLayoutItem>();
+        private readonly LayoutControl owner;
 
-        public new void AddRange(IEnumerable<BaseLayoutItem> items)
+        internal HiddenItemsCollection(LayoutControl owner) { this.owner = owner; }
+
+        public void AddRange(BaseLayoutItem[] newItems)
         {
-            base.AddRange(items);
-            Owner?.RequestLayout();
+            items.AddRange(newItems);
+            owner.RequestLayout();
         }
 
-        public void AddRange(BaseLayoutItem[] items) { AddRange((IEnumerable<BaseLayoutItem>)items); }
+        internal bool Contains(BaseLayoutItem item) => items.Contains(item);
+        internal void Clear() { items.Clear(); }
+
+        public IEnumerator<BaseLayoutItem> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>All items of a layout control, found through its groups.</summary>
-    public class ReadOnlyItemCollection : IEnumerable<BaseLayoutItem>
+    public class ReadOnlyItemCollection
     {
         private readonly LayoutControl owner;
 
         internal ReadOnlyItemCollection(LayoutControl owner) { this.owner = owner; }
 
-        public int Count => owner.AllItems().Count();
-
         public BaseLayoutItem FindByName(string name) => owner.AllItems().FirstOrDefault(i => i.Name == name);
-
-        public IEnumerator<BaseLayoutItem> GetEnumerator() => owner.AllItems().GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -36,7 +36,7 @@ namespace DevExpress.XtraLayout
         {
             AutoScroll = true;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
-            HiddenItems = new HiddenItemsCollection { Owner = this };
+            HiddenItems = new HiddenItemsCollection(this);
             Items = new ReadOnlyItemCollection(this);
             OptionsCustomizationForm = new OptionsCustomizationForm();
             Root = new LayoutControlGroup { GroupBordersVisible = false, TextVisible = false, Name = "Root" };
@@ -60,7 +60,6 @@ namespace DevExpress.XtraLayout
         public bool AllowCustomization { get; set; }
 
         public LayoutControlGroup AddGroup() => root.AddGroup();
-        public LayoutControlItem AddItem() => root.AddItem();
         public void AddItem(BaseLayoutItem item) { root.Items.Add(item); }
 
         /// <summary>Removes all items (their controls leave the panel).</summary>
@@ -384,13 +383,20 @@ namespace DevExpress.XtraLayout
             return MapY(bands, designHeight);
         }
 
+        /// <summary>
+        /// The rows that close up: where hidden items (or the freed lower part of a shrunk group) were,
+        /// and no shown item other than an empty space is.
+        /// </summary>
         private List<(int start, int end)> ClosedBands(LayoutGroup g, out int designHeight)
         {
             List<BaseLayoutItem> placed = g.Items.Where(i => i.LocationSet).ToList();
             designHeight = placed.Count == 0 ? 0 : placed.Max(i => i.Location.Y + i.Size.Height);
-            var design = Union(placed.Select(i => (i.Location.Y, i.Location.Y + i.Size.Height)));
-            var shown = Union(placed.Where(IsVisible).Select(i => (i.Location.Y, i.Location.Y + i.Size.Height - Shrink(i))));
-            return Subtract(design, shown);
+            var freed = Union(placed.Select(i => IsVisible(i)
+                ? (i.Location.Y + i.Size.Height - Shrink(i), i.Location.Y + i.Size.Height)
+                : (i.Location.Y, i.Location.Y + i.Size.Height)));
+            var shown = Union(placed.Where(i => IsVisible(i) && !(i is EmptySpaceItem))
+                .Select(i => (i.Location.Y, i.Location.Y + i.Size.Height - Shrink(i))));
+            return Subtract(freed, shown);
         }
 
         private static List<(int start, int end)> Union(IEnumerable<(int start, int end)> intervals)
@@ -483,7 +489,7 @@ namespace DevExpress.XtraLayout
                 int x1 = content.X + (int)Math.Round(item.Location.X * sx);
                 int x2 = content.X + (int)Math.Round((item.Location.X + item.Size.Width) * sx);
                 int top = MapY(bands, item.Location.Y);
-                int h = item.Size.Height - Shrink(item);
+                int h = MapY(bands, item.Location.Y + item.Size.Height - Shrink(item)) - top;
                 if (spare > 0 && top + h >= compact && Stretchable(item)) h += spare;
                 LayoutItem(item, new Rectangle(x1, content.Y + top, Math.Max(0, x2 - x1), Math.Max(0, h)), enabled);
             }

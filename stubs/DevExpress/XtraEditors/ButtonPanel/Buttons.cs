@@ -16,15 +16,12 @@ namespace DevExpress.XtraEditors.ButtonPanel
         string Caption { get; set; }
         bool Enabled { get; set; }
         bool Visible { get; set; }
-        string ToolTip { get; set; }
-        Image Image { get; }
     }
 
     public interface IBaseButton
     {
         IButtonProperties Properties { get; }
         bool Enabled { get; set; }
-        event EventHandler Changed;
     }
 
     public interface IButton : IBaseButton
@@ -43,8 +40,6 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
     {
         private readonly ButtonProperties properties;
 
-        public GroupBoxButton() : this(null, true, new ButtonImageOptions(), ButtonStyle.PushButton, null, -1, true, null, true, false, true, null, -1) { }
-
         public GroupBoxButton(string caption, bool useCaption, ButtonImageOptions imageOptions, ButtonStyle style, string toolTip,
             int width, bool enabled, SuperToolTip superTip, bool visible, bool isChecked, bool useImage, object tag, int groupIndex)
             : this(caption, useCaption, imageOptions, style, toolTip, width, enabled, (object)superTip, visible, isChecked, useImage, tag, groupIndex) { }
@@ -60,20 +55,14 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
                 ToolTip = toolTip,
                 ImageOptions = imageOptions ?? new ButtonImageOptions(),
             };
-            Style = style;
-            Tag = tag;
-            UseCaption = useCaption;
         }
 
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
 
         public IButtonProperties Properties => properties;
         public bool Enabled { get { return properties.Enabled; } set { properties.Enabled = value; } }
-        public bool Visible { get { return properties.Visible; } set { properties.Visible = value; } }
-        public string Caption { get { return properties.Caption; } set { properties.Caption = value; } }
-        public ButtonStyle Style { get; set; }
-        public bool UseCaption { get; set; }
-        public object Tag { get; set; }
+        internal string ToolTip => properties.ToolTip;
+        internal Image Image => properties.ImageOptions?.Image;
 
         internal void RaiseChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
@@ -91,7 +80,6 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
             public bool Visible { get { return visible; } set { visible = value; owner.RaiseChanged(); } }
             public string ToolTip { get; set; }
             public ButtonImageOptions ImageOptions { get; set; }
-            public Image Image => ImageOptions?.Image;
         }
     }
 
@@ -99,21 +87,19 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
     {
         private readonly List<IBaseButton> buttons = new List<IBaseButton>();
 
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
 
         public int Count => buttons.Count;
         public IBaseButton this[int index] => buttons[index];
 
-        public void Add(IBaseButton button)
-        {
-            buttons.Add(button);
-            button.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
         public void AddRange(IBaseButton[] items)
         {
-            foreach (IBaseButton b in items) Add(b);
+            foreach (IBaseButton b in items)
+            {
+                buttons.Add(b);
+                if (b is GroupBoxButton gb) gb.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
+            }
+            Changed?.Invoke(this, EventArgs.Empty);
         }
 
         public IEnumerator<IBaseButton> GetEnumerator() => buttons.GetEnumerator();
@@ -121,7 +107,7 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
     }
 
     /// <summary>A row of Windows Forms buttons that shows a BaseButtonCollection and reports clicks.</summary>
-    public class HeaderButtonsBar : FlowLayoutPanel
+    internal class HeaderButtonsBar : FlowLayoutPanel
     {
         private readonly BaseButtonCollection buttons;
         private readonly ToolTip toolTip = new ToolTip();
@@ -148,10 +134,11 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
             foreach (IBaseButton b in buttons)
             {
                 IBaseButton button = b;
+                Image image = (button as GroupBoxButton)?.Image;
                 var c = new Button
                 {
-                    Text = button.Properties.Image == null ? button.Properties.Caption : string.Empty,
-                    Image = button.Properties.Image,
+                    Text = image == null ? button.Properties.Caption : string.Empty,
+                    Image = image,
                     AutoSize = true,
                     AutoSizeMode = AutoSizeMode.GrowAndShrink,
                     MinimumSize = new Size(20, 18),
@@ -161,7 +148,7 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
                     Tag = button,
                     AccessibleName = button.Properties.Caption,
                 };
-                toolTip.SetToolTip(c, button.Properties.ToolTip ?? button.Properties.Caption);
+                toolTip.SetToolTip(c, (button as GroupBoxButton)?.ToolTip ?? button.Properties.Caption);
                 c.Click += (s, e) => ButtonClick?.Invoke(button);
                 Controls.Add(c);
             }

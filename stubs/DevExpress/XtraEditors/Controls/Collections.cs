@@ -34,10 +34,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Glyph) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class EditorButtonCollection : NotifyingCollection<EditorButton>
@@ -47,11 +45,9 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
         public override string ToString() => Description;
     }
 
@@ -78,11 +74,6 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, CheckState checkState, bool enabled)
         {
             Add(new CheckedListBoxItem(value, value?.ToString(), checkState, enabled));
-        }
-
-        public void Add(object value, string description, CheckState checkState, bool enabled)
-        {
-            Add(new CheckedListBoxItem(value, description, checkState, enabled));
         }
 
         /// <summary>The values of the checked items, in order.</summary>

@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 
     /// <summary>Mask settings by name: Set("MaskManagerType", typeof(...)), Set("mask", "...").</summary>
@@ -21,8 +20,5 @@ namespace DevExpress.XtraEditors.Mask
 
         public void Set(string name, Type value) { values[name] = value; }
         public void Set(string name, string value) { values[name] = value; }
-        public void Set(string name, object value) { values[name] = value; }
-
-        public object Get(string name) => values.TryGetValue(name, out object v) ? v : null;
     }
 }

@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; private set; }
         public bool AutoHeight { get { return autoHeight; } set { autoHeight = value; OnPropertiesChanged(); } }
         public ContextMenuStrip ContextMenuStrip { get { return contextMenuStrip; } set { contextMenuStrip = value; OnPropertiesChanged(); } }
-        public bool ReadOnly { get; set; }
 
         public void BeginInit() { initCount++; }
 
@@ -59,13 +58,11 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTextEdit()
         {
             EditFormat = new FormatInfo();
-            DisplayFormat = new FormatInfo();
             Mask = new MaskProperties();
             MaskSettings = new MaskSettings();
         }
 
         public FormatInfo EditFormat { get; private set; }
-        public FormatInfo DisplayFormat { get; private set; }
         public MaskProperties Mask { get; private set; }
         public MaskSettings MaskSettings { get; private set; }
         public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
@@ -108,7 +105,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public CheckedListBoxItemCollection Items { get; private set; }
-        public char SeparatorChar { get; set; } = ',';
+        internal char SeparatorChar => ',';
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
