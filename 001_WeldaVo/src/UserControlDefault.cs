@@ -19,7 +19,6 @@ namespace WeldaVo
         private ClassComponentsInterface component;
 
         private Button buttonRefresh;
-        private Button buttonDefaults;
         private Label labelStatus;
         private TabControl tabControl;
         private InheritedPropertyGrid propertyGrid;
@@ -60,7 +59,6 @@ namespace WeldaVo
             enable = enable && fnt.isOnline();
 
             buttonRefresh.Enabled = enable;
-            buttonDefaults.Enabled = enable;
             if (propertyGrid != null)
             {
                 propertyGrid.Enabled = enable;
@@ -111,20 +109,11 @@ namespace WeldaVo
             buttonRefresh.SetBounds(115, 80, 110, 26);
             buttonRefresh.Click += new EventHandler(fnt.refreshComponent_Click);
 
-            // Factory defaults (the driver's node_loadDefaults), only with full service rights; the
-            // page is refreshed afterwards to show the node's new values.
-            buttonDefaults = new Button();
-            buttonDefaults.Text = "Load defaults";
-            buttonDefaults.SetBounds(235, 80, 110, 26);
-            buttonDefaults.Visible = fnt.getService() && !fnt.getServiceReadonly();
-            buttonDefaults.Click += buttonDefaults_Click;
-
             panelHeader.Controls.Add(pictureBox);
             panelHeader.Controls.Add(labelName);
             panelHeader.Controls.Add(labelStatus);
             panelHeader.Controls.Add(labelVersions);
             panelHeader.Controls.Add(buttonRefresh);
-            panelHeader.Controls.Add(buttonDefaults);
             this.Controls.Add(panelHeader);
         }
 
@@ -296,16 +285,6 @@ namespace WeldaVo
             catch (Exception ex)
             {
                 MessageBox.Show("The setting could not be changed: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void buttonDefaults_Click(object sender, EventArgs e)
-        {
-            if (MessageBox.Show("Load the factory defaults into node " + component.getNodenumber() + "?", "Load defaults",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            {
-                component.setToDefaults();
-                fnt.refreshComponent_Click(buttonRefresh, e);
             }
         }
         #endregion

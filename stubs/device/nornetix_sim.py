@@ -48,6 +48,7 @@ Usage:
 """
 
 import argparse
+import calendar
 import json
 import math
 import os
@@ -69,6 +70,10 @@ DASHES = "-" * 28
 
 class CommandError(Exception):
     """Wrong number or form of arguments: the box answers "incorrect cmd arguments"."""
+
+
+class NodeMissing(Exception):
+    """A node number that is not in the network: the box answers "Failed"."""
 
 
 # --------------------------------------------------------------------------------------------
@@ -579,11 +584,13 @@ class Console:
             return ["unknown cmd"]
         except CommandError:
             return ["incorrect cmd arguments"]
+        except NodeMissing as missing:
+            return ["node %s not in network" % missing, "Failed"]
 
     def node(self, number):
         n = self.box.nodes.get(number)
         if n is None:
-            raise CommandError()
+            raise NodeMissing(number)
         return n
 
     # ---------------------------------------------------------------- console and board
@@ -983,7 +990,7 @@ class Console:
     def c_settime(self, args):
         d, m, y, hh, mm = ints(args, 5)
         try:
-            target = time.mktime((y, m, d, hh, mm, 0, 0, 0, 0)) - time.timezone
+            target = calendar.timegm((y, m, d, hh, mm, 0, 0, 0, 0))
         except (OverflowError, ValueError):
             return done(False)
         self.box.clock_offset = target - self.box.now()
@@ -995,7 +1002,7 @@ class Console:
     def c_rtcsettime(self, args):
         d, m, y, hh, mm, ss = ints(args, 6)
         try:
-            target = time.mktime((y, m, d, hh, mm, ss, 0, 0, 0)) - time.timezone
+            target = calendar.timegm((y, m, d, hh, mm, ss, 0, 0, 0))
         except (OverflowError, ValueError):
             return done(False)
         self.box.rtc_offset = target - self.box.now()
