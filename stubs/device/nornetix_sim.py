@@ -38,9 +38,17 @@ Wire format (both driver generations):
   <code>"), ending with a line of dashes. Tables end with "--- end list ---".
   Numbers are sent as integers (tenths, hundredths) as the parsers expect.
 
-Firmware update (the CSM messages of ZenveRa.NornetixCsm): not simulated yet; the place for
-it is Box.csm_message() below, and SwUploadStatus/SdcardInfo report the upload state held in
-Box.upload.
+Firmware update (the CSM frames of ZenveRa.NornetixCsm, framing as in the top comment of
+003_ZenveRa/src/NornetixCsm.cs): a line holding "$" is a CSM frame "$SERIAL;LIST;ACTION;ID;NAME;
+VALUE*CRC\r" (CRC-16/CCITT from 0xFFFF over the text between "$" and "*"), answered without echo
+by one reply frame "$<box serial>;LIST;5;ID;NAME;VALUE*CRC\r" from Box.csm_message(); frames with
+a wrong CRC, or addressed to another serial number, get no reply. The box answers discovery
+(Board/2 SERIALNB with an empty SERIAL) and the Board items, and the Update list: PREPARE checks
+the product of "<product>.<major>.<minor>.<patch>", BUFFERSIZE gives "buffer_size" of the network
+file (default 128), START, the lines with their offsets, CHECK gives the CRC of the stored image,
+END restarts the box into the new version: it answers nothing (neither frames nor commands) for
+"reboot_seconds" (default 3), then reports the new version to SOFTWARE, swversion, netwversion,
+nodeinfo. SwUploadStatus/SdcardInfo report the upload held in Box.upload meanwhile.
 
 Usage:
   python3 stubs/device/nornetix_sim.py stubs/device/network-ventilation.json [--dir DIR]
@@ -266,8 +274,11 @@ class Box:
         self.eev_position = 100.0
         self.eev_target = None
         self.holding = {int(k): v for k, v in spec.get("holding_registers", {"1": 0, "2": 0}).items()}
-        # software upload (filled by the firmware-update messages once they are simulated)
+        # software upload by the CSM firmware-update frames; silent until reboot_until after it
         self.upload = {"state": "idle"}
+        self.buffer_size = box.get("buffer_size", 128)
+        self.reboot_seconds = box.get("reboot_seconds", 3)
+        self.reboot_until = 0.0
         if self.calib_state == "done":
             self.calibrate_all()
         self.add_log(1, "power up")
@@ -493,11 +504,97 @@ class Box:
     def water_flow(self):
         return int(self.setting("circpump", "pump capacity", 80) * 15) if self.hp_state != "standby" else 0
 
+    def restart(self, text):
+        """What a restart of the box resets."""
+        self.boot_count += 1
+        for _, g in self.groups.values():
+            g.revert()
+        self.unlocked = False
+        self.installer = False
+        self.fan_target = None
+        self.add_log(1, text)
+
     # ---------------------------------------------------------------- firmware update (CSM)
-    def csm_message(self, data):
-        """Place for the CSM firmware-update messages of ZenveRa.NornetixCsm (not simulated
-        yet): they will move self.upload through its states."""
-        return None
+    def rebooting(self):
+        return self.now() < self.reboot_until
+
+    def csm_message(self, line):
+        """Answers one CSM frame (the line from its last "$" on); returns the reply frame
+        without its CR, or None when the box does not answer."""
+        start, star = line.rfind("$"), line.rfind("*")
+        if star < start or len(line) - star - 1 != 4:
+            return None
+        body = line[start + 1:star]
+        if crc16(body.encode("ascii", "replace")) != line[star + 1:].upper():
+            return None
+        fields = body.split(";")
+        if len(fields) != 6:
+            return None
+        try:
+            lst, action, pid = int(fields[1]), int(fields[2]), int(fields[3])
+        except ValueError:
+            return None
+        if fields[0] not in ("", self.serial):
+            return None
+        if action == CSM_GET:
+            value = self.csm_get(lst, pid)
+        elif action == CSM_SET:
+            value = self.csm_set(lst, pid, fields[5])
+        else:
+            value = "ERROR:action"
+        return csm_frame(self.serial, lst, pid, fields[4], value)
+
+    def csm_get(self, lst, pid):
+        u = self.upload
+        if lst == CSM_BOARD:
+            items = {0: self.version, 1: self.board, 2: self.serial, 3: self.boot_sw}
+            return items.get(pid, "ERROR:item")
+        if lst == CSM_UPDATE and u["state"] != "idle":
+            if pid == 1:
+                return str(self.buffer_size)
+            if pid == 4 and u.get("image") is not None:
+                return crc16(bytes(u["image"]))
+        return "ERROR"
+
+    def csm_set(self, lst, pid, value):
+        u = self.upload
+        if lst != CSM_UPDATE:
+            return "ERROR"
+        if pid == 0:
+            parts = value.split(".")
+            if len(parts) != 4 or not all(p.isdigit() for p in parts):
+                return "ERROR:version"
+            if int(parts[0]) != self.product:
+                return "ERROR:product"
+            self.upload = {"state": "update master", "node": 1, "product": value, "progress": 0, "image": None}
+            return "OK"
+        if u["state"] == "idle":
+            return "ERROR"
+        if pid == 2 and value.isdigit():
+            u.update(image=bytearray(), size=int(value), progress=0)
+            return "OK"
+        image = u.get("image")
+        if image is None:
+            return "ERROR"
+        if pid == 3:
+            offset, _, data = value.partition(",")
+            try:
+                chunk = bytes.fromhex(data)
+            except ValueError:
+                return "ERROR:data"
+            if offset != str(len(image)) or not chunk or len(chunk) > self.buffer_size \
+                    or len(image) + len(chunk) > u["size"]:
+                return "ERROR:offset"
+            image += chunk
+            u["progress"] = 100 * len(image) // u["size"] if u["size"] else 100
+            return str(len(image))
+        if pid == 5 and value == "1" and len(image) == u["size"]:
+            self.version = u["product"].split(".", 1)[1]
+            self.upload = {"state": "idle"}
+            self.restart("software update %s" % self.version)
+            self.reboot_until = self.now() + self.reboot_seconds
+            return "OK"
+        return "ERROR"
 
 
 # --------------------------------------------------------------------------------------------
@@ -506,6 +603,27 @@ class Box:
 
 def done(ok=True):
     return ["Done" if ok else "Failed"]
+
+
+# CSM lists and actions (ZenveRa.Constants.CsmList / CsmAction)
+CSM_BOARD, CSM_UPDATE = 1, 3
+CSM_GET, CSM_SET, CSM_RESPONSE = 3, 4, 5
+
+
+def crc16(data):
+    """CRC-16/CCITT, polynomial 0x1021, MSB first, from 0xFFFF; four upper-case hex digits."""
+    crc = 0xFFFF
+    for byte in data:
+        crc ^= byte << 8
+        for _ in range(8):
+            crc = ((crc << 1) ^ 0x1021) if crc & 0x8000 else (crc << 1)
+            crc &= 0xFFFF
+    return "%04X" % crc
+
+
+def csm_frame(serial, lst, pid, name, value):
+    body = "%s;%d;%d;%d;%s;%s" % (serial, lst, CSM_RESPONSE, pid, name, value)
+    return "$%s*%s" % (body, crc16(body.encode("ascii", "replace")))
 
 
 def ints(args, count):
@@ -692,14 +810,7 @@ class Console:
         return done()
 
     def c_reset(self, args):
-        b = self.box
-        b.boot_count += 1
-        for _, g in b.groups.values():
-            g.revert()
-        b.unlocked = False
-        b.installer = False
-        b.fan_target = None
-        b.add_log(1, "reset")
+        self.box.restart("reset")
         return ["rebooting..."]
 
     def c_getdisplayconnect(self, args):
@@ -1419,11 +1530,25 @@ def serve(master, console, log, stop_on_stdin):
             line = raw.decode("ascii", "replace").strip()
             if not line:
                 continue
-            reply = console.handle(line)
-            text = "".join(l + "\r\n" for l in [line] + reply)
-            if log:
-                log.write(">> %s\n%s" % (line, "".join("   %s\n" % l for l in reply)))
-                log.flush()
+            if console.box.rebooting():
+                if log:
+                    log.write(">> %s\n   (rebooting, no answer)\n" % line)
+                    log.flush()
+                continue
+            if "$" in line:
+                frame = console.box.csm_message(line)
+                if log:
+                    log.write(">> %s\n   %s\n" % (line, frame or "(no answer)"))
+                    log.flush()
+                if frame is None:
+                    continue
+                text = frame + "\r"
+            else:
+                reply = console.handle(line)
+                text = "".join(l + "\r\n" for l in [line] + reply)
+                if log:
+                    log.write(">> %s\n%s" % (line, "".join("   %s\n" % l for l in reply)))
+                    log.flush()
             out = text.encode("ascii", "replace")
             while out:
                 written = os.write(master, out)

@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZenveRa.NornetixCsm;
 using WeldaVo.Components;
 using WeldaVo.Properties;
 

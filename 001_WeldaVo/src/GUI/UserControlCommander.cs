@@ -86,7 +86,7 @@ namespace WeldaVo.GUI
             memoEditOutput.Dock = DockStyle.Fill;
             memoEditOutput.Font = new Font(FontFamily.GenericMonospace, 9F);
             memoEditOutput.Name = "memoEditOutput";
-            memoEditOutput.Properties.ReadOnly = true;
+            memoEditOutput.ReadOnly = true;
             memoEditOutput.WordWrap = false;
             memoEditOutput.ScrollBars = ScrollBars.Both;
 
