@@ -67,8 +67,9 @@ namespace WeldaVo.GUI
             Cursor = Cursors.WaitCursor;
             try
             {
-                // Same api type as the token refresh at the start (Program.cs).
-                NornetixCloudAPI.Instance.SetApi(ApiType.Http);
+                // The installer api: the program's cloud calls are the user's own data and its
+                // projects (upload), and the project calls need this type.
+                NornetixCloudAPI.Instance.SetApi(ApiType.INSTALLER);
                 // Task.Run keeps the awaited calls off the UI synchronization context, so waiting
                 // here cannot block on itself; GetResult throws the client's own exception.
                 bool authenticated = System.Threading.Tasks.Task.Run(async () => await NornetixCloudAPI.Instance.Authenticate(environment, username, textEditPassword.Text)).GetAwaiter().GetResult();

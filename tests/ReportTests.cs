@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DevExpress.XtraReports.UI;
+using Xunit;
+
+namespace WeldaVo.Tests
+{
+    /// <summary>
+    /// The installation report's sections and the calibration report, read back from the texts of the pages
+    /// that CreateDocument lays out. In the "Network" collection, as they fill the one Network.Instance.
+    /// </summary>
+    [Collection("Network")]
+    public class ReportTests
+    {
+        [Fact]
+        public void CalibrationReportListsTheCalibrationOfNode1()
+        {
+            var box = LoadNetwork()[1];
+            box.SetFanCalibration(new Dictionary<Constants.FanCalib, Constants.FanCalibRow>
+            {
+                { Constants.FanCalib.Status, new Constants.FanCalibRow { Status = "done" } },
+                { Constants.FanCalib.Valve2, new Constants.FanCalibRow { speed = 1450, dPf = 120, qOut = 75, kValue = 4321 } },
+            });
+            box.SetFanPerformance(new Dictionary<Constants.FanPerform, int> { { Constants.FanPerform.PressureTotal, 87 }, { Constants.FanPerform.PowerNow, 31 } });
+
+            var report = new WeldaVo.PDF.ReportCalibration();
+            report.CreateDocument();
+            var texts = Texts(report);
+
+            Assert.Contains("Calibration of " + Constants_DNT.ToText(box.Type), texts);
+            Assert.Contains("DONE", texts);
+            // The Status entry is the status above the table, not a row of it.
+            Assert.Equal(new[] { "Valve2", "1450", "120", "75", "4321" }, texts.SkipWhile(t => t != "Valve2").Take(5));
+            Assert.DoesNotContain("Status", texts);
+            Assert.Contains(Constants_DNT.ToText(Constants.FanPerform.PressureTotal), texts);
+            Assert.DoesNotContain(Constants_DNT.ToText(Constants.FanPerform.PowerNow), texts);
+        }
+
+        /// <summary>The texts of all pages of a report, in order.</summary>
+        private static List<string> Texts(XtraReport report)
+        {
+            return report.Pages.SelectMany(p => p.Bands).SelectMany(b => b.Texts).ToList();
+        }
+
+        /// <summary>
+        /// A network of a box (node 1) and a user controller (node 2) with a user setting and an error, loaded as
+        /// the program loads an older version's file.
+        /// </summary>
+        private static SortedDictionary<int, InterfaceComponentsV2> LoadNetwork()
+        {
+            var networkList = new List<string[]>
+            {
+                new[] { "1", "1", "box", "1", "0", "0", "0", "-", "auto", "0", "20", "20", "-", "0", "255", "400", "0", "1", "21.5", "-" },
+                new[] { "2", "3", "uc", "1", "0", "1", "1", "-", "man2", "15", "35", "40", "20", "0", "255", "50", "0", "1.2", "7" },
+            };
+            var box = OldComponent("WeldaVo.ClassComponentsBmb", networkList[0], "12038", "Hall");
+            var controller = OldComponent("WeldaVo.ClassComponentsUcb", networkList[1], "12030", "Kitchen");
+            SetField(controller, "userSettings", new List<string[]> { new[] { "0", "Automatic minimum level (%)", "10" } });
+            SetField(controller, "errors", new List<string[]> { new[] { "3", "2", "", "Network connection lost! " } });
+            Assert.True(Components.Network.Instance.ConvertFromOldV1File(networkList, new List<ClassComponentsInterface> { box, controller }));
+            return Components.Network.Instance.Components;
+        }
+
+        private static ClassComponentsInterface OldComponent(string className, string[] networkRow, string productVersion, string location)
+        {
+            var component = (ClassComponentsInterface)Activator.CreateInstance(typeof(ClassComponentsInterface).Assembly.GetType(className), true);
+            SetField(component, "nodeNetworkRow", networkRow);
+            SetField(component, "productVersion", productVersion);
+            SetField(component, "softwareVersion", "1.2.3");
+            SetField(component, "productSerial", "ABCDEF123456");
+            SetField(component, "location", location);
+            foreach (var list in new[] { "sensorValues", "userSettings", "serviceSettings", "errors", "fanCalib", "fanPerform" })
+                SetField(component, list, new List<string[]>());
+            return component;
+        }
+
+        private static void SetField(object target, string name, object value)
+        {
+            typeof(ClassComponentsBase).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+    }
+}
