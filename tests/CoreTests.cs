@@ -124,9 +124,12 @@ namespace WeldaVo.Tests
             SetField(controller, "userSettings", new List<string[]> { new[] { "0", "Automatic minimum level (%)", "10" } });
             SetField(controller, "errors", new List<string[]> { new[] { "3", "2", "", "Network connection lost! " } });
 
+            var before = Components.Network.Instance.Components;
             Assert.True(Components.Network.Instance.ConvertFromOldV1File(networkList, new List<ClassComponentsInterface> { box, controller }));
-
             var converted = Components.Network.Instance.Components;
+            // The one Network is left as it was found, for the tests that come after.
+            Components.Network.Instance.Components = before;
+
             Assert.IsType<Components.ComponentChildBmb>(converted[1]);
             Assert.Equal("Hall", converted[1].Location);
             Assert.Equal(Constants.Status.AutomaticMode, converted[1].nodeNetworkRow.stat);

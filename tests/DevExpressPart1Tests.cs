@@ -1,32 +1,10 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraLayout.Utils;
 using WeldaVo.GUI;
 using Xunit;
-
-// The program's UpdateAvailable window is built by its Designer file (linked into this project, see
-// WeldaVo.Tests.csproj). Its other part, UpdateAvailable.cs, needs the main window and the network
-// classes, which are not in the program's build yet; until they are, this part gives the window its
-// constructor and the two handlers that the Designer file wires.
-namespace WeldaVo.GUI
-{
-    partial class UpdateAvailable : DevExpress.XtraEditors.XtraForm
-    {
-        public UpdateAvailable()
-        {
-            InitializeComponent();
-        }
-
-        private void hyperLinkEditLink_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e) { }
-
-        private void UpdateAvailable_FormClosed(object sender, FormClosedEventArgs e) { }
-
-        internal Control ControlNamed(string name) => Controls.Find(name, true).Single();
-
-        internal DevExpress.XtraLayout.LayoutControlItem NewVersionItem => layoutControlItemNewVersion;
-    }
-}
 
 namespace WeldaVo.Tests
 {
@@ -38,16 +16,16 @@ namespace WeldaVo.Tests
         [Fact]
         public void UpdateAvailableWindowOpensWithItsLayout()
         {
-            using (var form = new UpdateAvailable())
+            using (var form = new UpdateAvailable(null, "3.1.0.0", true, "", "www.vendor.example", DateTime.Today, true))
             {
                 form.Show();
                 Application.DoEvents();
 
-                Control info = form.ControlNamed("labelControlInfo");
-                Control current = form.ControlNamed("labelControlCurrentVersion");
-                Control latest = form.ControlNamed("labelControlNewVersion");
-                Control link = form.ControlNamed("hyperLinkEditLink");
-                Control changelog = form.ControlNamed("richTextBoxChangelog");
+                Control info = Named(form, "labelControlInfo");
+                Control current = Named(form, "labelControlCurrentVersion");
+                Control latest = Named(form, "labelControlNewVersion");
+                Control link = Named(form, "hyperLinkEditLink");
+                Control changelog = Named(form, "richTextBoxChangelog");
 
                 Assert.StartsWith("An update of the Nornetix Network Tool is available!", info.Text);
                 Assert.Equal("3.1.0.0", latest.Text);
@@ -61,14 +39,17 @@ namespace WeldaVo.Tests
                 Assert.True(changelog.Bottom <= form.ClientSize.Height);
 
                 int linkTop = link.Top;
-                form.NewVersionItem.Visibility = LayoutVisibility.Never;
+                var newVersionItem = (DevExpress.XtraLayout.LayoutControlItem)typeof(UpdateAvailable).GetField("layoutControlItemNewVersion", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                newVersionItem.Visibility = LayoutVisibility.Never;
                 Assert.False(latest.Visible);
                 Assert.True(link.Top < linkTop);
 
-                form.NewVersionItem.Visibility = LayoutVisibility.Always;
+                newVersionItem.Visibility = LayoutVisibility.Always;
                 Assert.True(latest.Visible);
                 Assert.Equal(linkTop, link.Top);
             }
         }
+
+        private static Control Named(Form form, string name) => form.Controls.Find(name, true).Single();
     }
 }

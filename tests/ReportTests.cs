@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using DevExpress.XtraReports.UI;
+using WeldaVo.GUI;
 using Xunit;
 
 namespace WeldaVo.Tests
@@ -14,6 +16,26 @@ namespace WeldaVo.Tests
     [Collection("Network")]
     public class ReportTests
     {
+        [Fact]
+        public void ComponentReportHoldsTheSettingsAndErrors_AndLeavesOutAHiddenBand()
+        {
+            using (Main main = NewMain())
+            {
+                var controller = LoadNetwork()[2];
+                var report = new ReportComponent(new PdfComponent(main, controller, null, null, null));
+                report.Bands["DetailReportBandServiceSettings"].Visible = false;
+                report.CreateDocument();
+                var texts = Texts(report);
+
+                Assert.Equal(new[] { Constants_DNT.ToText("Setting", nameof(Constants.Setting.NodeConfigAutomaticMinimum)), "10" },
+                    texts.SkipWhile(t => t != Constants_DNT.ToText("Setting", nameof(Constants.Setting.NodeConfigAutomaticMinimum))).Take(2));
+                Assert.Contains(Constants_DNT.ToText(Constants.ErrorType.ErrorConnectionLost), texts);
+                // The service settings band is hidden: its setting and its title are left out.
+                Assert.DoesNotContain(Constants_DNT.ToText("Setting", nameof(Constants.Setting.FanAbsoluteMinimumFanspeed)), texts);
+                Assert.DoesNotContain("Service settings", texts);
+            }
+        }
+
         [Fact]
         public void CalibrationReportListsTheCalibrationOfNode1()
         {
@@ -38,10 +60,35 @@ namespace WeldaVo.Tests
             Assert.DoesNotContain(Constants_DNT.ToText(Constants.FanPerform.PowerNow), texts);
         }
 
-        /// <summary>The texts of all pages of a report, in order.</summary>
+        /// <summary>The texts of all pages of a report, in order (the stand-in keeps a page's bands internal).</summary>
         private static List<string> Texts(XtraReport report)
         {
-            return report.Pages.SelectMany(p => p.Bands).SelectMany(b => b.Texts).ToList();
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            return report.Pages
+                .SelectMany(page => (IEnumerable<object>)page.GetType().GetProperty("Bands", flags).GetValue(page))
+                .SelectMany(band => (List<string>)band.GetType().GetProperty("Texts", flags).GetValue(band))
+                .ToList();
+        }
+
+        /// <summary>The program's main window, without a device (no serial port), as a user without roles.</summary>
+        private static Main NewMain()
+        {
+            string noPorts = Path.Combine(Path.GetTempPath(), "no-ports-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(noPorts);
+            string portsFolder = Environment.GetEnvironmentVariable("NORNETIX_SERIAL_BY_ID");
+            Environment.SetEnvironmentVariable("NORNETIX_SERIAL_BY_ID", noPorts);
+            // No components left by other tests: else Main starts as with a file open and asks at Dispose
+            // whether to upload it.
+            Components.Network.Instance.Components = new SortedDictionary<int, InterfaceComponentsV2>();
+            try
+            {
+                return new Main(new string[0], new WeldeRa.BusinessObjects.User.User { firstName = "Ines", lastName = "Peeters" }, false);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("NORNETIX_SERIAL_BY_ID", portsFolder);
+                Directory.Delete(noPorts, true);
+            }
         }
 
         /// <summary>
@@ -58,6 +105,7 @@ namespace WeldaVo.Tests
             var box = OldComponent("WeldaVo.ClassComponentsBmb", networkList[0], "12038", "Hall");
             var controller = OldComponent("WeldaVo.ClassComponentsUcb", networkList[1], "12030", "Kitchen");
             SetField(controller, "userSettings", new List<string[]> { new[] { "0", "Automatic minimum level (%)", "10" } });
+            SetField(controller, "serviceSettings", new List<string[]> { new[] { "MIN FAN SPEED", "", "25" } });
             SetField(controller, "errors", new List<string[]> { new[] { "3", "2", "", "Network connection lost! " } });
             Assert.True(Components.Network.Instance.ConvertFromOldV1File(networkList, new List<ClassComponentsInterface> { box, controller }));
             return Components.Network.Instance.Components;

@@ -1,3 +1,5 @@
+using WeldaVo.MessageControls;
+using NornetixDriver;
 using System;
 
 namespace WeldaVo

@@ -12,7 +12,7 @@ namespace WeldaVo
      /// refreshParams fill the value lists.
      /// </summary>
      [Serializable]
-    public abstract class ClassComponentsBase:ClassComponentsInterface
+    public abstract partial class ClassComponentsBase:ClassComponentsInterface
     {
         /// <summary>
         /// The concrete component handed to UserControlDefault. Subclasses set it to this so the
@@ -64,61 +64,25 @@ namespace WeldaVo
         protected UserControlDefault ucd = null;
         #region getters
 
-        public string Nodenumber { get { return nodeNetworkRow[0]; } }
 
-        public Image Image { get { return componentImage; } }
 
-        public string Name { get { return componentName; } }
 
-        public string Parent { get { return nodeNetworkRow[5]; } }
 
-        public string Association { get { return nodeNetworkRow[6]; } }
 
-        /// <summary>
-        /// A missing entry makes Find return null and the indexer throw, so the catch turns "not
-        /// present" into "-".
-        /// </summary>
-        public string Status { get { try { return status.Find(x => x[0] == "Status")[1]; } catch (Exception) { } return "-"; } }
 
-        /// <summary>
-        /// Prefers the flow in m³/h when refreshParams could compute one, and otherwise falls back
-        /// to the plain percentage.
-        /// </summary>
-        public string Ventilation { get { try { return status.Find(x => x[0] == "Flow level (calculated)")[1]; } catch (Exception) { } try { return status.Find(x => x[0] == "Ventilation level")[1]; } catch (Exception) { } return "-"; } }
 
-        public string ProductVersion { get { return productVersion; } }
 
-        public string SoftwareVersion { get { return softwareVersion; } }
 
-        public string ProductSerial { get { return productSerial; } }
 
-        /// <summary>
-        /// Both tests compare against "0", so the "ERR" branch is never reached and any nonzero
-        /// state shows "WARN".
-        /// </summary>
-        public string NetworkStatus { get { return nodeNetworkRow[4] == "0" ? "OK" : (nodeNetworkRow[4] == "0" ? "ERR" : "WARN"); } }
 
-        public string Location { get { return location; } set { location = value; } }
 
-        public string Communication { get { return communication; } }
 
-        public string CurrentValue { get { try { return status.Find(x => x[0] == "Absolute level")[1]; } catch (Exception) { } return "-"; } }
 
-        public string SensorRequest { get { try { return status.Find(x => x[0] == "Sensor request value")[1]; } catch (Exception) { } return "-"; } }
 
-        public string Overrule { get { try { return status.Find(x => x[0] == "Overrule value (e.g. ModBus)")[1]; } catch (Exception) { } return "-"; } }
 
-        /// <summary>
-        /// A countdown of "0" means no timer runs. Otherwise the value is shown in minutes, e.g.
-        /// "15" becomes "15min".
-        /// </summary>
-        public string Countdown { get { return nodeNetworkRow[9] == "0" ? "-" : nodeNetworkRow[9] + "min"; } }
 
-        public string Temperature { get { try { return sensorValues.Find(x => x[0] == "Temperature (°C)")[1] + "°C"; } catch (Exception) { } try { return sensorValues.Find(x => x[0] == "Temperature outside air (°C)")[1] + "°C"; } catch (Exception) { } return "-"; } }
 
-        public string Co2 { get { try { return sensorValues.Find(x => x[0] == "CO2 (ppm)")[1] + " ppm"; } catch (Exception) { } return "-"; } }
 
-        public string Rh { get { try { return sensorValues.Find(x => x[0] == "RH (%)")[1] + "%"; } catch (Exception) { } return "-"; } }
 
         #endregion getters
 

@@ -11,48 +11,15 @@ namespace WeldaVo
     /// row and from name/value lists filled by the subclasses. The getters below turn them into
     /// grid text, using "-" when a value is missing.
     /// </summary>
-    [Serializable]
-    public abstract class ClassComponentsBase : ClassComponentsInterface
+    public abstract partial class ClassComponentsBase : ClassComponentsInterface
     {
         protected bool isLoaded;
-        protected ClassComponentsInterface child;
 
-        protected string componentName;
-        protected Image componentImage;
 
-        protected string[,] modBusAddressList;
-        /// <summary>
-        /// Read by fixed position: [0] node number, [1] checked against 132/133 in setConnectionRf,
-        /// [2] text searched for "bat", [4] network state, [5] parent, [6] association, [9]
-        /// countdown in seconds. Needs at least ten entries before these getters run.
-        /// </summary>
-        protected string[] nodeNetworkRow;
 
-        protected string productVersion;
-        protected string productSerial;
-        protected string softwareVersion;
 
-        protected string location;
-        protected string communication;
 
-        /// <summary>
-        /// Each entry is a name/value pair. [0] is the label, which the getters below match exactly
-        /// and case-sensitively. [1] is the value shown.
-        /// </summary>
-        protected List<string[]> status;
-        protected List<string[]> sensorValues;
-        protected List<string[]> fanCalib;
-        protected List<string[]> userSettings;
-        protected List<string[]> serviceSettings;
-        /// <summary>
-        /// Each entry holds five strings: [0] level ("2" with the not-optimal message, "3" with the
-        /// lost message), [1] node number, [2] component name, [3] message, [4] advice. Lookups
-        /// here match on [1] and [3].
-        /// </summary>
-        protected List<string[]> errors;
-        protected List<string[]> fanPerform;
 
-        protected bool connectionOk;
 
         /// <summary>
         /// 0 to 5 from the RSSI bands in setConnectionRf. It is -1 when no RF rating applies:
@@ -75,9 +42,6 @@ namespace WeldaVo
 
         
         #region abstract methods
-        protected abstract void getDriverValues();
-        protected abstract void refreshServiceParams();
-        protected abstract void refreshErrors();
         #endregion
         
         
@@ -88,40 +52,14 @@ namespace WeldaVo
         {
             
         }
-        /// <summary>
-        /// The base returns a bare object, and every shown subclass overrides this to return null,
-        /// so callers must handle both.
-        /// </summary>
-        public virtual object createPropertyGrid()
-        {
-            return new object();
-        }
 
-        public void refreshParams(bool serviceParameters)
-        {
-            
 
-           
-
-        }
-
-        protected virtual void refreshModBusParams()
-        {
-            
-
-           
-
-        }
-        public void setParamUserSettings(string settingName, string value)
-        {}
-        public void setParamServiceSettings(string settingName, string value)
-        {}
         /// <summary>
         /// Maps a device's short setting name to a readable label, ignoring case. Several short
         /// names share one label, e.g. "rh setpoint" and "hum setpoint". Unknown names give an
         /// empty string, so callers must treat "" as having no label. A null name throws.
         /// </summary>
-        protected string convertSettingsName(string shortDescription)
+        protected string convertSettingsNameV2(string shortDescription)
         {
             switch (shortDescription.ToLower())
             {
@@ -231,7 +169,7 @@ namespace WeldaVo
         /// give "0". Unmapped text comes back unchanged, including values that are already numbers.
         /// A null value throws.
         /// </summary>
-        protected string valueConverting(string value)
+        protected string valueConvertingV2(string value)
         {
             switch (value.ToLower())
             {
@@ -485,10 +423,6 @@ namespace WeldaVo
         #endregion
 
 
-        public void setToDefaults()
-        {
-            
-        }
         public void restart()
         {
             
@@ -497,89 +431,17 @@ namespace WeldaVo
         {
             return isLoaded;
         }
-        public string getNodenumber()
-        {
-            return nodeNetworkRow[0];
-        }
-        public Image getImage()
-        {
-            return componentImage;
-        }
-        public string getParent()
-        {
-            return nodeNetworkRow[5];
-        }
-        public string getComponentName()
-        {
-            return componentName;
-        }
-        public string getProductVersion()
-        {
-            return productVersion;
-        }
         public void setProductVersion(string productVersion)
         {
             this.productVersion = productVersion;
-        }
-        public string getProductSerial()
-        {
-            return productSerial;
         }
         public void setProductSerial(string productSerial)
         {
             this.productSerial = productSerial;
         }
-        public string getSoftwareVersion()
-        {
-            return softwareVersion;
-        }
         public void setSoftwareVersion(string softwareVersion)
         {
             this.softwareVersion = softwareVersion;
-        }
-        public List<string[]> getStatus()
-        {
-            return status;
-        }
-        public List<string[]> getSensorValues()
-        {
-            return sensorValues;
-        }
-        public List<string[]> getFanPerform()
-        {
-            return fanPerform;
-        }
-        public List<string[]> getFanCalib()
-        {
-            return fanCalib;
-        }
-        public string[,] getModBusAddressList()
-        {
-            return modBusAddressList;
-        }
-        public List<string[]> getUserSettings()
-        {
-            return userSettings;
-        }
-        public List<string[]> getServiceSettings()
-        {
-            return serviceSettings;
-        }
-        public void setLocation(string location)
-        {
-            this.location = location;
-        }
-        public string getLocation()
-        {
-            return location;
-        }
-        public string getCommunication()
-        {
-            return communication;
-        }
-        public List<string[]> getErrors()
-        {
-            return errors;
         }
         /// <summary>
         /// Rates the node's RF link from an RSSI given as text in dBm. It updates the shown

@@ -10,6 +10,10 @@ namespace WeldaVo
         /// </summary>
         void refreshParams(bool serviceParameters);
 
+        // The older version's window sets each component up and builds its page (ClassComponents.cs).
+        void setupComponent(ModuleDriver_2013 driver, string[] nodeNetworkRow);
+        void buildComponentUserControl(FormNetworkTree fnt);
+
         bool IsLoaded();
 
         // Network status information

@@ -1356,7 +1356,7 @@ namespace WeldaVo
             ValveRhEta1, ValveRhEta2, BoilerControl, NornetixBoxHygro,ControlUnitTronic2, UserController2, UserControllerCo22, UserControllerRh2, RoofFan, ValveCo2Rh,
             NornetixHomeConnect, HeatPumpUnit, NornetixBoxReno, Eav, EavCo2,EavRh, WeatherStation,ExternalTemperatureSensor, ExternalAirValve, ExternalAirValveCo2,
             ExternalAirValveRh, IntelliHub, CommunicationPrintWifi,
-            None, ControlUnitRemote, NornetixBOX, NornetixBOXFlow, NornetixBoxEnergyExtract, NornetixBoxEnergyRv, NornetixBoxEnergyLt, NornetixBoxTransfer};
+            None, ControlUnitRemote, NornetixBOX, NornetixBOXFlow, NornetixBoxEnergyExtract, NornetixBoxEnergyRv, NornetixBoxEnergyLt, NornetixBoxTransfer, DRIVER};
 
 
         // Struct storing config row

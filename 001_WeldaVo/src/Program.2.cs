@@ -7,7 +7,7 @@ using NAppUpdate.Framework;
 
 namespace WeldaVo
 {
-    static class Program
+    static partial class Program
     {
         public static SplashScreen splash;
 
@@ -15,7 +15,7 @@ namespace WeldaVo
         /// Der Haupteinstiegspunkt für die Anwendung.
         /// </summary>
         [STAThread]
-        static void Main(string[] args = null)
+        static void MainClassic(string[] args = null)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -13,8 +13,8 @@ namespace WeldaVo
     using DevExpress.UserSkins;
     using GUI;
     using Newtonsoft.Json;
-    using static WeldeRa.Infra.Constants;
-    static class Program
+    using WeldeRa.Infra.Constants;
+    static partial class Program
     {
         public static bool LOGIN_OK;
         public static User user;
@@ -35,13 +35,13 @@ namespace WeldaVo
                 UserLookAndFeel.Default.SetSkinStyle("Office 2010 Silver");
 
                 bool refreshFailed = false;
-                if (Enum.TryParse<Constants.CloudEnvironment>(WeldaVo.Properties.Settings.Default.LastEnvironment, out var environment)
+                if (Enum.TryParse<CloudEnvironment>(WeldaVo.Properties.Settings.Default.LastEnvironment, out var environment)
                     && !string.IsNullOrEmpty(WeldaVo.Properties.Settings.Default.LastUsername)
                     && !string.IsNullOrEmpty(WeldaVo.Properties.Settings.Default.LastToken))
                 {
                     try
                     {
-                        NornetixCloudAPI.Instance.SetApi(ApiType.Http);
+                        NornetixCloudAPI.Instance.SetApi(ApiType.INSTALLER);
                         NornetixCloudAPI.Instance.SetRefreshToken(environment, WeldaVo.Properties.Settings.Default.LastToken);
                         var authenticate = Task.Run(async () => { return await NornetixCloudAPI.Instance.Authenticate(environment); });
                         authenticate.Wait();

@@ -1,10 +1,4 @@
 using DevExpress.XtraCharts;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using NornetixNetPcTool;
-using NornetixNetPcTool.GUI;
-using GalvaNix.v2.Model;
-using GalvaNix.v2.Unit;
-using WeldaVo.Json_Models.v2.Model;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

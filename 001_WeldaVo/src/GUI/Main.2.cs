@@ -10,7 +10,6 @@ using DevExpress.XtraBars;
 
 using WeldaVo.Components;
 using System.Threading;
-using NornetixCSM;
 using WeldeRa;
 using System.Threading.Tasks;
 using System.IO;
@@ -644,6 +643,11 @@ namespace WeldaVo.GUI
         #endregion Ribbonpage: Help
 
         #region Saving, loading, Closing
+
+        private void barButtonItemExit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Close();
+        }
 
         private void barButtonItemOpen_ItemClick(object sender, ItemClickEventArgs e)
         {

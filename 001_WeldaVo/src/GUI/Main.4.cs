@@ -9,38 +9,25 @@ using System.Runtime.CompilerServices;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraCharts;
 using Microsoft.Win32;
-using Constants = GalvaNix.Constants;
 #if !x86
 using MySql.Data.MySqlClient;
 #endif
 using DevExpress.LookAndFeel;
 using NornetixCommunication;
-using DevExpress.Data.Filtering.Helpers;
 
-using WeldaVo.Networks;
-using WeldaVo.GUI.NetworkTree;
-using DevExpress.XtraCharts.Designer;
 using GalvaNix;
-using DevExpress.XtraRichEdit.Layout.Engine;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using System.Security.Cryptography;
-using static WeldaVo.GUI.Constants_DNT;
+using static WeldaVo.Constants_DNT;
+using static WeldaVo.Constants;
 using System.Media;
-using static WeldaVo.GUI.Setup;
-using static WeldaVo.GUI.Main.CalibrationUpdateForm;
 
 using sChartControl = DevExpress.XtraCharts.ChartControl;
 using sStringID = DevExpress.XtraCharts.StringId;
@@ -110,12 +97,12 @@ namespace WeldaVo.GUI
 
                                 this.Invoke(new Action(() =>
                                 {
-                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                                 }));
                             }
                             else
                             {
-                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                             }
 
                             break;
@@ -177,12 +164,12 @@ namespace WeldaVo.GUI
 
                                 this.Invoke(new Action(() =>
                                 {
-                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                                 }));
                             }
                             else
                             {
-                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                             }
                             break;
                         #endregion
@@ -235,12 +222,12 @@ namespace WeldaVo.GUI
 
                                 this.Invoke(new Action(() =>
                                 {
-                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                                 }));
                             }
                             else
                             {
-                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                             }
 
                             break;
@@ -302,12 +289,12 @@ namespace WeldaVo.GUI
 
                                 this.Invoke(new Action(() =>
                                 {
-                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                    this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                                 }));
                             }
                             else
                             {
-                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.UNDEFINED ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
+                                this.Text = "Nornetix Network Tool" + (network.DriverConnectionType != DriverConnectionType.NoConnection ? " (" + network.DriverConnectionType.ToString() + ")" : "") + (networkFilePath != "" ? " (" + Path.GetFileName(networkFilePath) + ")" : "");
                             }
 
                             break;

@@ -18,8 +18,6 @@ using System.Security.Cryptography;
 using WeldeRa.Utility;
 using System.Security.Cryptography.X509Certificates;
 using System.Reflection;
-using DducoDriver;
-using NornetixCSM.Interface;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 
@@ -132,7 +130,7 @@ namespace WeldaVo.GUI
                 GalvaNix.BusinessObjects.NornetixNetworkList jsonEntireNetwork = GalvaNix.JsonConnection.GalvaNixFromDvaFile(networkFilePath);
                 if (jsonEntireNetwork != null && jsonEntireNetwork.Profiles != null && jsonEntireNetwork.Profiles.Count > 0)
                 {
-                    GalvaNix.BusinessObjects.NornetixProfile jsonProfile;
+                    GalvaNix.BusinessObjects.NornetixNetwork jsonProfile;
 
                     string uID = jsonEntireNetwork.Profiles[jsonEntireNetwork.Profiles.Keys.ToList()[0]].UniqueID;
                     jsonProfile = jsonEntireNetwork.Profiles[uID];
@@ -339,7 +337,7 @@ namespace WeldaVo.GUI
             if (!internalSave)
             {
                 networkFilePath = pathFilename;
-                Text = "Nornetix Network Tool" + (network.DriverConnectionType == Driver.ConnectionType.NONE ? " - OFFLINE" : " (" + network.DriverConnectionType.ToString() + ")") + (networkFilePath != "" ? " (" + System.IO.Path.GetFileName(networkFilePath) + ")" : "");
+                Text = "Nornetix Network Tool" + (network.DriverConnectionType == Constants.DriverConnectionType.NoConnection ? " - OFFLINE" : " (" + network.DriverConnectionType.ToString() + ")") + (networkFilePath != "" ? " (" + System.IO.Path.GetFileName(networkFilePath) + ")" : "");
             }
             try
             {
@@ -462,7 +460,7 @@ namespace WeldaVo.GUI
                     return (imageCollectionComponentsLarge.Images[componentType.ToString()]);
             }
             else if (componentType == Constants.ComponentType.UserControllerCo22) {
-                if (componentSubType == (int)Constants.ComponentSubTypeUCCO2.NoButtons)
+                if (componentSubType == (int)Constants.ComponentSubTypeUserControllerCo22.NoButtons)
                     return (imageCollectionComponentsLarge.Images[componentType.ToString() + "NoButtons"]);
                 return (imageCollectionComponentsLarge.Images[componentType.ToString()]);
             }
@@ -511,15 +509,15 @@ namespace WeldaVo.GUI
         }
         #endregion
 
-        internal Color getErrorColor(DducoDriver.Constants.ErrorPriority prio)
+        internal Color getErrorColor(Constants.ErrorPriority prio)
         {
             switch (prio)
             {
-                case DducoDriver.Constants.ErrorPriority.Info:
+                case Constants.ErrorPriority.Info:
                     return Color.Blue;
-                case DducoDriver.Constants.ErrorPriority.Warning:
+                case Constants.ErrorPriority.Warning:
                     return Color.Orange;
-                case DducoDriver.Constants.ErrorPriority.Error:
+                case Constants.ErrorPriority.Error:
                     return Color.Red;
                 default:
                     return Color.Black;

@@ -299,6 +299,7 @@ namespace WeldaVo.GUI
             this.barButtonItemExit.ImageOptions.Image = (System.Drawing.Image)resources.GetObject("barButtonItemExit.ImageOptions.Image");
             this.barButtonItemExit.ImageOptions.LargeImage = (System.Drawing.Image)resources.GetObject("barButtonItemExit.ImageOptions.LargeImage");
             this.barButtonItemExit.Name = "barButtonItemExit";
+            this.barButtonItemExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItemExit_ItemClick);
             this.barStaticItemOfflineMode.Caption = "Offline mode";
             this.barStaticItemOfflineMode.Id = 35;
             this.barStaticItemOfflineMode.ImageOptions.Image = (System.Drawing.Image)resources.GetObject("barStaticItemOfflineMode.ImageOptions.Image");

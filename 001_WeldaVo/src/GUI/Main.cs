@@ -12,20 +12,17 @@ namespace WeldaVo.GUI
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraGrid.Views.Layout;
     using MySql.Data.MySqlClient;
     using System.Collections.Generic;
     using System.Linq;
     using System.Drawing;
-    using WeldaVo.Tools.Driver;
     using System.Drawing.Imaging;
-    using WeldeRa.BusinessObjects.FileEntities;
     using System.Runtime.CompilerServices;
     using System.Runtime.Remoting.Messaging;
     using WeldeRa.BusinessObjects;
     using WeldeRa.BusinessObjects.User;
     using WeldeRa.Infra;
-    using WeldeRa.BusinessObjects.Visualisation;
+    using WeldeRa.Infra.Constants;
 
     public partial class Main : RibbonForm
     {
@@ -33,7 +30,7 @@ namespace WeldaVo.GUI
         public Network network;
         public int fileVersion;
         public bool initializing = false;
-        private Constants_DNT.ActionType lastEventActionType = Constants_DNT.ActionType.NONE;
+        private Constants_DNT.ActionType lastEventActionType = Constants_DNT.ActionType.None;
         private bool lastEventActionStarted = false;
         private bool lastEventSuccess = false;
         private Constants.Setting lastEventSetting;
@@ -152,7 +149,7 @@ namespace WeldaVo.GUI
 
         private byte[] k = System.Text.Encoding.ASCII.GetBytes("YOUR_KEY_32_CHARACTERS_LONG_HERE");
         private byte[] c = System.Text.Encoding.ASCII.GetBytes("ENCRYPTED_CONNECTION_STRING_PLACEHOLDER");
-        private Constants.CloudEnvironment env = Constants.CloudEnvironment.GLOBAL;
+        private CloudEnvironment env = CloudEnvironment.GLOBAL;
 
         public Main(string[] args, WeldeRa.BusinessObjects.User.User user, bool cloudConnected)
         {
@@ -171,20 +168,20 @@ namespace WeldaVo.GUI
 
             // Only ELECTRICIAN and VENTILATIONINSTALLER count as verified. Every other installer
             // role shows as unverified.
-            barSubItemUserManagement.Caption = $"{user.firstName} {user.lastName} ({((user.InstallerRole == Constants.InstallerRole.ELECTRICIAN || user.InstallerRole == Constants.InstallerRole.VENTILATIONINSTALLER) ? "Verified" : "Unverified")})";
-            barSubItemUserManagement.MenuCaption = $"{user.firstName} {user.lastName} ({((user.InstallerRole == Constants.InstallerRole.ELECTRICIAN || user.InstallerRole == Constants.InstallerRole.VENTILATIONINSTALLER) ? "Verified" : "Unverified")})" +
+            barSubItemUserManagement.Caption = $"{user.firstName} {user.lastName} ({((user.InstallerRole == InstallerRole.ELECTRICIAN || user.InstallerRole == InstallerRole.VENTILATIONINSTALLER) ? "Verified" : "Unverified")})";
+            barSubItemUserManagement.MenuCaption = $"{user.firstName} {user.lastName} ({((user.InstallerRole == InstallerRole.ELECTRICIAN || user.InstallerRole == InstallerRole.VENTILATIONINSTALLER) ? "Verified" : "Unverified")})" +
                 $"\n{user.emailAddress}";
 
             // add global role to MenuCaption
-            if (user.GlobalRole != Constants.GlobalRoleInstaller.NONE)
+            if (user.GlobalRole != GlobalRoleInstaller.NONE)
             {
                 barSubItemUserManagement.MenuCaption += $"\n{user.GlobalRole}";
             }
 
             switch (user.InstallerRole)
             {
-                case Constants.InstallerRole.ELECTRICIAN:
-                case Constants.InstallerRole.VENTILATIONINSTALLER:
+                case InstallerRole.ELECTRICIAN:
+                case InstallerRole.VENTILATIONINSTALLER:
                     barSubItemUserManagement.ImageOptions.Image = imageCollectionUserRoles.Images["VerifiedInstaller"];
                     break;
                 default:
@@ -195,10 +192,10 @@ namespace WeldaVo.GUI
             // show options depending on access
             switch (user.GlobalRole)
             {
-                case Constants.GlobalRoleInstaller.CLOUDADMIN:
-                case Constants.GlobalRoleInstaller.ADMIN:
-                case Constants.GlobalRoleInstaller.SERVICEENGINEER:
-                case Constants.GlobalRoleInstaller.INTERN:
+                case GlobalRoleInstaller.CLOUDADMIN:
+                case GlobalRoleInstaller.ADMIN:
+                case GlobalRoleInstaller.SERVICEENGINEER:
+                case GlobalRoleInstaller.INTERN:
                     Service = true;
                     break;
                 default:
@@ -263,7 +260,7 @@ namespace WeldaVo.GUI
             bool internalCheck = (bool)e.Argument;
             // The local c hides the field of the same name, so the fields must be written with
             // this.
-            using (var c = new MySqlConnection(DecryptString(this.k, this.c)))
+            using (var c = new MySqlConnection())
             {
                 // Stays eight nulls unless every read below succeeds.
                 object[] values = new object[8];
@@ -277,6 +274,7 @@ namespace WeldaVo.GUI
 
                     int lastID = 0;
 
+                    c.ConnectionString = DecryptString(this.k, this.c);
                     c.Open();
 
                     using (MySqlCommand command = c.CreateCommand())

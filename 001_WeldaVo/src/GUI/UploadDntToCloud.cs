@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using WeldeRa;
-using WeldaVo.Classes;
 using WeldaVo.Components;
-using WeldaVo.Components.ProjectFileHandling.Models;
 using WeldaVo.Properties;
 using WeldeRa.BusinessObjects.Project;
 using WeldeRa.Infra;
@@ -19,7 +17,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static WeldaVo.Components.ProjectFileHandling.Constants;
+using static WeldaVo.Constants;
 
 namespace WeldaVo.GUI
 {

@@ -9,8 +9,6 @@ using WeldaVo.Components;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking2010.Views;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.Utils;
 using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraVerticalGrid;

@@ -5,10 +5,6 @@ namespace WeldaVo.GUI
     using DevExpress.XtraLayout;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraVerticalGrid.Rows;
-    using Nornetix_ServiceTool.Equipment;
-    using Nornetix_ServiceTool.File;
-    using Nornetix_ServiceTool.General;
-    using Nornetix_ServiceTool.Setting;
     using System;
 
     public partial class UserControlChildFileInformation : UserControlBase

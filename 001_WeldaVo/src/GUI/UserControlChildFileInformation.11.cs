@@ -2,12 +2,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using WeldaVo.Footprint;
-using NornetixCSM.Tool;
 using DevExpress.Utils;
-using NornetixCSM.Install.Tool.Tester;
-using NornetixCSM.Install.Tool;
 using DevExpress.XtraGrid.Columns;
 
 namespace WeldaVo.GUI

@@ -38,7 +38,7 @@ namespace WeldaVo.GUI
             Main main_ = main;
             // This runs before FileInformation is read below, so the fields show whatever state it
             // leaves behind.
-            main_.LastInfoUpdate();
+            main_.LastInfoUpdate(DateTime.MinValue);
 
             //Fill all project information.
             fileInformation = WeldaVo.Components.Network.Instance.FileInformation;
@@ -393,7 +393,7 @@ namespace WeldaVo.GUI
                 UserControlChildFileInformation.WizardSteps lastWizardStep = (UserControlChildFileInformation.WizardSteps)UserControlBase.viewSettings[UserControlBase.ViewSetting.LastWizardStep];
                 // The welcome and completion pages are separate page types. Each is searched among
                 // its own type, and every other step is searched among WizardPage.
-                if (lastWizardStep == UserControlChildFileInformation.WizardSteps.ProjectInformation)
+                if (lastWizardStep == UserControlChildFileInformation.WizardSteps.Welcome)
                 {
                     this.wizardControlEco.SelectedPage = this.wizardControlEco.Pages.OfType<DevExpress.XtraWizard.WelcomeWizardPage>().FirstOrDefault(x => (string)x.Tag == lastWizardStep.ToString());
                 }

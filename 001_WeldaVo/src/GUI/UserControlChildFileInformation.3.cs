@@ -271,7 +271,7 @@ namespace WeldaVo.GUI
         foreach (KeyValuePair<int, InterfaceComponentsV2>  keyValuePair in Components.Network.Instance.Components)
         {
           // Components of unknown type are left out of the overview.
-          if (keyValuePair.Value.Type != Constants.Type.Unknown)
+          if (keyValuePair.Value.Type != Constants.ComponentType.Unknown)
             pdfComponents.Add(new PdfComponent(this.main, keyValuePair.Value, this.main.imageComponentIcons(keyValuePair.Value.Type.ToString()), this.main.imageComponentLarge(keyValuePair.Value.Type, keyValuePair.Value.Subtype), this.main.imageRfStatistics(keyValuePair.Value.RfStatistics.rssiLevel)));
         }
         ReportNetworkOverview reportNetworkOverview = new ReportNetworkOverview(pdfComponents);
@@ -293,7 +293,7 @@ namespace WeldaVo.GUI
         foreach (KeyValuePair<int, InterfaceComponentsV2> keyValuePair in Components.Network.Instance.Components)
         {
           // A selected key is still skipped if its component type is unknown.
-          if (list.Contains(keyValuePair.Key) && keyValuePair.Value.Type != Constants.Type.Unknown)
+          if (list.Contains(keyValuePair.Key) && keyValuePair.Value.Type != Constants.ComponentType.Unknown)
           {
             ReportComponent reportComponent1 = new ReportComponent(new PdfComponent(this.main, keyValuePair.Value, this.main.imageComponentIcons(keyValuePair.Value.Type.ToString()), this.main.imageComponentLarge(keyValuePair.Value.Type, keyValuePair.Value.Subtype), this.main.imageRfStatistics(keyValuePair.Value.RfStatistics.rssiLevel)));
             // All band visibility and page breaks must be set before CreateDocument below, because
@@ -318,7 +318,7 @@ namespace WeldaVo.GUI
             reportComponent1.Bands["DetailReportBandUserSettings"].PageBreak = this.checkEditComponentInformation.Checked && (keyValuePair.Value.Nodenumber == 1 && this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0 || keyValuePair.Value.Nodenumber == 1 && this.checkEditFanPerformance.Checked || this.checkEditCommunicationInfo.Checked && keyValuePair.Value.Communication == Constants.Communication.Rf && this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0) ? PageBreak.BeforeBand : PageBreak.None;
             // Service settings also need the Service flag, so a user-settings-only report leaves
             // them out.
-            reportComponent1.Bands["DetailReportBandServiceSettings"].Visible = this.checkEditUserSettings.Checked && WeldaVo.Resources.Main.Service;
+            reportComponent1.Bands["DetailReportBandServiceSettings"].Visible = this.checkEditUserSettings.Checked && Main.Service;
             reportComponent1.Bands["DetailReportBandModBus"].Visible = this.checkEditModBus.Checked;
             // ModBus starts a new page whenever user settings precede it.
             reportComponent1.Bands["DetailReportBandModBus"].PageBreak = this.checkEditUserSettings.Checked ? PageBreak.BeforeBand : PageBreak.None;

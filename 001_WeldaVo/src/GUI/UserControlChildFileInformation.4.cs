@@ -103,38 +103,6 @@ namespace WeldaVo.GUI
         }
 
         /// <summary>
-        /// Member names are compared as strings with the page Tag values, so renaming a member also
-        /// means renaming that tag.
-        /// </summary>
-        enum WizardSteps
-        {
-            Welcome,
-            ConceptConfiguration,
-            ConceptControlDhw,
-            ConceptControlCh,
-            ConceptBackupDhw,
-            ConceptBackupCh,
-            CheckThreeWayValve,
-            CheckPump,
-            CheckFreshWaterStation,
-            Electric,
-            Hydraulic,
-            Ventilation,
-            Finish
-        }
-        enum WizardChoice
-        {
-            Yes,
-            No,
-            NotAvailable,
-            CreateReport,
-            Restart,
-            Start,
-            Next,
-            Nothing
-        }
-
-        /// <summary>
         /// Nothing has no case and falls to the default, which returns an empty label.
         /// </summary>
         string setButtonText(WizardChoice buttonchoice)

@@ -1,7 +1,5 @@
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTreeList.Nodes;
 using WeldaVo.Components;
-using NornetixDriver.Driver;
 using System.ComponentModel;
 using System.Linq;
 
@@ -9,50 +7,6 @@ namespace WeldaVo.GUI
 {
     public partial class UserControlChildFileInformation : UserControlBase
     {
-        #region Private Fields
-
-        private System.ComponentModel.IContainer components;
-
-        private DevExpress.XtraWizard.WizardControl wizardControlEco;
-
-        private DevExpress.XtraEditors.LabelControl labelControlConceptControlDhwInfo;
-
-        private DevExpress.XtraEditors.PictureEdit pictureEditConceptControlDhw;
-
-        private DevExpress.XtraEditors.LabelControl labelControlConceptControlChInfo;
-
-        private DevExpress.XtraEditors.PictureEdit pictureEditConceptControlCh;
-
-        private DevExpress.XtraEditors.LabelControl labelControlConceptBackupDhwInfo;
-
-        private DevExpress.XtraEditors.PictureEdit pictureEditConceptBackupDhw;
-
-        private DevExpress.XtraEditors.LabelControl labelControlConceptBackupChInfo;
-
-        private DevExpress.XtraEditors.PictureEdit pictureEditConceptBackupCh;
-
-        private DevExpress.XtraEditors.LabelControl labelControlEta2AirSettings;
-
-        private DevExpress.XtraEditors.LabelControl labelControlEta1AirSettings;
-
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemEta1AirSettings;
-        
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemEta2AirSettings;
-        
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemEtaSettingsCorrect;
-        
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemThermostatType_wizard;
-        
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemtextEditHydr1;
-        
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemtextEditHydr2;
-        
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupConceptControlChReport;
-        
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupConceptBackupChReport;
-
-        #endregion Private Fields       
-
         #region Wizard connection concept
 
         /// <summary>

@@ -2,38 +2,14 @@ using DevExpress.Utils.Behaviors;
 using System.ComponentModel;
 using DevExpress.XtraCharts;
 using System.Windows.Forms;
-using DevExpress.XtraCharts.Native;
-using static CSM_DataConnect.Nornetix.NornetixEnum;
-using CSM_DataConnect.Comfort;
-using CSM_DataConnect;
-using CSM_Database;
-using CSM_CountryData;
-using CSM_ServiceReportData;
-using CSM_DataConnect.Data;
 using System.Runtime.Remoting.Contexts;
 using System.Net.Mail;
-using System.Windows.Controls;
 using System.Drawing.Imaging;
-using System.EnterpriseServices;
 using static DevExpress.Drawing.Printing.DXPaperKind;
-using CSM_DataConnect.StartUp;
-using WeldaVo.ScriptManager;
-using static WeldaVo.ScriptManager.EcoControlStartUpWizardMenu.EcoControlStartUpWizard;
-using CSM_DataConnect.CSM_CalibrationData;
-using CSM_DataConnect.Entalpic;
-using static CSM_DataConnect.Comfort.CONstatus;
-using static CSM_DataConnect.Comfort.SENstatus;
-using static CSM_DataConnect.Comfort.HVTstatus;
-using DevExpress.XtraReports.Native.PivotGridForReporting;
 using static WeldaVo.GUI.UserControlChildFileInformation;
-using MySqlX.XDevAPI.Relational;
 using DevExpress.XtraGauges.Core.Base;
 using System.Security.Policy;
-using static CSM_DataConnect.Calibration.CalibrationClass;
-using DevExpress.XtraLayout.Customization;
-using DevExpress.XtraReports.Native.LightControlConditions;
 using System.Diagnostics.Eventing.Reader;
-using CSM_DataConnect.BEL;
 
 namespace WeldaVo.GUI
 {

@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Timers;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors.Controls;
-using WeldaVo.Classes;
 using DevExpress.XtraTreeList;
 
 namespace WeldaVo.GUI

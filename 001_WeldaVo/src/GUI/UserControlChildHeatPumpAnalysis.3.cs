@@ -6,7 +6,6 @@ using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using WeldaVo.Components;
-using WeldaVo.Helpers;
 using static WeldaVo.Constants_DNT;
 
 namespace WeldaVo.GUI

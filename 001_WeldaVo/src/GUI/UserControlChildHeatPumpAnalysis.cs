@@ -4,20 +4,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using DevExpress.Utils;
-using DevExpress.Charts.Native;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Data.Mask;
-using DevExpress.XtraLayout.Helpers;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 
 using WeldaVo.Components;
 using static WeldaVo.Constants;

@@ -87,7 +87,7 @@ namespace WeldaVo.GUI
 
                     // Non-driver devices are always listed. Drivers are listed only with a node
                     // number below 100 and a nonzero product version.
-                    if ((component.Value.Type != Constants.ComponentTypeV2.DRIVER) || (temp.Type == Constants.ComponentTypeV2.DRIVER && temp.Nodenumber < 100 && temp.ProductVersion != 0))
+                    if ((component.Value.Type != Constants.ComponentType.DRIVER) || (temp.Type == Constants.ComponentType.DRIVER && temp.Nodenumber < 100 && temp.ProductVersion != 0))
                     {
                         TableComponent tableComponent = new TableComponent(main)
                         {

@@ -5,13 +5,9 @@ using System.Collections.Generic;
 using DevExpress.XtraTreeList.Nodes;
 using System.Linq;
 using System.Drawing;
-using Constants;
+using static WeldaVo.Constants;
 using System.Windows.Forms;
-using WeldaVo.Classes;
-using NornetixDriver;
 using WeldaVo.Components;
-using WeldaVo.Classes.JsonFiles;
-using WeldaVo.Class.JsonFiles;
 
 namespace WeldaVo.GUI
 {
@@ -48,8 +44,8 @@ namespace WeldaVo.GUI
                     // A component that throws is skipped and the rest of the tree is still built.
                     try
                     {
-                        if ((c.Type != DevType.BMS)
-                            || (c.Type == DevType.BMS && c.Nodenumber < 100 && c.ProductVersion != 0))
+                        if ((c.Type != ComponentType.DRIVER)
+                            || (c.Type == ComponentType.DRIVER && c.Nodenumber < 100 && c.ProductVersion != 0))
                         { // Remove the Emulator
 
                             Image img = main.imageComponentsStatus("Unknown");
@@ -62,7 +58,7 @@ namespace WeldaVo.GUI
                             // is parsed back to a node number on selection; e.g. "12 - <type>
                             // (<subtype>)".
                             TreeListNode tn = treeListComponents.AppendNode(
-                                new object[] { c.Nodenumber.ToString() + " - " + c.Type.ToText() + (c.Subtype != 0 && c.SubtypeString.ToLower() != "default" ? " (" + c.SubtypeString + ")" : ""), img, c.Type.ToText(), c.Nodenumber },
+                                new object[] { c.Nodenumber.ToString() + " - " + Constants_DNT.ToText(c.Type) + (c.Subtype != 0 && c.SubtypeString.ToLower() != "default" ? " (" + c.SubtypeString + ")" : ""), img, Constants_DNT.ToText(c.Type), c.Nodenumber },
                                 tnParent, c.Nodenumber);
                             
                             tn.StateImageIndex = main.imageIndexComponentIcons(c.Type.ToString());

@@ -11,11 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars.Ribbon;
-using WeldaVo.Services;
-using WeldaVo.Connections;
-using WeldaVo.Firmware;
 using Newtonsoft.Json;
 
 namespace WeldaVo.GUI

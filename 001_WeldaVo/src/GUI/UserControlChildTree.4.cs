@@ -1,26 +1,16 @@
 using WeldaVo.Components;
-using NornetixApiLogAndPrint;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
 using NornetixUtils;
-using NornetixUtils.API;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using NornetixUtils.Objects.v2;
-using WeldaVo.GUI.SnapExtenders;
 using WeldaVo.Properties;
 using static WeldaVo.Constants;
-using WeldaVo.GUI.Printing;
-using WeldaVo.Extensions.Driver;
-using NornetixCSM;
-using WeldaVo.Extenders;
 
 namespace WeldaVo.GUI
 {

@@ -344,7 +344,7 @@ namespace WeldaVo.GUI
             // 
             // bindingSource1
             // 
-            this.bindingSource1.DataSource = typeof(WeldaVo.GUI.InterfaceComponentsV2);
+            this.bindingSource1.DataSource = typeof(WeldaVo.InterfaceComponentsV2);
             // 
             // layoutControlGeneralInfo
             // 

@@ -1,11 +1,8 @@
-using Constants_DevExpress;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using WeldaVo.Components;
@@ -29,9 +26,19 @@ namespace WeldaVo.GUI
         /// </summary>
         private int refreshingComponent = -1;
 
+        // A setting write still waiting for its result (as in UserControlChildCalibration).
+        struct UpdatingSetting
+        {
+            public int nodenumber;
+            public Constants.Setting setting;
+            public string settingrowName;
+            public bool failed;
+        }
+
+        static List<UpdatingSetting> updatingSettings = new List<UpdatingSetting>();
+
         #endregion
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl labelControlSerial;
         private DevExpress.XtraEditors.LabelControl labelControlProductId;
         private DevExpress.XtraEditors.LabelControl labelControlCommunication;

@@ -15,16 +15,14 @@ namespace WeldeRa.Infra.Constants
     }
 
     /// <summary>
-    /// Which client id, scopes and base URLs NornetixCloudAPI.SetApi selects. Http is the type
-    /// Program passes; SetApi has no case for it.
+    /// Which client id, scopes and base URLs NornetixCloudAPI.SetApi selects.
     /// </summary>
     public enum ApiType
     {
         USER,
         USER_APIM,
         INSTALLER,
-        INSTALLER_APIM,
-        Http
+        INSTALLER_APIM
     }
 
     /// <summary>

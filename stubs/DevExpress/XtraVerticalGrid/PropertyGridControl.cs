@@ -16,7 +16,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public class PropertyGridControl : PropertyGrid
+    public class PropertyGridControl : PropertyGrid, ISupportInitialize
     {
         private object selectedObject;
         private bool rowsDirty;
@@ -37,6 +37,10 @@ namespace DevExpress.XtraVerticalGrid
         public RepositoryItemCollection RepositoryItems { get; private set; }
         public ImageCollection ImageList { get; set; }
         public BorderStyles BorderStyle { get; set; }
+
+        /// <summary>The designer brackets its settings with these; the grid applies each setting at once.</summary>
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public event CellValueChangedEventHandler CellValueChanged;
 
