@@ -20,7 +20,7 @@ namespace WeldaVo.Tests
         private readonly string previousFolder;
         public string Folder { get; }
 
-        public DeviceStandIn(string networkFile)
+        public DeviceStandIn(string networkFile, string log = null)
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "stubs", "device", "nornetix_sim.py")))
@@ -31,7 +31,7 @@ namespace WeldaVo.Tests
             Folder = Path.Combine(Path.GetTempPath(), "by-id-" + Guid.NewGuid().ToString("N"));
             var device = Path.Combine(dir.FullName, "stubs", "device");
             var start = new ProcessStartInfo("python3",
-                $"\"{Path.Combine(device, "nornetix_sim.py")}\" \"{Path.Combine(device, networkFile)}\" --dir \"{Folder}\" --stdin-stop")
+                $"\"{Path.Combine(device, "nornetix_sim.py")}\" \"{Path.Combine(device, networkFile)}\" --dir \"{Folder}\" --stdin-stop" + (log == null ? "" : $" --log \"{log}\""))
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,

@@ -27,7 +27,7 @@ namespace WeldaVo.Tests
             {
                 // A node whose link is lost ("10") is read without asking the driver.
                 ClassComponentsUnknown component = new ClassComponentsUnknown();
-                component.setupComponent(null, new[] { node.ToString(), "40", "unknown", "0", "10", "1", "1", "0", "auto", "0", "0", "0", "0", "0", "255", "0" });
+                component.setupComponent((ModuleDriver_2013)null, new[] { node.ToString(), "40", "unknown", "0", "10", "1", "1", "0", "auto", "0", "0", "0", "0", "0", "255", "0" });
                 component.refreshParams(false);
                 components.Add(component);
             }

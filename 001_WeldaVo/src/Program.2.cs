@@ -12,7 +12,7 @@ namespace WeldaVo
         public static SplashScreen splash;
 
         /// <summary>
-        /// Der Haupteinstiegspunkt für die Anwendung.
+        /// Start of the older version (FormNetworkTree); not an entry point, the program starts in Program.Main (Program.cs).
         /// </summary>
         [STAThread]
         static void MainClassic(string[] args = null)

@@ -223,8 +223,8 @@ namespace WeldaVo
             // BrowsableAttribute has no public setter, so its private "browsable" field is written
             // through reflection. The attribute object comes from the type's property descriptors,
             // not from this instance, so the change is shared by every PropertyGridClass object.
-            // If the field is not found by that name, GetField returns null and SetValue throws.
-            attr.GetType().GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(attr, true);
+            // Under Mono the field is the backing field of the Browsable property.
+            (attr.GetType().GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic) ?? attr.GetType().GetField("<Browsable>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(attr, true);
         }
         public void ClearAllParameterVisible()
         {
@@ -235,7 +235,7 @@ namespace WeldaVo
                 // Every property in this class declares [Browsable(false)], so this lookup finds
                 // the declared attribute and not a shared default one.
                 var attr = (BrowsableAttribute)pd.Attributes[typeof(BrowsableAttribute)];
-                attr.GetType().GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(attr, false);
+                (attr.GetType().GetField("browsable", BindingFlags.Instance | BindingFlags.NonPublic) ?? attr.GetType().GetField("<Browsable>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(attr, false);
             }
         }
 

@@ -513,6 +513,10 @@ class Box:
         self.installer = False
         self.fan_target = None
         self.add_log(1, text)
+        if self.calib_state == "idle":
+            # an uncalibrated box calibrates its fan after the start ("Restart calibration")
+            self.calib_state, self.calib_steps, self.calib_rows = "busy", self.calib_targets(), {}
+            self.calib_step_started = self.now()
 
     # ---------------------------------------------------------------- firmware update (CSM)
     def rebooting(self):

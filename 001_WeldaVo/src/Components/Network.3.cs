@@ -191,22 +191,20 @@ namespace WeldaVo.Components
                         dntFile.Info.Ventilation.Fan = new Fan();
                         if (component.SensorValues.ContainsKey(SensorType.TemperatureODA))
                         {
-                            // The cast binds before the multiplication, so the fraction is dropped
-                            // before scaling to tenths. For example, 21.7 gives 21 * 10 = 210, and
-                            // -3.6 gives -3 * 10 = -30, because the cast truncates toward zero.
-                            dntFile.Info.Ventilation.Sensor.TempOda = new InfoValue() { Val = (int)component.SensorValues[SensorType.TemperatureODA] * 10 };
+                            // Scaled to tenths before the cast: 21.7 gives 217.
+                            dntFile.Info.Ventilation.Sensor.TempOda = new InfoValue() { Val = (int)(component.SensorValues[SensorType.TemperatureODA] * 10) };
                         }
                         if (component.SensorValues.ContainsKey(SensorType.TemperatureSUP))
                         {
-                            dntFile.Info.Ventilation.Sensor.TempOda = new InfoValue() { Val = (int)component.SensorValues[SensorType.TemperatureSUP] * 10 };
+                            dntFile.Info.Ventilation.Sensor.TempSup = new InfoValue() { Val = (int)(component.SensorValues[SensorType.TemperatureSUP] * 10) };
                         }
                         if (component.SensorValues.ContainsKey(SensorType.TemperatureETA))
                         {
-                            dntFile.Info.Ventilation.Sensor.TempOda = new InfoValue() { Val = (int)component.SensorValues[SensorType.TemperatureETA] * 10 };
+                            dntFile.Info.Ventilation.Sensor.TempEta = new InfoValue() { Val = (int)(component.SensorValues[SensorType.TemperatureETA] * 10) };
                         }
                         if (component.SensorValues.ContainsKey(SensorType.TemperatureEHA))
                         {
-                            dntFile.Info.Ventilation.Sensor.TempOda = new InfoValue() { Val = (int)component.SensorValues[SensorType.TemperatureEHA] * 10 };
+                            dntFile.Info.Ventilation.Sensor.TempEha = new InfoValue() { Val = (int)(component.SensorValues[SensorType.TemperatureEHA] * 10) };
                         }
 
                         if (component.SensorValues.ContainsKey(SensorType.FanspeedSupFiltered))
@@ -511,9 +509,9 @@ namespace WeldaVo.Components
                         dntFile.Info.HeatRecovery.Bypass.TempSupTgt = new InfoValue() { Val = (int)(component.BypassInfo.requestedTemperature * 10) };
                         dntFile.Info.HeatRecovery.ProtectFrost = new ProtectFrost();
                         // Val is fixed at -1. The frost-protection state itself is carried in
-                        // AdditionalProperties under the key "val", so it reaches the file without
+                        // AdditionalProperties under the key "state", so it reaches the file without
                         // passing through the numeric Val.
-                        dntFile.Info.HeatRecovery.ProtectFrost.State = new InfoValue() { Val = -1, AdditionalProperties = new Dictionary<string, object>() { { "val", component.FrostProtectInfo.state } } };
+                        dntFile.Info.HeatRecovery.ProtectFrost.State = new InfoValue() { Val = -1, AdditionalProperties = new Dictionary<string, object>() { { "state", component.FrostProtectInfo.state } } };
                         // The reduction percentage is truncated. For example, 37.9 gives 37.
                         dntFile.Info.HeatRecovery.ProtectFrost.PressReduct = new InfoValue() { Val = (int)component.FrostProtectInfo.pressureReductionPercentage };
                         dntFile.Info.HeatRecovery.ProtectFrost.LvlHeater = new InfoValue() { Val = component.FrostProtectInfo.heaterLevel };
@@ -1298,10 +1296,9 @@ namespace WeldaVo.Components
                     }
 
                     infoNode.General.SubType = new InfoValue() { Val = component.nodeNetworkRow.sub };
-                    // netw is turned into a string because Enum.TryParse only takes strings. A
-                    // numeric value parses by value, even if no member has that value. A value
-                    // that does not parse leaves NetworkType null.
-                    if (Enum.TryParse(component.nodeNetworkRow.netw.ToString(), true, out NetworkTypeVal netw))
+                    // An RF node is "Wireless"; Wired and Virtual keep their names. A value that
+                    // does not parse (None, WiredRf) leaves NetworkType null.
+                    if (Enum.TryParse(component.nodeNetworkRow.netw == Communication.Rf ? "Wireless" : component.nodeNetworkRow.netw.ToString(), true, out NetworkTypeVal netw))
                     {
                         infoNode.General.NetworkType = new NetworkType() { Val = netw };
                     }
@@ -1309,9 +1306,8 @@ namespace WeldaVo.Components
                     infoNode.General.Addr = new InfoValue() { Val = component.nodeNetworkRow.addr };
                     infoNode.General.Parent = new InfoValue() { Val = component.nodeNetworkRow.prnt };
                     infoNode.General.Asso = new InfoValue() { Val = component.nodeNetworkRow.asso };
-                    // The node carries only SoftwareVersion, without the product-version prefix
-                    // used for the box.
-                    infoNode.General.SwVersion = new SwVersion() { Val = component.SoftwareVersion };
+                    // Product and software version joined with a dot, as for the box.
+                    infoNode.General.SwVersion = new SwVersion() { Val = $"{component.ProductVersion}.{component.SoftwareVersion}" };
                     infoNode.General.SerialBoard = new SerialBoard() { Val = component.ProductSerial };
                     // The serial, name and uptime of a node are always written as null.
                     infoNode.General.SerialNornetix = null;
@@ -1326,12 +1322,9 @@ namespace WeldaVo.Components
                     infoNode.NetworkNornetix.RssiRfN2H = new InfoValue() { Val = component.RfStatistics.rssiDBmHopNode };
                     infoNode.NetworkNornetix.HopRf = new InfoValue() { Val = component.RfStatistics.hopNode };
                     infoNode.Ventilation = new Ventilation2();
-                    // Same conversion as for netw: a numeric stat parses by value, and a failure
-                    // leaves State null.
-                    if (Enum.TryParse(component.nodeNetworkRow.stat.ToString(), true, out StateVal stat))
-                    {
-                        infoNode.Ventilation.State = new State() { Val = stat };
-                    }
+                    // Status and StateVal list the states in the same order (AutomaticMode is
+                    // AUTO ... PermanentManualMode3 is CNT3); AlarmMode and None are "-".
+                    infoNode.Ventilation.State = new State() { Val = (int)component.nodeNetworkRow.stat <= (int)StateVal.CNT3 ? (StateVal)(int)component.nodeNetworkRow.stat : StateVal.Minus };
 
                     // cntdwn is copied unchanged as the time left in the current state.
                     infoNode.Ventilation.TimeStateRemain = new InfoValue() { Val = component.nodeNetworkRow.cntdwn };

@@ -1011,12 +1011,214 @@ namespace WeldaVo.Components
             return true;
         }
 
+        /// <summary>
+        /// Reads back what ConvertNetworkToJsonDntFile (Network.3.cs) writes: one component per info
+        /// node with its network row, versions, serial, sensors, RF values and node settings; node 1
+        /// also gets the box data. A file without info nodes is no network file: false, and the
+        /// components stay as they are.
+        /// </summary>
         public bool ConvertFromV6JsonFile(DorvoVan.DntFile dntFile)
         {
+            if (dntFile == null || dntFile.InfoNodes == null || dntFile.InfoNodes.Nodes == null || dntFile.InfoNodes.Nodes.Count == 0)
+                return false;
             SortedDictionary<int, InterfaceComponentsV2> newcomponents = new SortedDictionary<int, InterfaceComponentsV2>();
+            DorvoVan.BusinessObjects.Info info = dntFile.Info ?? new DorvoVan.BusinessObjects.Info();
+            DorvoVan.BusinessObjects.Config config = dntFile.Config ?? new DorvoVan.BusinessObjects.Config();
+            foreach (DorvoVan.BusinessObjects.InfoNode infoNode in dntFile.InfoNodes.Nodes)
+            {
+                var general = infoNode.General ?? new DorvoVan.BusinessObjects.General2();
+                var ventilation = infoNode.Ventilation ?? new DorvoVan.BusinessObjects.Ventilation2();
+                var rf = infoNode.NetworkNornetix ?? new DorvoVan.BusinessObjects.NetworkNornetix();
+                NetworkRow node = new NetworkRow
+                {
+                    node = infoNode.Node,
+                    type = general.Type != null ? general.Type.Val.ToString().ToLower() : "",
+                    sub = general.SubType?.Val ?? 0,
+                    netw = general.NetworkType == null ? Communication.None : general.NetworkType.Val == DorvoVan.BusinessObjects.NetworkTypeVal.Wireless ? Communication.Rf
+                        : general.NetworkType.Val == DorvoVan.BusinessObjects.NetworkTypeVal.Wired ? Communication.Wired : Communication.Virtual,
+                    addr = general.Addr?.Val ?? 0,
+                    ptcl = -1,
+                    prnt = general.Parent?.Val ?? 0,
+                    asso = general.Asso?.Val ?? 0,
+                    cerr = rf.CommErrorCtr?.Val ?? 0,
+                    stat = ventilation.State == null || ventilation.State.Val == DorvoVan.BusinessObjects.StateVal.Minus ? Status.None : (Status)(int)ventilation.State.Val,
+                    cntdwn = ventilation.TimeStateRemain?.Val ?? 0,
+                    stts = ventilation.Mode != null ? ventilation.Mode.Val.ToString().ToLower() : "",
+                    trgt = ventilation.FlowLvlTgt?.Val ?? 0,
+                    dbt = ventilation.FlowLvlTgt?.Val ?? 0,
+                    ovrl = ventilation.FlowLvlOvrl?.Val ?? 0,
+                    snsr = ventilation.FlowLvlReqSensor?.Val ?? 0,
+                    cval = ventilation.Pos?.Val ?? 0,
+                };
+                // The box's versions and serial stand in Info.General.Board.
+                var board = infoNode.Node == 1 && info.General != null ? info.General.Board : null;
+                ParseProductSoftwareVersion(board != null && board.SwVersionBox != null ? board.SwVersionBox.Val : general.SwVersion?.Val, out int productVersion, out string softwareVersion);
+                string serial = board != null && board.SerialBoardBox != null ? board.SerialBoardBox.Val : general.SerialBoard?.Val;
+                InterfaceComponentsV2 newcomponent = CreateComponent(driver, node, productVersion, softwareVersion, serial ?? "N/A", convertionFile: true);
 
+                Dictionary<SensorType, double> sensors = new Dictionary<SensorType, double>();
+                if (infoNode.Sensor?.Co2 != null) sensors[SensorType.CO2] = infoNode.Sensor.Co2.Val;
+                if (infoNode.Sensor?.Rh != null) sensors[SensorType.RH] = infoNode.Sensor.Rh.Val;
+                if (infoNode.Sensor?.Temp != null) sensors[SensorType.Temperature] = infoNode.Sensor.Temp.Val;
+
+                RfStatistics rfStatistics = new RfStatistics
+                {
+                    nodeNumber = node.node,
+                    address = node.addr,
+                    HomeID = info.General?.NetworkNornetix?.HomeIdRf?.Val,
+                    connectionStatus = newcomponent.NetworkStatus,
+                    rssiDBm = rf.RssiRfN2M?.Val ?? 0,
+                    rssiDBmHopNode = rf.RssiRfN2H?.Val ?? 0,
+                    hopNode = rf.HopRf?.Val ?? 0,
+                };
+                rfStatistics.rssiLevel = driver.Rf_getRssiLevel(rfStatistics.rssiDBm);
+                rfStatistics.rssiLevelHopNode = driver.Rf_getRssiLevel(rfStatistics.rssiDBmHopNode);
+                newcomponent.SetRfStatistics(rfStatistics);
+
+                Dictionary<SettingType, Dictionary<Setting, ConfigRow>> settings = new Dictionary<SettingType, Dictionary<Setting, ConfigRow>>();
+                void Put(SettingType settingType, Setting setting, int? value)
+                {
+                    if (value == null)
+                        return;
+                    if (!settings.ContainsKey(settingType))
+                        settings.Add(settingType, new Dictionary<Setting, ConfigRow>());
+                    settings[settingType][setting] = new ConfigRow { setting = setting, value = value.Value };
+                }
+                var configNode = dntFile.ConfigNodes?.Nodes?.FirstOrDefault(x => x.Node == infoNode.Node);
+                if (configNode != null)
+                {
+                    Put(SettingType.NodeConfig, Setting.NodeConfigAutomaticMinimum, configNode.FlowLvlAutoMin?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigAutomaticMaximum, configNode.FlowLvlAutoMax?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigMaximumFlow, configNode.FlowMax?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigCo2Setpoint, configNode.Co2SetPoint?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeParaCo2Algoritme, configNode.Co2DetMode?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigRhSetpoint, configNode.RhSetPoint?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigRhDelta, configNode.RhDetMode?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigManualButton1, configNode.FlowLvlMan1?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigManualButton2, configNode.FlowLvlMan2?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigManualButton3, configNode.FlowLvlMan3?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigManualTime, configNode.TimeMan?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigSwitchSensorSwitchMode, configNode.SwitchMode?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigSwitchSensorSwitchValue, configNode.FlowLvlSwitch?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigActuatorRange, configNode.TimeMove?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigActuatorHybridValue, configNode.HybridThs?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigTemperatureDependent, configNode.TempDepEnable?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigActuatorType, configNode.Type?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigActuatorKeepPoweredAtEnd, configNode.MotorHoldMode?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigActuatorOutputAsPwm, configNode.HybridCtrlMode?.Val);
+                    Put(SettingType.NodeConfig, Setting.NodeConfigSensorVisualisationLevel, configNode.ShowSensorLvl?.Val);
+                }
+
+                if (infoNode.Node == 1)
+                {
+                    // Box sensors: temperatures in tenths.
+                    var boxSensor = info.Ventilation?.Sensor;
+                    if (boxSensor?.TempOda != null) sensors[SensorType.TemperatureODA] = boxSensor.TempOda.Val / 10d;
+                    if (boxSensor?.TempSup != null) sensors[SensorType.TemperatureSUP] = boxSensor.TempSup.Val / 10d;
+                    if (boxSensor?.TempEta != null) sensors[SensorType.TemperatureETA] = boxSensor.TempEta.Val / 10d;
+                    if (boxSensor?.TempEha != null) sensors[SensorType.TemperatureEHA] = boxSensor.TempEha.Val / 10d;
+                    var weather = info.WeatherHandler?.General;
+                    if (weather?.SpeedWind != null) sensors[SensorType.WeatherStationWindSpeed] = weather.SpeedWind.Val;
+                    if (weather?.TempOutside != null) sensors[SensorType.WeatherStationTemperature] = weather.TempOutside.Val / 10d;
+
+                    // IO board and LAN
+                    Dictionary<Setting, string> bmbIoInfo = new Dictionary<Setting, string>();
+                    string[] comm = board?.SwVersionComm?.Val?.Split('.');
+                    if (comm != null && comm.Length == 4)
+                    {
+                        bmbIoInfo[Setting.IoBoardInfoProductVersion] = comm[0];
+                        bmbIoInfo[Setting.IoBoardInfoSoftwareVersion] = comm[1];
+                        bmbIoInfo[Setting.IoBoardInfoSoftwareRevision] = comm[2];
+                        bmbIoInfo[Setting.IoBoardInfoSoftwareTest] = comm[3];
+                    }
+                    if (board?.SerialBoardComm != null) bmbIoInfo[Setting.IoBoardInfoSerialnumber] = board.SerialBoardComm.Val;
+                    if (board?.UpTime != null) bmbIoInfo[Setting.IoBoardInfoUptime] = board.UpTime.Val.ToString();
+                    var lan = info.General?.Lan;
+                    if (lan?.Ip != null) bmbIoInfo[Setting.TcpIpIpAddress] = lan.Ip.Val;
+                    if (lan?.Mac != null) bmbIoInfo[Setting.TcpIpMacAddress] = lan.Mac.Val;
+                    if (lan?.DefaultGateway != null) bmbIoInfo[Setting.TcpIpDefaultGateway] = lan.DefaultGateway.Val;
+                    if (lan?.HostName?.Val != null && lan.HostName.Val.StartsWith("nornetix")) bmbIoInfo[Setting.TcpIpHostnameNumber] = int.Parse(lan.HostName.Val.Substring(8)).ToString();
+                    var configLan = config.General?.Lan;
+                    if (configLan?.Dhcp != null) bmbIoInfo[Setting.TcpIpDhcpActive] = configLan.Dhcp.Val.ToString();
+                    if (configLan?.StaticIp != null) bmbIoInfo[Setting.TcpIpStaticIpAddress] = configLan.StaticIp.Val;
+                    if (configLan?.StaticNetMask != null) bmbIoInfo[Setting.TcpIpStaticNetworkMask] = configLan.StaticNetMask.Val;
+                    else if (lan?.NetMask != null) bmbIoInfo[Setting.TcpIpStaticNetworkMask] = lan.NetMask.Val;
+                    if (configLan?.StaticDefaultGateway != null) bmbIoInfo[Setting.TcpIpStaticDefaultGateway] = configLan.StaticDefaultGateway.Val;
+                    newcomponent.SetBmbIoInfo(bmbIoInfo);
+
+                    // Heat recovery
+                    var heatRecovery = info.HeatRecovery;
+                    if (heatRecovery?.General?.TimeFilterRemain != null)
+                        newcomponent.SetFilterInfo(new FilterInfo { remainingLifetimeDays = heatRecovery.General.TimeFilterRemain.Val, remainingLifetimeString = heatRecovery.General.TimeFilterRemain.Val + " days" });
+                    if (heatRecovery?.Bypass != null)
+                        newcomponent.SetBypassInfo(new BypassInfo { bypassPosition = heatRecovery.Bypass.Pos?.Val ?? 0, requestedTemperature = (heatRecovery.Bypass.TempSupTgt?.Val ?? 0) / 10d });
+                    var frost = heatRecovery?.ProtectFrost;
+                    if (frost != null)
+                        newcomponent.SetFrostProtectInfo(new FrostProtectInfo
+                        {
+                            state = frost.State != null && frost.State.AdditionalProperties.ContainsKey("state") ? frost.State.AdditionalProperties["state"]?.ToString() : null,
+                            pressureReductionPercentage = frost.PressReduct?.Val ?? 0,
+                            heaterLevel = frost.LvlHeater?.Val ?? 0,
+                        });
+
+                    // Box settings
+                    var setup = config.General?.Setup;
+                    Dictionary<Setting, ConfigRow> initialSettings = new Dictionary<Setting, ConfigRow>();
+                    if (setup?.Complete != null) initialSettings[Setting.InitialSettingsInstallComplete] = new ConfigRow { setting = Setting.InitialSettingsInstallComplete, value = setup.Complete.Val };
+                    if (setup?.Language != null) initialSettings[Setting.InitialSettingsLanguage] = new ConfigRow { setting = Setting.InitialSettingsLanguage, value = setup.Language.Val };
+                    if (setup?.Country != null) initialSettings[Setting.InitialSettingsCountry] = new ConfigRow { setting = Setting.InitialSettingsCountry, value = setup.Country.Val };
+                    newcomponent.SetInitialSettings(initialSettings);
+                    Put(SettingType.ModBus, Setting.ModBusAddress, config.General?.Modbus?.Addr?.Val);
+                    Put(SettingType.ModBus, Setting.ModBusOffset, config.General?.Modbus?.Offset?.Val);
+                    var ctrl = config.Ventilation?.Ctrl;
+                    Put(SettingType.VentCtrl, Setting.VentCtrlBalanceTreshold, ctrl?.TreeBalanceThs?.Val);
+                    Put(SettingType.VentCtrl, Setting.VentCtrlTemperatureDependend, ctrl?.TempDepEnable?.Val);
+                    Put(SettingType.VentCtrl, Setting.VentCtrlTemperatureLow, ctrl?.TempDepThsLow?.Val);
+                    Put(SettingType.VentCtrl, Setting.VentCtrlTemperatureHigh, ctrl?.TempDepThsHigh?.Val);
+                    var fan = config.Ventilation?.Calibration;
+                    Put(SettingType.Fan, Setting.FanMaximumHighLevelOnSilentBox, fan?.PwmEhaCfg?.Val);
+                    Put(SettingType.Fan, Setting.FanCalibrationOnManual2Active, fan?.CalibOnMan2?.Val);
+                    Put(SettingType.Fan, Setting.FanGroundBoundActive, fan?.GroundBound?.Val);
+                    Put(SettingType.Fan, Setting.FanGroundBoundHeadCount, fan?.HeadCount?.Val);
+                    Put(SettingType.Fan, Setting.FanPzone1Max, fan?.PressSupCfgZone1?.Val);
+                    Put(SettingType.Fan, Setting.FanPzone2Max, fan?.PressSupCfgZone2?.Val);
+                    Put(SettingType.Fan, Setting.FanPoutMax, fan?.PressEhaCfg?.Val);
+                    Put(SettingType.Fan, Setting.FanQzone1Max, fan?.FlowSupCfgZone1?.Val);
+                    Put(SettingType.Fan, Setting.FanQzone2Max, fan?.FlowSupCfgZone2?.Val);
+                    Put(SettingType.Fan, Setting.FanQoutMax, fan?.FlowEhaCfg?.Val);
+                    Put(SettingType.Bypass, Setting.BypassMode, config.HeatRecovery?.Bypass?.Mode?.Val);
+                    Put(SettingType.Bypass, Setting.BypassAdaptiveControl, config.HeatRecovery?.Bypass?.Adaptive?.Val);
+                    Put(SettingType.FrostProtect, Setting.FrostProtectHeaterAllowed, config.HeatRecovery?.ProtectFrost?.HeaterAllow?.Val);
+                    var nightBoost = config.NightBoost?.General;
+                    Put(SettingType.NightBoost, Setting.NightBoostActive, nightBoost?.Enable?.Val);
+                    Put(SettingType.NightBoost, Setting.NightBoostTemperatureSetpoint, nightBoost?.TempStart?.Val);
+                    Put(SettingType.NightBoost, Setting.NightBoostStartMonth, nightBoost?.MonthStart?.Val);
+                    Put(SettingType.NightBoost, Setting.NightBoostStopMonth, nightBoost?.MonthStop?.Val);
+                    Put(SettingType.NightBoost, Setting.NightBoostStartTime, nightBoost?.TimeStart?.Val);
+                    Put(SettingType.NightBoost, Setting.NightBoostStopTime, nightBoost?.TimeStop?.Val);
+                    Put(SettingType.NightBoost, Setting.NightBoostCutoffRequest, nightBoost?.FlowLvlReqMax?.Val);
+                    var ventCool = config.VentCool?.General;
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnMonday, ventCool?.EnableMonday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnTuesday, ventCool?.EnableTuesday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnWednesday, ventCool?.EnableWednesday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnThursday, ventCool?.EnableThursday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnFriday, ventCool?.EnableFriday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnSaturday, ventCool?.EnableSaturday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolActiveOnSunday, ventCool?.EnableSunday?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolStartTime, ventCool?.TimeStart?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolStopTime, ventCool?.TimeStop?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolMode, ventCool?.Mode?.Val);
+                    Put(SettingType.VentCool, Setting.VentCoolMaxWindSpeed, ventCool?.SpeedWindMax?.Val);
+                }
+                newcomponent.SetSensorValues(sensors);
+                newcomponent.SetUserSettings(settings);
+                newcomponent.SetIsInitialUpdatedTrue();
+                if (dntFile.Metadata != null)
+                    newcomponent.SetLastUpdateAllInfo(dntFile.Metadata.Captured.LocalDateTime);
+                newcomponents.Add(newcomponent.Nodenumber, newcomponent);
+            }
             components = newcomponents;
-            return false;
+            return true;
         }
 
         #endregion File

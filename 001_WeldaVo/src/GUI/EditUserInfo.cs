@@ -52,8 +52,7 @@ namespace WeldaVo.GUI
         private LayoutControlItem layoutControlItem6;
 
         /// <summary>
-        /// Save replaces this from the LastEnvironment setting. Delete uses whatever value the
-        /// field holds at that moment.
+        /// Save and Delete replace this from the LastEnvironment setting.
         /// </summary>
         private CloudEnvironment env = CloudEnvironment.BFF;
 
@@ -229,6 +228,7 @@ namespace WeldaVo.GUI
             Settings.Default.Save();
             try
             {
+                Enum.TryParse(Settings.Default.LastEnvironment, out env);
                 await WeldeRa.NornetixCloudAPI.Instance.DeleteUserAsync(env);
                 // The main form is closed only after the delete call has completed.
                 main.Close();

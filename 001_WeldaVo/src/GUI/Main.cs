@@ -165,6 +165,8 @@ namespace WeldaVo.GUI
 
             this.user = user;
             this.cloudConnected = cloudConnected;
+            // The cloud calls of this window go to the environment the user logged in to.
+            Enum.TryParse(Properties.Settings.Default.LastEnvironment, out env);
 
             // Only ELECTRICIAN and VENTILATIONINSTALLER count as verified. Every other installer
             // role shows as unverified.

@@ -180,6 +180,7 @@ namespace WeldaVo.GUI
             if (fileInformation.startupControlInfo == null)
             {
                 fileInformation.startupControlInfo = new Dictionary<string, object>();
+                Components.Network.Instance.FileInformation = fileInformation;
             }
             WizardPage page = wc.Pages.OfType<WizardPage>().FirstOrDefault(x => (string)x.Tag == currentStep.ToString());
             // The cast assumes component 1 is a ComponentChildBmbEco and throws otherwise.

@@ -59,11 +59,24 @@ namespace DevExpress.XtraEditors
             else if (DropDownStyle != ComboBoxStyle.DropDownList) Text = text;
         }
 
+        private bool applying;
+
+        /// <summary>Style and sorting change; the shown value stays, without change events (Windows Forms resets it).</summary>
         private void ApplyProperties()
         {
-            DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            if (Sorted != Properties.Sorted) Sorted = Properties.Sorted;
-            AppearanceHelper.Apply(Properties.Appearance, this);
+            string text = Text;
+            applying = true;
+            try
+            {
+                DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+                if (Sorted != Properties.Sorted) Sorted = Properties.Sorted;
+                AppearanceHelper.Apply(Properties.Appearance, this);
+                if (Text != text) Text = text;
+            }
+            finally
+            {
+                applying = false;
+            }
         }
 
         private void RaiseIfChanged()
@@ -76,12 +89,14 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (applying) return;
             base.OnSelectedIndexChanged(e);
             RaiseIfChanged();
         }
 
         protected override void OnTextChanged(EventArgs e)
         {
+            if (applying) return;
             base.OnTextChanged(e);
             RaiseIfChanged();
         }

@@ -135,6 +135,17 @@ namespace DevExpress.XtraEditors
             finally { fitting = false; }
         }
 
+        /// <summary>
+        /// In the Default and Horizontal modes the label is at least one text line high (the designer's
+        /// 13 px are too low for this font, and a Label shows no line that doesn't fit).
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (autoSizeMode == LabelAutoSizeMode.Default || autoSizeMode == LabelAutoSizeMode.Horizontal)
+                height = Math.Max(height, Font.Height + 1 + Padding.Vertical);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
