@@ -52,6 +52,7 @@ namespace WeldaVo.Tests
             }
             previousFolder = Environment.GetEnvironmentVariable("NORNETIX_SERIAL_BY_ID");
             Environment.SetEnvironmentVariable("NORNETIX_SERIAL_BY_ID", Folder);
+            ServiceJobsTests.ForgetWindows();
         }
 
         public void Dispose()

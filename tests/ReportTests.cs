@@ -7,6 +7,10 @@ using DevExpress.XtraReports.UI;
 using WeldaVo.GUI;
 using Xunit;
 
+// Mono's Windows Forms does not take windows made on several threads at once (the test host crashed when
+// two classes' window tests ran side by side): the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WeldaVo.Tests
 {
     /// <summary>
@@ -26,27 +30,31 @@ namespace WeldaVo.Tests
     [Collection("Network")]
     public class ReportTests
     {
-        // Passes on its own, but the main window it opens on the test's thread upsets the other window tests in the
-        // whole run (a hang, or the login/start tests timing out), so it is skipped until the main window can be
-        // made for a test without that.
-        [Fact(Skip = "its main window upsets the other window tests in the whole run; passes on its own")]
+        [Fact]
         public void ComponentReportHoldsTheSettingsAndErrors_AndLeavesOutAHiddenBand()
         {
-            using (Main main = NewMain())
+            var controller = LoadNetwork()[2];
+            List<string> texts = null;
+            // The main window (the report takes its pictures from it) lives on a thread of its own, and its
+            // handlers leave the shared network with it.
+            ServiceJobsTests.RunWithDialogCloser(() =>
             {
-                var controller = LoadNetwork()[2];
-                var report = new ReportComponent(new PdfComponent(main, controller, null, null, null));
-                report.Bands["DetailReportBandServiceSettings"].Visible = false;
-                report.CreateDocument();
-                var texts = Texts(report);
+                using (Main main = NewMain())
+                {
+                    ServiceJobsTests.ForgetWindows();
+                    var report = new ReportComponent(new PdfComponent(main, controller, null, null, null));
+                    report.Bands["DetailReportBandServiceSettings"].Visible = false;
+                    report.CreateDocument();
+                    texts = Texts(report);
+                }
+            }, text => { });
 
-                Assert.Equal(new[] { Constants_DNT.ToText("Setting", nameof(Constants.Setting.NodeConfigAutomaticMinimum)), "10" },
-                    texts.SkipWhile(t => t != Constants_DNT.ToText("Setting", nameof(Constants.Setting.NodeConfigAutomaticMinimum))).Take(2));
-                Assert.Contains(Constants_DNT.ToText(Constants.ErrorType.ErrorConnectionLost), texts);
-                // The service settings band is hidden: its setting and its title are left out.
-                Assert.DoesNotContain(Constants_DNT.ToText("Setting", nameof(Constants.Setting.FanAbsoluteMinimumFanspeed)), texts);
-                Assert.DoesNotContain("Service settings", texts);
-            }
+            Assert.Equal(new[] { Constants_DNT.ToText("Setting", nameof(Constants.Setting.NodeConfigAutomaticMinimum)), "10" },
+                texts.SkipWhile(t => t != Constants_DNT.ToText("Setting", nameof(Constants.Setting.NodeConfigAutomaticMinimum))).Take(2));
+            Assert.Contains(Constants_DNT.ToText(Constants.ErrorType.ErrorConnectionLost), texts);
+            // The service settings band is hidden: its setting and its title are left out.
+            Assert.DoesNotContain(Constants_DNT.ToText("Setting", nameof(Constants.Setting.FanAbsoluteMinimumFanspeed)), texts);
+            Assert.DoesNotContain("Service settings", texts);
         }
 
         [Fact]

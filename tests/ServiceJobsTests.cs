@@ -79,7 +79,7 @@ namespace WeldaVo.Tests
             }
         }
 
-        [Fact(Skip = "Passes alone; in the full run the reply does not reach the output event in time (ordering with other Network tests, not yet found)")]
+        [Fact]
         public void CommanderSendsATypedCommandAndShowsTheReply()
         {
             bool driverLog = Network.Instance.DriverLog;
@@ -99,9 +99,12 @@ namespace WeldaVo.Tests
                 {
                     Network.Instance.DriverLog = true;
                     box.Run(ActionType.SendCommand, () => Network.Instance.SendCommand("swversion"));
-                    Assert.True(replied.Wait(TimeSpan.FromSeconds(20)));
+                    bool seen = replied.Wait(TimeSpan.FromSeconds(20));
                     lock (output)
+                    {
+                        Assert.True(seen, "output: " + string.Join("|", output));
                         Assert.Contains(output, o => o.Contains(">> swversion"));
+                    }
                 }
                 finally
                 {
@@ -183,10 +186,7 @@ namespace WeldaVo.Tests
                     {
                         foreach (string item in new[] { "barCheckItemDriverLog", "barCheckItemUnlock", "barCheckItemCommander" })
                             visible.Add(((DevExpress.XtraBars.BarItem)typeof(Main).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Visibility);
-                        // The shared network outlives this window: its handlers go with it.
-                        Network.Instance.UnlockEvent -= (Network.Unlock)Delegate.CreateDelegate(typeof(Network.Unlock), main, "UnlockEventHandler");
-                        Network.Instance.UserActionEvent -= (Network.UserAction)Delegate.CreateDelegate(typeof(Network.UserAction), main, "UserActionEventHandler");
-                        Network.Instance.ActionProgressEvent -= (Network.ActionProgress)Delegate.CreateDelegate(typeof(Network.ActionProgress), main, "ActionProgressHandler");
+                        ForgetWindows();
                     }
                     using (var service = new ServiceLogin())
                     using (var type = new System.Windows.Forms.Timer { Interval = 300 })
@@ -213,6 +213,22 @@ namespace WeldaVo.Tests
                 Main.Service = false;
                 Environment.SetEnvironmentVariable("NORNETIX_SERIAL_BY_ID", portsFolder);
                 Directory.Delete(noPorts, true);
+            }
+        }
+
+        /// <summary>
+        /// The shared network outlives the windows of the tests: their handlers go with them. A window's handler left
+        /// behind would run on the refresh thread and make controls there, and what that thread posts afterwards (the
+        /// driver log's writer finishing) would wait for a message loop that thread never runs.
+        /// </summary>
+        internal static void ForgetWindows()
+        {
+            foreach (string name in new[] { "UnlockEvent", "UserActionEvent", "ActionProgressEvent" })
+            {
+                FieldInfo field = typeof(Network).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (Delegate handler in ((Delegate)field.GetValue(Network.Instance))?.GetInvocationList() ?? new Delegate[0])
+                    if (handler.Target is Control)
+                        field.SetValue(Network.Instance, Delegate.Remove((Delegate)field.GetValue(Network.Instance), handler));
             }
         }
 
