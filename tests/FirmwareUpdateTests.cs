@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using Xunit;
 using WeldaVo.Components;
@@ -81,14 +80,12 @@ namespace WeldaVo.Tests
         /// </summary>
         private sealed class RenoNetwork : IDisposable
         {
-            private readonly DeviceStandIn box = new DeviceStandIn("network-reno.json");
+            private readonly NetworkJobsTests.SimulatedNetwork network = new NetworkJobsTests.SimulatedNetwork("network-reno.json");
             private readonly string folder = Path.Combine(Path.GetTempPath(), "psildr-" + Guid.NewGuid().ToString("N"));
 
             public RenoNetwork()
             {
                 Directory.CreateDirectory(folder);
-                Assert.True(Network.Instance.ConnectToDriver());
-                Network.Instance.InitialScanNetwork();
                 Assert.Equal(Constants.ComponentType.NornetixBoxReno, Network.Instance.Component(1).Type);
                 Assert.Equal("1.2.0", Network.Instance.Component(1).SoftwareVersion);
             }
@@ -109,50 +106,28 @@ namespace WeldaVo.Tests
             /// </summary>
             public List<Tuple<ActionType, bool>> Run(ZenveRa.NornetixCsm.UpdateAction report, Action queue)
             {
-                var finished = new List<Tuple<ActionType, bool>>();
-                var lastDone = new ManualResetEventSlim();
-                Network.ActionProgress progress = (actionType, nodeNumber, started, success, setting) =>
-                {
-                    if (started || actionType == ActionType.Refresh)
-                        return;
-                    lock (finished)
-                        finished.Add(Tuple.Create(actionType, success));
-                    if (actionType == ActionType.ManualRefreshBasicNetworkInfo)
-                        lastDone.Set();
-                };
-                Network.Instance.ActionProgressEvent += progress;
                 Network.Instance.addUpdateEvent(report);
                 try
                 {
-                    queue();
-                    Network.Instance.RefreshThreadActive = true;
-                    var thread = (Thread)typeof(Network).GetField("rThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Network.Instance);
-                    bool done = lastDone.Wait(TimeSpan.FromMinutes(3));
-                    Network.Instance.RefreshThreadActive = false;
-                    Assert.True(thread.Join(TimeSpan.FromMinutes(2)));
-                    Assert.True(done);
+                    return network.Run(queue, e => !e.Item3 && e.Item1 == ActionType.ManualRefreshBasicNetworkInfo, TimeSpan.FromMinutes(3))
+                        .Where(e => !e.Item3 && e.Item1 != ActionType.Refresh)
+                        .Select(e => Tuple.Create(e.Item1, e.Item4))
+                        .ToList();
                 }
                 finally
                 {
-                    Network.Instance.RefreshThreadActive = false;
                     Network.Instance.removeUpdateEvent(report);
-                    Network.Instance.ActionProgressEvent -= progress;
                 }
-                lock (finished)
-                    return finished.ToList();
             }
 
             public void Dispose()
             {
                 try
                 {
-                    Network.Instance.DisconnectDriver();
-                    for (int i = 0; i < 300 && Network.Instance.DriverConnected; i++)
-                        Thread.Sleep(100);
+                    network.Dispose();
                 }
                 finally
                 {
-                    box.Dispose();
                     Directory.Delete(folder, true);
                 }
             }

@@ -171,7 +171,7 @@ namespace WeldaVo.Tests
         /// The device stand-in with a network file and its command log, Network.Instance connected
         /// to it and scanned.
         /// </summary>
-        private sealed class SimulatedNetwork : IDisposable
+        internal sealed class SimulatedNetwork : IDisposable
         {
             private readonly string log = Path.Combine(Path.GetTempPath(), "nornetix-" + Guid.NewGuid().ToString("N") + ".log");
             private readonly DeviceStandIn box;
@@ -190,10 +190,11 @@ namespace WeldaVo.Tests
             public string Log => File.Exists(log) ? File.ReadAllText(log) : "";
 
             /// <summary>
-            /// Queues the actions, runs the refresh thread until an event matches last, and returns
-            /// the events (action, node, started, success, setting).
+            /// Queues the actions, runs the refresh thread until an event matches last (for at most
+            /// wait, 4 minutes unless given), and returns the events (action, node, started, success,
+            /// setting).
             /// </summary>
-            public List<Tuple<ActionType, int, bool, bool, Setting>> Run(Action queue, Func<Tuple<ActionType, int, bool, bool, Setting>, bool> last)
+            public List<Tuple<ActionType, int, bool, bool, Setting>> Run(Action queue, Func<Tuple<ActionType, int, bool, bool, Setting>, bool> last, TimeSpan? wait = null)
             {
                 var events = new List<Tuple<ActionType, int, bool, bool, Setting>>();
                 var lastDone = new ManualResetEventSlim();
@@ -211,7 +212,7 @@ namespace WeldaVo.Tests
                     queue();
                     Network.Instance.RefreshThreadActive = true;
                     var thread = (Thread)typeof(Network).GetField("rThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Network.Instance);
-                    bool done = lastDone.Wait(TimeSpan.FromMinutes(4));
+                    bool done = lastDone.Wait(wait ?? TimeSpan.FromMinutes(4));
                     Network.Instance.RefreshThreadActive = false;
                     Assert.True(thread.Join(TimeSpan.FromMinutes(1)));
                     Assert.True(done);

@@ -296,13 +296,11 @@ namespace WeldaVo.Tests
         /// </summary>
         private sealed class ConnectedNetwork : IDisposable
         {
-            private readonly DeviceStandIn box;
+            private readonly NetworkJobsTests.SimulatedNetwork network;
 
             public ConnectedNetwork(string networkFile)
             {
-                box = new DeviceStandIn(networkFile);
-                Assert.True(Network.Instance.ConnectToDriver());
-                Network.Instance.InitialScanNetwork();
+                network = new NetworkJobsTests.SimulatedNetwork(networkFile);
             }
 
             /// <summary>
@@ -311,28 +309,7 @@ namespace WeldaVo.Tests
             /// </summary>
             public void Run(ActionType last, Action queue)
             {
-                var done = new ManualResetEventSlim();
-                Network.ActionProgress progress = (actionType, nodeNumber, started, success, setting) =>
-                {
-                    if (!started && actionType == last)
-                        done.Set();
-                };
-                Network.Instance.ActionProgressEvent += progress;
-                try
-                {
-                    queue();
-                    Network.Instance.RefreshThreadActive = true;
-                    var thread = (Thread)typeof(Network).GetField("rThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Network.Instance);
-                    bool finished = done.Wait(TimeSpan.FromMinutes(2));
-                    Network.Instance.RefreshThreadActive = false;
-                    Assert.True(thread.Join(TimeSpan.FromMinutes(2)));
-                    Assert.True(finished);
-                }
-                finally
-                {
-                    Network.Instance.RefreshThreadActive = false;
-                    Network.Instance.ActionProgressEvent -= progress;
-                }
+                network.Run(queue, e => !e.Item3 && e.Item1 == last, TimeSpan.FromMinutes(2));
             }
 
             /// <summary>
@@ -353,16 +330,7 @@ namespace WeldaVo.Tests
 
             public void Dispose()
             {
-                try
-                {
-                    Network.Instance.DisconnectDriver();
-                    for (int i = 0; i < 300 && Network.Instance.DriverConnected; i++)
-                        Thread.Sleep(100);
-                }
-                finally
-                {
-                    box.Dispose();
-                }
+                network.Dispose();
             }
         }
     }
