@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 using WeldaVo.Components;
+using WeldaVo.GUI;
 using static WeldaVo.Constants_DNT;
 
 namespace WeldaVo.Tests
@@ -24,13 +26,29 @@ namespace WeldaVo.Tests
             {
                 string file = reno.Image("20062.1.3.0.psildr");
                 var progress = new List<Tuple<double, int, bool>>();
-                ZenveRa.NornetixCsm.UpdateAction report = (percentage, trial, final) => progress.Add(Tuple.Create(percentage, trial, final));
+                var reported = new ManualResetEventSlim();
+                ZenveRa.NornetixCsm.UpdateAction report = (percentage, trial, final) => { progress.Add(Tuple.Create(percentage, trial, final)); reported.Set(); };
 
-                var finished = reno.Run(report, () =>
+                // The dialog opens as in the program, with the refresh thread already running; no
+                // report comes before it is shown (and has its handle), and the test's refresh of
+                // node 1 follows its push.
+                UpdateNornetixBox dialog = null;
+                bool reportedBeforeShown = true;
+                var ui = new Thread(() =>
                 {
-                    Network.Instance.UpdateNornetixBox(file, CancellationToken.None);
-                    Network.Instance.RefreshBasicNetworkInfo(1);
+                    while (!Network.Instance.RefreshThreadActive)
+                        Thread.Sleep(10);
+                    dialog = new UpdateNornetixBox(file);
+                    reportedBeforeShown = reported.Wait(TimeSpan.FromSeconds(3));
+                    dialog.Shown += (s, e) => Network.Instance.RefreshBasicNetworkInfo(1);
+                    dialog.ShowDialog();
                 });
+                ui.SetApartmentState(ApartmentState.STA);
+                var finished = reno.Run(report, ui.Start);
+                dialog.Invoke(new Action(dialog.Close));
+                Assert.True(ui.Join(TimeSpan.FromSeconds(30)));
+
+                Assert.False(reportedBeforeShown);
 
                 Assert.True(finished.Single(a => a.Item1 == ActionType.UpdateNornetixBox).Item2);
                 Assert.True(Network.Instance.DriverConnected);
@@ -38,6 +56,8 @@ namespace WeldaVo.Tests
                 Assert.True(progress.Count > 2);
                 Assert.Equal(progress.Select(p => p.Item1).OrderBy(p => p), progress.Select(p => p.Item1));
                 Assert.Equal(Tuple.Create(100.0, 0, true), progress.Last());
+                var bar = (DevExpress.XtraEditors.ProgressBarControl)typeof(UpdateNornetixBox).GetField("progressBarControlUpdateProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal(100.0, Convert.ToDouble(bar.EditValue));
             }
         }
 
@@ -86,6 +106,9 @@ namespace WeldaVo.Tests
             public RenoNetwork()
             {
                 Directory.CreateDirectory(folder);
+                // As in the program, the first refresh cycle (which reuses the scan's version list)
+                // runs before anything is updated.
+                network.Run(() => { }, e => !e.Item3 && e.Item1 == ActionType.Refresh && e.Item2 == -1);
                 Assert.Equal(Constants.ComponentType.NornetixBoxReno, Network.Instance.Component(1).Type);
                 Assert.Equal("1.2.0", Network.Instance.Component(1).SoftwareVersion);
             }

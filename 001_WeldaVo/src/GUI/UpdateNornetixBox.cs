@@ -38,9 +38,13 @@ namespace WeldaVo.GUI
             Network.Instance.addUpdateEvent(UpdateAction);
             cts = new CancellationTokenSource();
             cancellationToken = cts.Token;
-            // This token is the one FormClosing cancels, so closing the dialog stops the push.
-            Network.Instance.UpdateNornetixBox(filepath, cancellationToken);
-            Network.Instance.RefreshComponent(1);
+            // This token is the one FormClosing cancels, so closing the dialog stops the push. The
+            // push starts once the dialog is shown, so that its reports find the window's handle.
+            Shown += (sender, e) =>
+            {
+                Network.Instance.UpdateNornetixBox(filepath, cancellationToken);
+                Network.Instance.RefreshComponent(1);
+            };
         }
 
         /// <summary>
