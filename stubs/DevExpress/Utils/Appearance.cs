@@ -18,6 +18,7 @@ namespace DevExpress.Utils
             Options = new AppearanceOptions();
             TextOptions = new TextOptions();
             TextOptions.Changed += (s, e) => OnChanged();
+            Options.Changed += (s, e) => OnChanged();
         }
 
         public event EventHandler Changed;
@@ -38,7 +39,11 @@ namespace DevExpress.Utils
 
     public class AppearanceOptions
     {
-        public bool UseBackColor { get; set; }
+        private bool useBackColor;
+
+        public event EventHandler Changed;
+
+        public bool UseBackColor { get { return useBackColor; } set { useBackColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool UseBorderColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }

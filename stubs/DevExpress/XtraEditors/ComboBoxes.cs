@@ -91,6 +91,8 @@ namespace DevExpress.XtraEditors
         {
             if (applying) return;
             base.OnSelectedIndexChanged(e);
+            // Windows Forms raises TextChanged when a drop-down list's selection changes; Mono does not.
+            if (DropDownStyle == ComboBoxStyle.DropDownList) base.OnTextChanged(EventArgs.Empty);
             RaiseIfChanged();
         }
 

@@ -34,6 +34,7 @@ namespace DevExpress.XtraEditors
         private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
         private ImageAlignToText imageAlignToText;
         private bool fitting;
+        private bool shown; // set while Label's own code paints or sizes, which it does by Text
 
         public LabelControl()
         {
@@ -49,11 +50,11 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return rawText; }
+            get { return shown ? base.Text : rawText; }
             set
             {
                 rawText = value ?? string.Empty;
-                base.Text = allowHtmlString ? StripTags(rawText) : rawText;
+                AsShown(() => base.Text = allowHtmlString ? StripTags(rawText) : rawText);
                 FitHeight();
             }
         }
@@ -143,7 +144,7 @@ namespace DevExpress.XtraEditors
         {
             if (autoSizeMode == LabelAutoSizeMode.Default || autoSizeMode == LabelAutoSizeMode.Horizontal)
                 height = Math.Max(height, Font.Height + 1 + Padding.Vertical);
-            base.SetBoundsCore(x, y, width, height, specified);
+            AsShown(() => base.SetBoundsCore(x, y, width, height, specified));
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -154,18 +155,26 @@ namespace DevExpress.XtraEditors
 
         protected override void OnFontChanged(EventArgs e)
         {
-            base.OnFontChanged(e);
+            AsShown(() => base.OnFontChanged(e));
             FitHeight();
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            AsShown(() => base.OnPaint(e));
             if (borderStyle != BorderStyles.NoBorder && borderStyle != BorderStyles.Default && !Appearance.BorderColor.IsEmpty)
             {
                 using (var pen = new Pen(Appearance.BorderColor))
                     e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
             }
+        }
+
+        private void AsShown(Action action)
+        {
+            bool was = shown;
+            shown = true;
+            try { action(); }
+            finally { shown = was; }
         }
 
         private static string StripTags(string text)

@@ -31,6 +31,7 @@ namespace DevExpress.XtraLayout
         private int updateCount;
         private int initCount;
         private bool layingOut;
+        private readonly HashSet<Control> disabledByLayout = new HashSet<Control>();
 
         public LayoutControl()
         {
@@ -668,7 +669,10 @@ namespace DevExpress.XtraLayout
                     r = new Rectangle(inner.X + (inner.Width - natural.Width) * col / 2, inner.Y + (inner.Height - natural.Height) * row / 2, natural.Width, natural.Height);
                 }
                 if (c.Bounds != r) c.Bounds = r;
-                c.Enabled = enabled && item.Enabled;
+                // A disabled item or group disables its control; enabling it again gives back only what
+                // the layout took, so a control the program disabled stays disabled.
+                if (!(enabled && item.Enabled)) { if (c.Enabled) { c.Enabled = false; disabledByLayout.Add(c); } }
+                else if (disabledByLayout.Remove(c)) c.Enabled = true;
             }
         }
 

@@ -95,9 +95,10 @@ namespace DevExpress.XtraWizard
             owner.UpdateState();
         }
 
+        /// <summary>The pages in this order, also those already taken in from the wizard's Controls.</summary>
         public void AddRange(BaseWizardPage[] newPages)
         {
-            foreach (BaseWizardPage page in newPages) Add(page);
+            foreach (BaseWizardPage page in newPages) { pages.Remove(page); Add(page); }
         }
 
         public IEnumerator<BaseWizardPage> GetEnumerator() => pages.GetEnumerator();
