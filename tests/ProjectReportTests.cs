@@ -136,6 +136,10 @@ namespace WeldaVo.Tests
                     pages.Add((string)wizard.SelectedPage.Tag);
                 }
                 Assert.Equal("ConceptControlDhw", pages.First());
+                // Its DHW sensor as the page shows it, at its true size (20 to 65 °C in the device stand-in).
+                double dhw = Network.Instance.Component(1).SensorValues[Constants.SensorType.TemperatureExternalDhw];
+                Assert.InRange(dhw, 20.0, 65.0);
+                Assert.Equal("Temp SWW = " + dhw + "°C", Field<LabelControl>(view, "labelControlConceptControlDhwInfo").Text);
                 Prev(view, wizard);                         // three-way valve: No
                 Assert.Equal("CheckPump", wizard.SelectedPage.Tag);
                 Invoke(view, "wizardControlEco_CancelClick", wizard, new System.ComponentModel.CancelEventArgs()); // pump: N.A.

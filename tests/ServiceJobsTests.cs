@@ -76,6 +76,10 @@ namespace WeldaVo.Tests
                 Assert.False(string.IsNullOrEmpty(eco.EevCtrlInfo.state));
                 Assert.NotEmpty(eco.InvertorInputRegisters);
                 Assert.NotEmpty(eco.HeatPumpPara);
+
+                // The outdoor temperature the analysis shows (T ODA), at its true size: 4.0 ± 2.0 °C in network-eco.json.
+                box.Run(ActionType.ManualRefreshSensors, () => Network.Instance.RefreshSensors(1));
+                Assert.InRange(eco.SensorValues[Constants.SensorType.TemperatureODA], 2.0, 6.0);
             }
         }
 

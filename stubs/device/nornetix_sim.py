@@ -835,11 +835,8 @@ class Console:
                 "blnc", "Error"]
         lines = ["--- node list ---", "|".join(head)]
         for n in sorted(b.nodes.values(), key=lambda n: n.node):
-            sensor = "-"
-            if n.type.endswith("co2"):
-                sensor = str(b.co2_level(b.now()))
-            elif n.type.endswith("rh"):
-                sensor = str(b.rh_level(b.now()) // 100)
+            # snsr: the flow level (percent) a sensor asks for.
+            sensor = str(b.node_demand(n, b.now())) if n.type.endswith(("co2", "rh")) else "-"
             cerr = 0 if (n.netw != "rf" or b.rf_enabled) else 10
             if n.node == 1:
                 tree = "1"
@@ -1449,12 +1446,14 @@ class Console:
         oda = b.outdoor_temp(b.now())
         sup, ret = int(h.get("supply_temp", 300)), int(h.get("return_temp", 280))
         room = b.room_temp()
-        return ["- sensor 1 (liq ): %d" % (sup + 20), "- sensor 2 (disc): %d" % (sup + 250 if b.hp_speed else room),
-                "- sensor 3 (oda ): %d" % oda, "- sensor 4 (eta1): %d" % room, "- sensor 5 (eha ): %d" % (oda + 10),
-                "- sensor 6 (eta2): %d" % room, "- sensor 7 (ret ): %d" % ret, "- sensor 8 (sup ): %d" % sup,
-                "- sensor 9 (suct): %d" % (oda - 60), "- sensor eta: %d" % room, "- sensor eha: %d" % (oda + 10),
-                "- sensor oda: %d" % oda, "- sensor sup: %d" % (room - 10),
-                "- sensor 10 (ext ch): %d" % room, "- sensor 11 (ext dhw): %d" % int(h.get("dhw_temp", 450))]
+        # Degrees with one decimal and the unit ("21.5 C"), as Temperature_InfoGet reads them; the model holds tenths.
+        return ["- %s: %.1f C" % (name, tenths / 10.0) for name, tenths in [
+            ("sensor 1 (liq )", sup + 20), ("sensor 2 (disc)", sup + 250 if b.hp_speed else room),
+            ("sensor 3 (oda )", oda), ("sensor 4 (eta1)", room), ("sensor 5 (eha )", oda + 10),
+            ("sensor 6 (eta2)", room), ("sensor 7 (ret )", ret), ("sensor 8 (sup )", sup),
+            ("sensor 9 (suct)", oda - 60), ("sensor eta", room), ("sensor eha", oda + 10),
+            ("sensor oda", oda), ("sensor sup", room - 10),
+            ("sensor 10 (ext ch)", room), ("sensor 11 (ext dhw)", int(h.get("dhw_temp", 450)))]]
 
     def c_pressureinfo(self, args):
         b = self.box

@@ -14,6 +14,8 @@ using WeldeRa;
 using System.Threading.Tasks;
 using System.IO;
 using WeldeRa.BusinessObjects.User;
+// The help items open their addresses through ShellOpen: Mono on Linux does not hand them to xdg-open.
+using Process = WeldaVo.GUI.ShellOpen;
 
 namespace WeldaVo.GUI
 {

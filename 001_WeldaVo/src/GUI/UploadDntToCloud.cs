@@ -232,6 +232,8 @@ namespace WeldaVo.GUI
 
                 XtraMessageBox.Show("DNT uploaded successfully!", "Uploaded", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Network.Instance.IsUploaded = true;
+                // Mono ignores Close() on a disabled form.
+                Enabled = true;
                 Close();
             }
             catch (CloudException cr)
