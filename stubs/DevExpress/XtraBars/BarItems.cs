@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress control suite (DevExpress.XtraBars): bar items. An item is non-visual; each
 // place that links it (a ribbon group, the quick toolbar, a menu, the status bar) gets its own Windows
 // Forms ToolStripItem, which follows the item's caption, image, enabled state, visibility and check state
-// and whose click raises the item's ItemClick (and CheckedChanged for check items).
+// and whose click raises the item's ItemClick (and CheckedChanged for check items). Changes made from other
+// threads are applied on the ribbon's thread; an item whose image is blank shows its text only.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -70,9 +71,9 @@ namespace DevExpress.XtraBars
         /// <summary>The ribbon whose item list holds this item.</summary>
         internal RibbonControl Ribbon { get; set; }
 
-        public string Caption { get { return caption; } set { caption = value; UpdateLinks(); } }
-        public bool Enabled { get { return enabled; } set { enabled = value; UpdateLinks(); } }
-        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; UpdateLinks(); } }
+        public string Caption { get { return caption; } set { Set(ref caption, value); } }
+        public bool Enabled { get { return enabled; } set { Set(ref enabled, value); } }
+        public BarItemVisibility Visibility { get { return visibility; } set { Set(ref visibility, value); } }
         public Image Glyph { get { return glyph; } set { glyph = value; UpdateLinks(); } }
         public BarItemLinkAlignment Alignment { get { return alignment; } set { alignment = value; UpdateLinks(); } }
 
@@ -107,7 +108,8 @@ namespace DevExpress.XtraBars
             t.Enabled = enabled;
             t.Visible = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
             t.Image = place == LinkPlace.Strip && RibbonStyle == RibbonItemStyles.Default ? BigImage : SmallImage;
-            if (alignment != BarItemLinkAlignment.Default) t.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            if (IsBlank(t.Image)) t.Image = null;
+            if (alignment != BarItemLinkAlignment.Default && place != LinkPlace.Strip) t.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             t.AccessibleName = caption;
             if ((RibbonStyle & RibbonItemStyles.SmallWithoutText) != 0 && t.Image != null) t.DisplayStyle = ToolStripItemDisplayStyle.Image;
             else if (t.Image == null) t.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -116,10 +118,38 @@ namespace DevExpress.XtraBars
             t.ToolTipText = Description ?? caption;
         }
 
+        private void Set<T>(ref T field, T value)
+        {
+            if (Equals(field, value)) return;
+            field = value;
+            UpdateLinks();
+        }
+
+        /// <summary>Whether the image is a bitmap of one colour only (nothing to see).</summary>
+        private static bool IsBlank(Image image)
+        {
+            if (!(image is Bitmap b)) return false;
+            Color first = b.GetPixel(0, 0);
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y) != first) return false;
+            return true;
+        }
+
+        /// <summary>Runs a change of the shown items on the ribbon's thread (at once when there is no ribbon).</summary>
+        internal void OnUiThread(Action action)
+        {
+            if (Ribbon != null) Ribbon.OnUiThread(action);
+            else action();
+        }
+
         internal void UpdateLinks()
         {
-            foreach (KeyValuePair<ToolStripItem, LinkPlace> t in shown.ToList())
-                Apply(t.Key, t.Value);
+            OnUiThread(() =>
+            {
+                foreach (KeyValuePair<ToolStripItem, LinkPlace> t in shown.ToList())
+                    Apply(t.Key, t.Value);
+            });
         }
     }
 
@@ -261,15 +291,20 @@ namespace DevExpress.XtraBars
             }
         }
 
-        private void RebuildDropDowns()
+        internal void RebuildDropDowns()
         {
-            foreach (ToolStripDropDownItem t in ToolStripItems.OfType<ToolStripDropDownItem>().ToList()) FillDropDown(t);
+            OnUiThread(() =>
+            {
+                foreach (ToolStripDropDownItem t in ToolStripItems.OfType<ToolStripDropDownItem>().ToList()) FillDropDown(t);
+            });
         }
     }
 
     public class BarSubItem : BarCustomContainerItem
     {
-        public string MenuCaption { get; set; }
+        private string menuCaption;
+
+        public string MenuCaption { get { return menuCaption; } set { menuCaption = value; RebuildDropDowns(); } }
         public bool ShowMenuCaption { get; set; }
 
         internal override void FillDropDown(ToolStripDropDownItem t)

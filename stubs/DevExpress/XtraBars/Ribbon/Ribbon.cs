@@ -1,13 +1,15 @@
 // Stand-in for the DevExpress control suite (DevExpress.XtraBars.Ribbon): the ribbon on Windows Forms. A
 // top strip holds the application menu button, the quick toolbar and the caption/page-header links; below
 // it a TabControl has one tab per visible page, and each tab a ToolStrip showing the page's visible groups
-// (a caption label, the group's item links, a separator). The status bar is a StatusStrip.
+// (a caption label, the group's item links, a separator). The status bar is a StatusStrip. Pages and items
+// changed from other threads are rebuilt on the ribbon's thread.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -61,8 +63,8 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean CaptionButtonVisible { get; set; }
         internal RibbonPage Page { get; set; }
 
-        public string Text { get { return text; } set { text = value; Page?.Changed(); } }
-        public bool Visible { get { return visible; } set { visible = value; Page?.Changed(); } }
+        public string Text { get { return text; } set { if (text == value) return; text = value; Page?.Changed(); } }
+        public bool Visible { get { return visible; } set { if (visible == value) return; visible = value; Page?.Changed(); } }
     }
 
     public class RibbonPageGroupCollection : IEnumerable<RibbonPageGroup>
@@ -101,8 +103,8 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonControl Ribbon { get; set; }
         internal RibbonPageCategory Category { get; set; }
 
-        public string Text { get { return text; } set { text = value; Ribbon?.RebuildPages(); } }
-        public bool Visible { get { return visible; } set { visible = value; Ribbon?.RebuildPages(); } }
+        public string Text { get { return text; } set { if (text == value) return; text = value; Ribbon?.RebuildPages(); } }
+        public bool Visible { get { return visible; } set { if (visible == value) return; visible = value; Ribbon?.RebuildPages(); } }
 
         internal bool IsShown => visible && (Category == null || Category.Visible);
 
@@ -163,7 +165,7 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        public bool Visible { get { return visible; } set { visible = value; ribbon?.RebuildPages(); } }
+        public bool Visible { get { return visible; } set { if (visible == value) return; visible = value; ribbon?.RebuildPages(); } }
     }
 
     public class RibbonPageCategoryCollection : IEnumerable<RibbonPageCategory>
@@ -215,6 +217,8 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly Dictionary<RibbonPage, TabPage> tabPages = new Dictionary<RibbonPage, TabPage>();
         private ApplicationMenu applicationMenu;
         private int initCount;
+        private readonly Thread uiThread = Thread.CurrentThread;
+        private readonly List<Action> pending = new List<Action>();
 
         public RibbonControl()
         {
@@ -274,6 +278,26 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void BeginInit() { initCount++; }
 
+        /// <summary>Runs a change of the shown strips on the thread that made the ribbon: at once on it, through
+        /// BeginInvoke from other threads, or once the handle is made while there is none yet.</summary>
+        internal void OnUiThread(Action action)
+        {
+            if (Thread.CurrentThread == uiThread) { action(); return; }
+            lock (pending)
+                if (!IsHandleCreated) { if (!IsDisposed) pending.Add(action); return; }
+            BeginInvoke(action);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            lock (pending)
+            {
+                foreach (Action action in pending) BeginInvoke(action);
+                pending.Clear();
+            }
+        }
+
         public void EndInit()
         {
             if (initCount > 0) initCount--;
@@ -301,7 +325,9 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         /// <summary>Shows a tab for each visible page, in order.</summary>
-        internal void RebuildPages()
+        internal void RebuildPages() => OnUiThread(RebuildPagesNow);
+
+        private void RebuildPagesNow()
         {
             if (initCount > 0) return;
             RibbonPage selected = SelectedPage;
@@ -336,9 +362,12 @@ namespace DevExpress.XtraBars.Ribbon
 
         internal void RebuildPage(RibbonPage page)
         {
-            if (initCount > 0) return;
-            if (tabPages.TryGetValue(page, out TabPage tab)) FillPage(page, tab);
-            else RebuildPages();
+            OnUiThread(() =>
+            {
+                if (initCount > 0) return;
+                if (tabPages.TryGetValue(page, out TabPage tab)) FillPage(page, tab);
+                else RebuildPagesNow();
+            });
         }
 
         private static void DisposeStrip(TabPage tab)
@@ -359,6 +388,7 @@ namespace DevExpress.XtraBars.Ribbon
                 Dock = DockStyle.Fill,
                 GripStyle = ToolStripGripStyle.Hidden,
                 ImageScalingSize = new Size(32, 32),
+                LayoutStyle = ToolStripLayoutStyle.Flow,
                 Name = page.Name,
             };
             foreach (RibbonPageGroup group in page.Groups.Where(g => g.Visible))
