@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress control suite (DevExpress.XtraBars.Ribbon): the ribbon on Windows Forms. A
 // top strip holds the application menu button, the quick toolbar and the caption/page-header links; below
-// it a TabControl has one tab per visible page, and each tab a ToolStrip showing the page's visible groups
+// it a TabControl has one tab per visible page, and each tab a ToolStrip showing the page's visible groups in rows
 // (a caption label, the group's item links, a separator). The status bar is a StatusStrip. Pages and items
 // changed from other threads are rebuilt on the ribbon's thread.
 using System;
