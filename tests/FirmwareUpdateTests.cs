@@ -62,6 +62,49 @@ namespace WeldaVo.Tests
         }
 
         [Fact]
+        public void UpdateAfterASkippedOneReachesTheBox()
+        {
+            using (var reno = new RenoNetwork())
+            {
+                // Two dialogs in a row, each closed when its update has finished, as Main does; the
+                // first file's name is not a version, so its update is skipped without a report.
+                var files = new[] { reno.Image("firmware.psildr"), reno.Image("20062.1.3.5.psildr") };
+                UpdateNornetixBox dialog = null;
+                Network.ActionProgress close = (actionType, node, started, success, setting) =>
+                {
+                    if (actionType == ActionType.UpdateNornetixBox && !started)
+                        dialog.Invoke(new Action(dialog.Close));
+                };
+                var ui = new Thread(() =>
+                {
+                    while (!Network.Instance.RefreshThreadActive)
+                        Thread.Sleep(10);
+                    foreach (string file in files)
+                    {
+                        dialog = new UpdateNornetixBox(file);
+                        dialog.ShowDialog();
+                    }
+                    Network.Instance.RefreshBasicNetworkInfo(1);
+                });
+                ui.SetApartmentState(ApartmentState.STA);
+                Network.Instance.ActionProgressEvent += close;
+                List<Tuple<ActionType, bool>> finished;
+                try
+                {
+                    finished = reno.Run((percentage, trial, final) => { }, ui.Start);
+                }
+                finally
+                {
+                    Network.Instance.ActionProgressEvent -= close;
+                }
+                Assert.True(ui.Join(TimeSpan.FromSeconds(30)));
+
+                Assert.Equal(new[] { true, true }, finished.Where(a => a.Item1 == ActionType.UpdateNornetixBox).Select(a => a.Item2));
+                Assert.Equal("1.3.5", Network.Instance.Component(1).SoftwareVersion);
+            }
+        }
+
+        [Fact]
         public void MisnamedFileIsRefusedAndCancelStopsTheUpdate()
         {
             using (var reno = new RenoNetwork())

@@ -91,7 +91,9 @@ namespace WeldaVo.GUI
         /// </summary>
         private void UpdateNornetixBox_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling only signals the token.
+            // Cancelling only signals the token. A skipped update sends no final message, so the
+            // handler is removed here too.
+            Network.Instance.removeUpdateEvent(UpdateAction);
             if(cts!=null)
                 cts.Cancel();
         }
