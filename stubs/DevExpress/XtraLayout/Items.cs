@@ -252,6 +252,7 @@ namespace DevExpress.XtraLayout
     public abstract class TabbedGroup : BaseLayoutItem
     {
         private int selectedIndex;
+        internal LayoutControlGroup PendingPage; // set as SelectedTabPage before it was added: selected once it is
 
         protected TabbedGroup()
         {
@@ -269,7 +270,7 @@ namespace DevExpress.XtraLayout
             set
             {
                 int index = TabPages.IndexOf(value);
-                if (index < 0 && value != null) { TabPages.Add(value); index = TabPages.IndexOf(value); }
+                if (index < 0 && value != null) { PendingPage = value; return; }
                 SelectedTabPageIndex = index;
             }
         }
@@ -352,6 +353,7 @@ namespace DevExpress.XtraLayout
             if (page == null || pages.Contains(page)) return;
             pages.Add(page);
             page.TabOwner = owner;
+            if (page == owner.PendingPage) owner.SelectedTabPageIndex = pages.Count - 1;
             owner.Owner?.RequestLayout();
         }
 

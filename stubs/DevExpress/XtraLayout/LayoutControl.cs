@@ -145,6 +145,9 @@ namespace DevExpress.XtraLayout
 
         private bool IsVisible(BaseLayoutItem item) => item.IsVisibleSetting && !HiddenItems.Contains(item);
 
+        /// <summary>The page a tabbed group shows: its selected page, or its first visible one when that is hidden.</summary>
+        private LayoutControlGroup ShownPage(TabbedGroup t) => t.TabPages.Where(IsVisible).OrderBy(p => p != t.SelectedTabPage).FirstOrDefault();
+
         private void DoLayout()
         {
             if (root == null) return;
@@ -289,7 +292,7 @@ namespace DevExpress.XtraLayout
                 }
                 case TabbedGroup t:
                 {
-                    LayoutControlGroup page = t.SelectedTabPage;
+                    LayoutControlGroup page = ShownPage(t);
                     return TabTop + GroupSide + (page == null ? 0 : PreferredHeight(page, width - 2 * GroupSide, GroupKind.Page));
                 }
                 case LayoutControlItem lci:
@@ -611,12 +614,13 @@ namespace DevExpress.XtraLayout
             int x = bounds.X + 2;
             foreach (LayoutControlGroup page in t.TabPages)
             {
+                if (!IsVisible(page)) { t.TabHeaderBounds.Add(Rectangle.Empty); continue; }
                 int w = TextRenderer.MeasureText(page.Text ?? page.Name ?? string.Empty, Font).Width + 16;
                 t.TabHeaderBounds.Add(new Rectangle(x, bounds.Y + 2, w, GroupHeader - 2));
                 x += w + 2;
             }
-            LayoutControlGroup selected = t.SelectedTabPage;
-            if (selected != null && IsVisible(selected))
+            LayoutControlGroup selected = ShownPage(t);
+            if (selected != null)
             {
                 var area = new Rectangle(bounds.X + GroupSide, bounds.Y + TabTop, Math.Max(0, bounds.Width - 2 * GroupSide), Math.Max(0, bounds.Height - TabTop - GroupSide));
                 LayoutGroup(selected, area, GroupKind.Page, enabled);
@@ -707,7 +711,8 @@ namespace DevExpress.XtraLayout
                         for (int i = 0; i < t.TabHeaderBounds.Count; i++)
                         {
                             Rectangle h = t.TabHeaderBounds[i];
-                            gr.FillRectangle(i == t.SelectedTabPageIndex ? SystemBrushes.Window : SystemBrushes.ControlLight, h);
+                            if (h.IsEmpty) continue;
+                            gr.FillRectangle(t.TabPages[i] == ShownPage(t) ? SystemBrushes.Window : SystemBrushes.ControlLight, h);
                             gr.DrawRectangle(pen, h);
                             TextRenderer.DrawText(gr, t.TabPages[i].Text ?? string.Empty, Font, h, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                         }

@@ -136,10 +136,12 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        /// <summary>Draws the node's text, then the images of its other visible columns.</summary>
+        /// <summary>Draws the node's text (the selected node's on the highlight colour), then the images of its other visible columns.</summary>
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
-            e.DrawDefault = true;
+            e.DrawDefault = (e.State & TreeNodeStates.Selected) == 0;
+            if (!e.DrawDefault) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
+            if (!e.DrawDefault) TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? Font, e.Bounds, SystemColors.HighlightText, TextFormatFlags.VerticalCenter);
             base.OnDrawNode(e);
             if (!(e.Node is TreeListNode node) || e.Bounds.IsEmpty) return;
             int x = e.Bounds.Right + 2;

@@ -279,13 +279,16 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginInit() { initCount++; }
 
         /// <summary>Runs a change of the shown strips on the thread that made the ribbon: at once on it, through
-        /// BeginInvoke from other threads, or once the handle is made while there is none yet.</summary>
+        /// BeginInvoke from other threads, or once the handle is made while there is none yet; not at all once
+        /// the ribbon is disposed or being disposed.</summary>
         internal void OnUiThread(Action action)
         {
             if (Thread.CurrentThread == uiThread) { action(); return; }
+            if (IsDisposed || Disposing) return;
+            Action run = () => { if (!IsDisposed && !Disposing) action(); };
             lock (pending)
-                if (!IsHandleCreated) { if (!IsDisposed) pending.Add(action); return; }
-            BeginInvoke(action);
+                if (!IsHandleCreated) { pending.Add(run); return; }
+            BeginInvoke(run);
         }
 
         protected override void OnHandleCreated(EventArgs e)
