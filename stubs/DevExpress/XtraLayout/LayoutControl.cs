@@ -708,11 +708,12 @@ namespace DevExpress.XtraLayout
                     {
                         var page = new Rectangle(t.Bounds.X, t.Bounds.Y + GroupHeader, Math.Max(0, t.Bounds.Width - 1), Math.Max(0, t.Bounds.Height - GroupHeader - 1));
                         gr.DrawRectangle(pen, page);
+                        LayoutControlGroup shown = ShownPage(t);
                         for (int i = 0; i < t.TabHeaderBounds.Count; i++)
                         {
                             Rectangle h = t.TabHeaderBounds[i];
                             if (h.IsEmpty) continue;
-                            gr.FillRectangle(t.TabPages[i] == ShownPage(t) ? SystemBrushes.Window : SystemBrushes.ControlLight, h);
+                            gr.FillRectangle(t.TabPages[i] == shown ? SystemBrushes.Window : SystemBrushes.ControlLight, h);
                             gr.DrawRectangle(pen, h);
                             TextRenderer.DrawText(gr, t.TabPages[i].Text ?? string.Empty, Font, h, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                         }

@@ -140,8 +140,11 @@ namespace DevExpress.XtraTreeList
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
             e.DrawDefault = (e.State & TreeNodeStates.Selected) == 0;
-            if (!e.DrawDefault) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
-            if (!e.DrawDefault) TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? Font, e.Bounds, SystemColors.HighlightText, TextFormatFlags.VerticalCenter);
+            if (!e.DrawDefault)
+            {
+                e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
+                TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? Font, e.Bounds, SystemColors.HighlightText, TextFormatFlags.VerticalCenter);
+            }
             base.OnDrawNode(e);
             if (!(e.Node is TreeListNode node) || e.Bounds.IsEmpty) return;
             int x = e.Bounds.Right + 2;
