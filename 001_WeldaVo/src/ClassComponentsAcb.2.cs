@@ -105,8 +105,8 @@ namespace WeldaVo
 
         /// <summary>
         /// Index 0 is always the overrule entry, so parameter j lands at position j+1. Parameters
-        /// read as "" are skipped, which shifts the later positions. setParamServiceSettings maps
-        /// pos-1 straight back to acb_paraList, so it relies on none being skipped.
+        /// read as "" are skipped, which shifts the later positions, so setParamServiceSettings finds
+        /// the row of acb_paraList by the name shown at the position.
         /// </summary>
         protected override void refreshServiceParams()
         {
@@ -169,7 +169,7 @@ namespace WeldaVo
             }
             else if (pos >= 1 && pos < Constants.acb_paraList.GetLength(0) + 1)
             {
-                driver.node_paraSet(getNodenumber(), Constants.acb_paraList[pos-1, 0], valueConverting(value));
+                driver.node_paraSet(getNodenumber(), Constants.acb_paraList[paraRow(Constants.acb_paraList, pos), 0], valueConverting(value));
             }
         }
     }

@@ -593,6 +593,22 @@ namespace WeldaVo
         }
 
         /// <summary>
+        /// The row of paraList whose name is shown at service position pos. Parameters that read
+        /// back empty get no service row, so later positions no longer follow the table.
+        /// </summary>
+        protected int paraRow(string[,] paraList, int pos)
+        {
+            for (int i = 0; i < paraList.GetLength(0); i++)
+            {
+                if (paraList[i, 1].ToUpper() == serviceSettings[pos][0])
+                {
+                    return i;
+                }
+            }
+            return pos - 1;
+        }
+
+        /// <summary>
         /// Unlike the user settings, the match here is on column 0 and the value is passed on
         /// without conversion.
         /// </summary>
