@@ -496,9 +496,9 @@ namespace WeldaVo
                         {
                             if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
                             {
-                                errors.Remove(new string[5] {"3", getNodenumber(), getComponentName(), "Network connection lost! ", "For wireless connections, check if component has power or install a repeater.  For wired, check if component is connected and has power." });
+                                errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection lost! ");
                             }
-                            if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
+                            if (!errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
                             {
                                 errors.Add(new string[5] {"2", getNodenumber(), getComponentName(), "Network connection not optimal! Some messages are not received...", "For wireless connections, check if this warning stays and if so, install a repeater.  For wired, check if component is connected and has power." });
                             }
@@ -520,9 +520,9 @@ namespace WeldaVo
                         {
                             if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
                             {
-                                errors.Remove(new string[5] { "2", getNodenumber(), getComponentName(), "Network connection not optimal! Some messages are not received...", "For wireless connections, check if this warning stays and if so, install a repeater.  For wired, check if component is connected and has power." });
+                                errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received...");
                             }
-                            if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
+                            if (!errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
                             {
                                 errors.Add(new string[5] { "3", getNodenumber(), getComponentName(), "Network connection lost! ", "For wireless connections, check if component has power or install a repeater.  For wired, check if component is connected and has power." });
                             }
@@ -592,11 +592,11 @@ namespace WeldaVo
                     {
                         if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
                         {
-                            errors.Remove(new string[5] { "3", getNodenumber(), getComponentName(), "Network connection lost! ", "For wireless connections, check if component has power or install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection lost! ");
                         }
-                        if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
+                        if (rssiValue >= -90 && errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
                         {
-                            errors.Remove(new string[5] { "2", getNodenumber(), getComponentName(), "Network connection not optimal! Some messages are not received...", "For wireless connections, check if this warning stays and if so, install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received...");
                         }
                     }
                     catch (Exception)
@@ -617,9 +617,9 @@ namespace WeldaVo
                     {
                         if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
                         {
-                            errors.Remove(new string[5] { "2", getNodenumber(), getComponentName(), "Network connection not optimal! Some messages are not received...", "For wireless connections, check if this warning stays and if so, install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received...");
                         }
-                        if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
+                        if (!errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
                         {
                             errors.Add(new string[5] { "3", getNodenumber(), getComponentName(), "Network connection lost! ", "For wireless connections, check if component has power or install a repeater.  For wired, check if component is connected and has power." });
                         }
@@ -638,13 +638,13 @@ namespace WeldaVo
 
                     try
                     {
-                        if (errors.Find(x => x[1] == getNodenumber() && x[3] == "Network connection lost! ").Length == 0)
+                        if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
                         {
-                            errors.Remove(new string[5] { "3", getNodenumber(), getComponentName(), "Network connection lost! ", "For wireless connections, check if component has power or install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection lost! ");
                         }
-                        if (errors.Find(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received...").Length == 0)
+                        if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
                         {
-                            errors.Remove(new string[5] { "2", getNodenumber(), getComponentName(), "Network connection not optimal! Some messages are not received...", "For wireless connections, check if this warning stays and if so, install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received...");
                         }
                     }
                     catch (Exception)
@@ -664,11 +664,11 @@ namespace WeldaVo
                     {
                         if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection lost! "))
                         {
-                            errors.Remove(new string[5] { "3", getNodenumber(), getComponentName(), "Network connection lost! ", "For wireless connections, check if component has power or install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection lost! ");
                         }
                         if (errors.Exists(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received..."))
                         {
-                            errors.Remove(new string[5] { "2", getNodenumber(), getComponentName(), "Network connection not optimal! Some messages are not received...", "For wireless connections, check if this warning stays and if so, install a repeater.  For wired, check if component is connected and has power." });
+                            errors.RemoveAll(x => x[1] == getNodenumber() && x[3] == "Network connection not optimal! Some messages are not received...");
                         }
                     }
                     catch (Exception)
