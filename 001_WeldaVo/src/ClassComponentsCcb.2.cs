@@ -166,8 +166,8 @@ namespace WeldaVo
             serviceSettings.Add(new string[] { "NODE_SET_OVERRULE", "W", nodeNetworkRow[14] });
 
             // Only parameters that return a non-empty reply are listed, while
-            // setParamServiceSettings indexes the full parameter table. When a parameter is
-            // skipped, later list positions no longer match table rows.
+            // setParamServiceSettings indexes the full parameter table, so it finds the table row
+            // by the name shown at the list position.
             for (int i = 0; i < Constants.ccb_paraList.GetLength(0); i++)
             {
                 string result = driver.node_paraGet(getNodenumber(), Constants.ccb_paraList[i, 0]);
@@ -238,7 +238,7 @@ namespace WeldaVo
             else if (pos>=1 && pos < Constants.ccb_paraList.GetLength(0)+1)
             { 
                 //rest
-                driver.node_paraSet(getNodenumber(), Constants.ccb_paraList[pos-1 ,0], valueConverting(value));
+                driver.node_paraSet(getNodenumber(), Constants.ccb_paraList[paraRow(Constants.ccb_paraList, pos) ,0], valueConverting(value));
             }
 
         }
