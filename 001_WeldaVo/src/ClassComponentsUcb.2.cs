@@ -312,8 +312,8 @@ namespace WeldaVo
                         modBusAddressList[4, 1] = sensorValues.Find(x => x[0] == "CO2 (ppm)")[1];
                     }
                     catch (Exception) { }
-                    // The CO2 setpoint row shows userSettings[3].
-                    modBusAddressList[1, 4] = userSettings.Count > 3 ? userSettings[3][2] : "";
+                    // The CO2 setpoint row shows userSettings[0].
+                    modBusAddressList[1, 4] = userSettings.Count > 0 ? userSettings[0][2] : "";
                     break;
                 case 2://rh
                 case 5://own rh
@@ -331,9 +331,9 @@ namespace WeldaVo
                         modBusAddressList[5, 1] = sensorValues.Find(x => x[0] == "RH (%)")[1];
                     }
                     catch (Exception) { }
-                    // The RH setpoint and RH delta rows show userSettings[3] and [4].
-                    modBusAddressList[2, 4] = userSettings.Count > 3 ? userSettings[3][2] : "";
-                    modBusAddressList[3, 4] = userSettings.Count > 4 ? userSettings[4][2] : "";
+                    // The RH setpoint and RH delta rows show userSettings[0] and [1].
+                    modBusAddressList[2, 4] = userSettings.Count > 0 ? userSettings[0][2] : "";
+                    modBusAddressList[3, 4] = userSettings.Count > 1 ? userSettings[1][2] : "";
                     break;
                 default:
                     modBusAddressList[4, 4] = userSettings.Count > 0 ? userSettings[0][2] : "";
@@ -478,9 +478,9 @@ namespace WeldaVo
                 }
                 else if (pos >= 1 && pos < Constants.ucb_paraList.GetLength(0) + 1)
                 {
-                    // Rows after the overrule row map to ucb_paraList shifted by one, so pos 1
-                    // writes ucb_paraList[0, 0].
-                    driver.node_paraSet(getNodenumber(), Constants.ucb_paraList[pos - 1, 0], valueConverting(value));                
+                    // Rows after the overrule row map to ucb_paraList by the name shown at pos,
+                    // as parameters that read back empty get no row.
+                    driver.node_paraSet(getNodenumber(), Constants.ucb_paraList[paraRow(Constants.ucb_paraList, pos), 0], valueConverting(value));                
                 }
             }
             else
