@@ -235,11 +235,11 @@ namespace WeldaVo
                 driver.node_overruleSet(getNodenumber(), value);
                 return;
             }
-            // Positions 1 and up are shifted by one against vcb_paraList because of the overrule
-            // row at position 0.
+            // Positions 1 and up are matched to vcb_paraList by the row name, because rows that
+            // read back empty were left out.
             if (pos >= 1 && pos < Constants.vcb_paraList.GetLength(0) + 1)
             {
-                driver.node_paraSet(getNodenumber(), Constants.vcb_paraList[pos - 1, 0], valueConverting(value));
+                driver.node_paraSet(getNodenumber(), Constants.vcb_paraList[paraRow(Constants.vcb_paraList, pos), 0], valueConverting(value));
             }
         }
 
