@@ -642,6 +642,10 @@ namespace WeldaVo
                             if (unlockCode != 0)
                             {
                                 unlockSucces = driver.Board_unlock(Subtype, unlockCode);
+                                if (unlockSucces)
+                                {
+                                    return true;
+                                }
                             }
                             if (!unlockSucces)
                             {
