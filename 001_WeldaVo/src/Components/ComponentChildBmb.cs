@@ -40,8 +40,7 @@ namespace WeldaVo.Components
             driver.Time_set(DateTime.Now);
             // The base refresh must already have put a NodeConfig group in userSettings, or this
             // indexer throws KeyNotFoundException. Removing NodeConfigMaximumFlow also means that,
-            // after a refresh, ModBusAddressList skips maximum flow and falls through to the
-            // automatic maximum or minimum.
+            // after a refresh, ModBusAddressList leaves the maximum flow register at -1.
             if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigMaximumFlow))
                 userSettings[Constants.SettingType.NodeConfig].Remove(Constants.Setting.NodeConfigMaximumFlow);
 
@@ -182,8 +181,8 @@ namespace WeldaVo.Components
         {
             get
             {
-                // -1 marks a register with no value. The else-if chain fills at most one of the
-                // three, in the order maximum flow, automatic maximum, automatic minimum. Without
+                // -1 marks a register with no value. Each of the three is filled on its own when
+                // its setting is present. Without
                 // a NodeConfig group all three stay -1.
                 int maximumFlow = -1;
                 int automaticMaximum = -1;
@@ -194,9 +193,9 @@ namespace WeldaVo.Components
                 {
                     if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigMaximumFlow))
                     { maximumFlow = userSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigMaximumFlow].value; }
-                    else if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMaximum))
+                    if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMaximum))
                     { automaticMaximum = userSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigAutomaticMaximum].value; }
-                    else if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMinimum))
+                    if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMinimum))
                     { automaticMinimum = userSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigAutomaticMinimum].value; }
                 }
                 // Each node owns ten consecutive addresses, Nodenumber * 10 + 0 to 9, so node 3
