@@ -147,15 +147,15 @@ namespace WeldaVo.Components
                 int automaticMinimum = -1;
                 if (userSettings.ContainsKey(Constants.SettingType.NodeConfig))
                 {
-                    // -1 marks a register with no value. At most one of the three is filled, in
-                    // the order maximum flow, automatic maximum, automatic minimum. Because
+                    // -1 marks a register with no value. Each of the three is filled when its
+                    // setting is present. Because
                     // refreshUserSettings removes NodeConfigMaximumFlow, the maximum-flow register
                     // stays -1 after a refresh.
                     if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigMaximumFlow))
                     { maximumFlow = userSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigMaximumFlow].value; }
-                    else if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMaximum))
+                    if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMaximum))
                     { automaticMaximum = userSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigAutomaticMaximum].value; }
-                    else if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMinimum))
+                    if (userSettings[Constants.SettingType.NodeConfig].ContainsKey(Constants.Setting.NodeConfigAutomaticMinimum))
                     { automaticMinimum = userSettings[Constants.SettingType.NodeConfig][Constants.Setting.NodeConfigAutomaticMinimum].value; }
                 }
                 // Ten addresses per node, Nodenumber * 10 + 0 to 9, so node 12 uses 120 to 129.
