@@ -349,7 +349,7 @@ namespace WeldaVo.Components
 
                 if (!highOrLowFunction) //High version
                 {
-                    if (deviceSpecificType == Constants_DNT.DeviceSpecificType.All || deviceSpecificType == Constants_DNT.DeviceSpecificType.EcoFlow)
+                    if (deviceSpecificType == Constants_DNT.DeviceSpecificType.All || deviceSpecificType == Constants_DNT.DeviceSpecificType.EcoFlow || deviceSpecificType == Constants_DNT.DeviceSpecificType.EcoCompressor || deviceSpecificType == Constants_DNT.DeviceSpecificType.EcoEev)
                     {
                         bool heatPumpInfoCalled = false;
                         if (deviceSpecificType == Constants_DNT.DeviceSpecificType.All || deviceSpecificType == Constants_DNT.DeviceSpecificType.EcoFlow)
@@ -437,19 +437,18 @@ namespace WeldaVo.Components
                 int nodeConfigAutomaticMaximum = -1;
                 int nodeConfigAutomaticMinimum = -1;
 
-                // Because of the else-if chain, only the first of these three keys found is read,
-                // and the other two stay -1.
+                // Each of these three keys is read if present, and any missing one stays -1.
                 if (userSettings.TryGetValue(Constants.SettingType.NodeConfig, out Dictionary<Constants.Setting, Constants.ConfigRow> nodeConfig))
                 {
                     if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigMaximumFlow, out Constants.ConfigRow configRow))
                     {
                         modbusNodenumber = configRow.value;
                     }
-                    else if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out configRow))
+                    if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out configRow))
                     {
                         nodeConfigAutomaticMaximum = configRow.value;
                     }
-                    else if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out configRow))
+                    if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out configRow))
                     {
                         nodeConfigAutomaticMinimum = configRow.value;
                     }
