@@ -804,8 +804,8 @@ namespace WeldaVo.Components
                 if (this.userSettings.TryGetValue(Constants.SettingType.NodeConfig, out Dictionary<Constants.Setting, Constants.ConfigRow> nodeConfig))
                 {
                     if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigMaximumFlow, out Constants.ConfigRow configRowMaximumFlow)) { maximumFlow = configRowMaximumFlow.value; }
-                    else if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out Constants.ConfigRow configRplAutomaticMaximum)) { automaticMaximum = configRplAutomaticMaximum.value; }
-                    else if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out Constants.ConfigRow configRowAutomaticMinimum)) { automaticMinimum = configRowAutomaticMinimum.value; }
+                    if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out Constants.ConfigRow configRplAutomaticMaximum)) { automaticMaximum = configRplAutomaticMaximum.value; }
+                    if (nodeConfig.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out Constants.ConfigRow configRowAutomaticMinimum)) { automaticMinimum = configRowAutomaticMinimum.value; }
                 }
 
                 return new Dictionary<int, Constants.ModBusRow>
