@@ -186,19 +186,19 @@ namespace WeldaVo.Components
                 var maxFlow = -1;
                 var autoMax = -1;
                 var autoMin = -1;
-                // Each value stays -1 when its setting is absent. Only the first setting found in
-                // this chain is used, and the other two stay -1.
+                // Each value stays -1 when its setting is absent. Each setting is read on its own,
+                // so every one that is present is used.
                 if (userSettings.TryGetValue(Constants.SettingType.NodeConfig, out var dict))
                 {
                     if (dict.TryGetValue(Constants.Setting.NodeConfigMaximumFlow, out var row))
                     {
                         maxFlow = row.value;
                     }
-                    else if (dict.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out row))
+                    if (dict.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out row))
                     {
                         autoMax = row.value;
                     }
-                    else if (dict.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out row))
+                    if (dict.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out row))
                     {
                         autoMin = row.value;
                     }
