@@ -68,9 +68,9 @@ namespace WeldaVo.Components
                 {
                     if (unitSettings.TryGetValue(Constants.Setting.NodeConfigMaximumFlow, out var val))
                         pwmFactor = val.value;
-                    else if (unitSettings.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out val))
+                    if (unitSettings.TryGetValue(Constants.Setting.NodeConfigAutomaticMaximum, out val))
                         pwmMaxSpeed = val.value;
-                    else if (unitSettings.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out val))
+                    if (unitSettings.TryGetValue(Constants.Setting.NodeConfigAutomaticMinimum, out val))
                         pwmMinSpeed = val.value;
                 }
                 // This is the same ten-address block as the other controllers, Nodenumber * 10 to
