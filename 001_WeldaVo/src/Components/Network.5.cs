@@ -282,7 +282,7 @@ namespace WeldaVo.Components
                                                     }
                                                     catch (Exception)
                                                     {
-                                                        
+                                                        cs_success = false;
                                                     }
                                                 }
                                                 else
@@ -445,11 +445,13 @@ namespace WeldaVo.Components
                                 }
 
                                 //Get next node
+                                bool nodeFound = false;
                                 for (int j = 0; j < network.Count; j++)
                                 {
                                     KeyValuePair<int, NetworkRow> element = network.ElementAt(j);
                                     if (element.Key == i)
                                     {
+                                        nodeFound = true;
                                         if (j + 1 != network.Count)
                                         {
                                             element = network.ElementAt(j + 1);
@@ -462,6 +464,11 @@ namespace WeldaVo.Components
                                         }
                                         break;
                                     }
+                                }
+                                if (!nodeFound)
+                                {
+                                    i = 1;
+                                    state++;
                                 }
 
                                 break;
@@ -609,7 +616,7 @@ namespace WeldaVo.Components
             {
                 if (nodeNumber != -1)
                 {
-                    if (lastIdentifiedNodeNumber != -1 && lastIdentifiedNodeNumber != nodeNumber)
+                    if (lastIdentifiedNodeNumber != -1 && lastIdentifiedNodeNumber != nodeNumber && components.ContainsKey(lastIdentifiedNodeNumber))
                     {
                         components[lastIdentifiedNodeNumber].Visualise = false;
                     }
