@@ -165,6 +165,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
                         SaveObjectV4 saveObject = (SaveObjectV4)deserializer.Deserialize(openFileStream);
                         network.Components = saveObject.components;
                         network.FileInformation = saveObject.fileInformation;
@@ -188,6 +189,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
                         SaveObjectV3 saveObject = (SaveObjectV3)deserializer.Deserialize(openFileStream);
                         network.Components = saveObject.components;
                         network.FileInformation = new Constants.FileInformation();
@@ -211,6 +213,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
                         SaveObjectV2 saveObject = (SaveObjectV2)deserializer.Deserialize(openFileStream);
                         network.Components = new SortedDictionary<int, InterfaceComponentsV2>(saveObject.components);
                         network.FileInformation = new Constants.FileInformation();
@@ -234,6 +237,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
                         SaveObject saveObject = (SaveObject)deserializer.Deserialize(openFileStream);
                         loadingSucces = network.ConvertFromOldV1File(saveObject.networkList, saveObject.components);
                         if (loadingSucces)
