@@ -146,7 +146,14 @@ namespace WeldaVo
             {
                 // The chosen file is a copy of the temp file just built, and overwrite is allowed.
                 // The temp file stays as the source for printing.
-                File.Copy(tempSaveLocation, sFilePDF, true);
+                try
+                {
+                    File.Copy(tempSaveLocation, sFilePDF, true);
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -847,10 +854,10 @@ namespace WeldaVo
 
         private void buttonPreview_Click(object sender, EventArgs e)
         {
-            // If nothing is checked, the currently selected item gets checked so the preview is
-            // never built from an empty selection. This handler also runs on every list selection
-            // change and report type change.
-            if (checkedListBox1.CheckedItems.Count < 1) checkedListBox1.SetItemChecked(checkedListBox1.SelectedIndex, true);
+            // If nothing is checked, the currently selected item (or the first item when none is
+            // selected) gets checked so the preview is never built from an empty selection. This
+            // handler also runs on every list selection change and report type change.
+            if (checkedListBox1.CheckedItems.Count < 1 && checkedListBox1.Items.Count > 0) checkedListBox1.SetItemChecked(Math.Max(checkedListBox1.SelectedIndex, 0), true);
             createPDF(null);
         }
 
