@@ -129,7 +129,7 @@ namespace WeldaVo.GUI
             else
             {
                 firstnameChanged = false;
-                simpleButtonSave.Enabled = false;
+                simpleButtonSave.Enabled = emailaddresChanged || passwordChanged || lastnameChanged || phoneNumberChanged;
                 textEditFirstName.Properties.Appearance.Options.UseBackColor = false;
             }
         }
@@ -147,7 +147,7 @@ namespace WeldaVo.GUI
             else
             {
                 lastnameChanged = false;
-                simpleButtonSave.Enabled = false;
+                simpleButtonSave.Enabled = emailaddresChanged || passwordChanged || firstnameChanged || phoneNumberChanged;
                 textEditLastName.Properties.Appearance.Options.UseBackColor = false;
             }
         }
@@ -165,7 +165,7 @@ namespace WeldaVo.GUI
             else
             {
                 phoneNumberChanged = false;
-                simpleButtonSave.Enabled = false;
+                simpleButtonSave.Enabled = emailaddresChanged || passwordChanged || firstnameChanged || lastnameChanged;
                 textEditPhoneNumber.Properties.Appearance.Options.UseBackColor = false;
             }
         }
