@@ -898,7 +898,7 @@ namespace WeldaVo.GUI
 
         private void barButtonItemRefreshSelection_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (mainMDI != null)
+            if (mainMDI != null && mainMDI.SelectedComponent != null)
             {
                 // The refresh targets the node selected in the current child view.
                 network.RefreshComponent(mainMDI.SelectedComponent.Nodenumber);
