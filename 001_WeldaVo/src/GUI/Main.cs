@@ -645,6 +645,13 @@ namespace WeldaVo.GUI
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    // An event that waited while the window closed finds it disposed and is dropped.
+                    this.Invoke(new Action(() => { if (!IsDisposed) ActionProgressHandler(actionType, nodeNumber, actionStarted, success, setting); }));
+                    return;
+                }
+
                 // The latest event is kept in fields before the status and views are updated.
                 lastEventActionType = actionType;
                 lastEventNodeNumber = nodeNumber;
