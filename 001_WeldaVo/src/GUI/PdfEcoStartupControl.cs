@@ -54,6 +54,7 @@ namespace WeldaVo.GUI
                 }
                 else
                 {
+                    heatPumpMonitor.Clear();
                     foreach (Constants.HeatPumpMonitor pair in bmb.HeatPumpMonitor)
                     {
                         heatPumpMonitor.Add(new PdfHeatpumpMonitor(pair));
