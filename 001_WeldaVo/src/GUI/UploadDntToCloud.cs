@@ -175,7 +175,7 @@ namespace WeldaVo.GUI
                 // and gives "NL". The first region whose English name contains the text wins. No
                 // match makes FirstOrDefault return null, and the property access throws into the
                 // catch below.
-                try { country = CultureInfo.GetCultures(CultureTypes.SpecificCultures).Select(x => new RegionInfo(x.LCID)).FirstOrDefault(region => region.EnglishName.Contains(comboBoxEditCountry.Text.Replace("The", "").Trim())).TwoLetterISORegionName; }
+                try { country = CultureInfo.GetCultures(CultureTypes.SpecificCultures).Select(x => new RegionInfo(x.Name)).FirstOrDefault(region => region.EnglishName.Contains(comboBoxEditCountry.Text.Replace("The", "").Trim())).TwoLetterISORegionName; }
                 catch (Exception) 
                 {
                     XtraMessageBox.Show("Correct country must be filled in!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
