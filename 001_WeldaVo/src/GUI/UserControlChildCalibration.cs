@@ -261,7 +261,7 @@ namespace WeldaVo.GUI
         {
             initializing = true;
 
-            this.layoutControlGroup1.BeginUpdate();
+            this.layoutControl1.BeginUpdate();
             try
             {
                 // Until node 1 has had its first info update, all groups are hidden and only the
