@@ -326,8 +326,8 @@ namespace WeldaVo.GUI
                 // skips the first two branches and lands on the CO2OrRH name. A network with rh
                 // types but no co2 and no valve matches no branch and leaves the system text
                 // empty.
-                if (WeldaVo.Components.Network.Instance.Component(1).Type == Constants.ComponentType.NornetixBoxEnergy) tmpTextEditSystem = Strings.CommercialName_Box_Energy;
-                else if (WeldaVo.Components.Network.Instance.Component(1).Type == Constants.ComponentType.NornetixBoxEco) tmpTextEditSystem = Strings.CommercialName_Box_Eco;
+                if (WeldaVo.Components.Network.Instance.Component(1)?.Type == Constants.ComponentType.NornetixBoxEnergy) tmpTextEditSystem = Strings.CommercialName_Box_Energy;
+                else if (WeldaVo.Components.Network.Instance.Component(1)?.Type == Constants.ComponentType.NornetixBoxEco) tmpTextEditSystem = Strings.CommercialName_Box_Eco;
                 else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve") || x.Value.Type.ToString().ToLower().Contains("co2") || x.Value.Type.ToString().ToLower().Contains("rh"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_NoSensors;
                 else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve") || x.Value.Type.ToString().ToLower().Contains("rh")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("co2"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_OnlyCO2Sensors;
                 else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("co2")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("rh"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_CO2OrRHSensors;
@@ -346,7 +346,7 @@ namespace WeldaVo.GUI
                 layoutControlGroupPdfReport.Enabled = WeldaVo.Components.Network.Instance.OfflineMode || WeldaVo.Components.Network.Instance.AllComponentsInitiallyLoaded;
 
                 //Disable wizard navigation until box overview page has completed
-                wizardControlEco.SelectedPage.AllowNext = !WeldaVo.Components.Network.Instance.OfflineMode && WeldaVo.Components.Network.Instance.Component(1).IsInitialUpdated;
+                wizardControlEco.SelectedPage.AllowNext = !WeldaVo.Components.Network.Instance.OfflineMode && WeldaVo.Components.Network.Instance.Component(1)?.IsInitialUpdated == true;
             }
             else
             {
