@@ -106,7 +106,7 @@ namespace WeldaVo.GUI
                         this.layoutControlGroupConceptControlChReport.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                         break;
                     case 3: //SingleSensor
-                        wc.SelectedPage.DescriptionText = "Is de temperatuursensor van de boiler voor Centrale Verwarming verbonden met de aansluiting op de Boiler Control met label \"T1\"?";
+                        wc.SelectedPage.DescriptionText = "Is de temperatuursensor van de boiler voor Centrale Verwarming verbonden met de aansluiting op de Boiler Control met label \"T2\"?";
                         this.pictureEditConceptControlCh.EditValue = Properties.Resources.wizardConceptControlCh_BOILERCONTROL;
                         this.layoutControlItemThermostatType_wizard.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                         this.layoutControlGroupConceptControlChReport.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
