@@ -52,8 +52,8 @@ namespace WeldaVo.GUI
             this.radioGroupStartup1.Properties.Columns = 2;
             this.radioGroupStartup1.Properties.Items.AddRange(new RadioGroupItem[2]
             {
-                new RadioGroupItem((object) null, "Ja"),
-                new RadioGroupItem((object) null, "Nee")
+                new RadioGroupItem((object) true, "Ja"),
+                new RadioGroupItem((object) false, "Nee")
             });
             ((System.Windows.Forms.Control)this.radioGroupStartup1).Size = new Size(866, 34);
             ((BaseControl)this.radioGroupStartup1).StyleController = (IStyleController)this.layoutControl1;
