@@ -76,6 +76,10 @@ namespace WeldaVo.GUI
             
                 // concept
                 pictureEditConcept.Controls.Clear();
+                foreach (Label oldLabel in sensorLabelsConcept.Values)
+                {
+                    oldLabel.Dispose();
+                }
                 // The picture's child controls and the concept label collection are both emptied.
                 // The labels added at the end of this block then come only from this refresh.
                 sensorLabelsConcept.Clear();
@@ -84,6 +88,7 @@ namespace WeldaVo.GUI
                 if (ChildEco.HeatPumpHeatingCtrl.ContainsKey(temp.Setting.HeatingCtrlInstallationType))
                 {
                     layoutControlGroupConcept.Text = "Concept: " + GetEcoConceptName(ChildEco.HeatPumpHeatingCtrl[temp.Setting.HeatingCtrlInstallationType].value);
+                    layoutControlGroupConcept.Visibility = LayoutVisibility.Always;
                     Dictionary<int, string> presetsConcept = ((ComponentChildBmbEco)main.network.Component(1)).HeatPumpHeatingCtrlPresetList;
                     
                     // The schematic is drawn when the installation type is non-zero, or when no
@@ -358,7 +363,7 @@ namespace WeldaVo.GUI
                 }
                 else
                 {
-                    // Hidden here and not made visible again anywhere in this method.
+                    // Hidden here and made visible again once the setting is present.
                     layoutControlGroupConcept.Visibility = LayoutVisibility.Never;
                 }
 
@@ -467,7 +472,8 @@ namespace WeldaVo.GUI
                     // 12.83, shown as "12.8". This equals a plain weighted mean only when FlowOut
                     // is the sum of the three inlet flows. The FlowOut != 0 test keeps the
                     // division away from zero.
-                    if (ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowEta1) && ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowEta2) && ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowOda) && ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowOut) && ChildEco.FanPerformance[temp.FanPerform.FlowOut] != 0)
+                    if (ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowEta1) && ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowEta2) && ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowOda) && ChildEco.FanPerformance.ContainsKey(temp.FanPerform.FlowOut) && ChildEco.FanPerformance[temp.FanPerform.FlowOut] != 0
+                        && ChildEco.SensorValues.ContainsKey(temp.SensorType.TemperatureETA1) && ChildEco.SensorValues.ContainsKey(temp.SensorType.TemperatureETA2) && ChildEco.SensorValues.ContainsKey(temp.SensorType.TemperatureODA))
                     {
                         Double tMixed = (ChildEco.FanPerformance[temp.FanPerform.FlowEta1] * ChildEco.SensorValues
                                       [temp.SensorType.TemperatureETA1] + ChildEco.FanPerformance[temp.FanPerform.FlowEta2] * ChildEco.SensorValues
@@ -477,7 +483,7 @@ namespace WeldaVo.GUI
                     }
                     else
                     {
-                        // When any of the four flows is missing, or FlowOut is zero, the label
+                        // When any of the four flows or three temperatures is missing, or FlowOut is zero, the label
                         // still appears at the same spot with "N/A" and no unit.
                         SetLabelPhDiagram("T<sub>mixed</sub>", "N/A", "", 240, 355, 80, ImageLabel.LabelColor.Green);
                     }
@@ -600,14 +606,14 @@ namespace WeldaVo.GUI
                             labelControlThermalProtectionActive1.Text = ChildEco.InvertorInputRegisters[3] == 1 ? "Active" : "Not Active";
                         }
 
-                        if (ChildEco.InvertorInputRegisters.ContainsKey(9))
+                        if (ChildEco.InvertorInputRegisters.ContainsKey(9) && ChildEco.InvertorInputRegisters.ContainsKey(10))
                         {
                             // The description is built from registers 9 and 10 together. Each
                             // label then adds its own raw register value in parentheses.
                             labelControlError1.Text = string.Format("{0} ({1})", GetEcoInvertorError(ChildEco.InvertorInputRegisters[9], ChildEco.InvertorInputRegisters[10]), ChildEco.InvertorInputRegisters[9]);
                             labelControlError11.Text = string.Format("{0} ({1})", GetEcoInvertorError(ChildEco.InvertorInputRegisters[9], ChildEco.InvertorInputRegisters[10]), ChildEco.InvertorInputRegisters[9]);
                         }
-                        if (ChildEco.InvertorInputRegisters.ContainsKey(10))
+                        if (ChildEco.InvertorInputRegisters.ContainsKey(10) && ChildEco.InvertorInputRegisters.ContainsKey(9))
                         {
                             labelControlError2.Text = string.Format("{0} ({1})", GetEcoInvertorError(ChildEco.InvertorInputRegisters[9], ChildEco.InvertorInputRegisters[10]), ChildEco.InvertorInputRegisters[10]);
                             labelControlError21.Text = string.Format("{0} ({1})", GetEcoInvertorError(ChildEco.InvertorInputRegisters[9], ChildEco.InvertorInputRegisters[10]), ChildEco.InvertorInputRegisters[10]);
