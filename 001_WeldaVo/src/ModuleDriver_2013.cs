@@ -241,13 +241,13 @@ namespace WeldaVo
         {
             System.Threading.Thread.Sleep(100);
 
-            int len = this.serial.BytesToRead;
-            while (len != this.serial.BytesToRead)
+            int len;
+            do
             {
 
                 len = this.serial.BytesToRead;
                 System.Threading.Thread.Sleep(200);
-            }
+            } while (len != this.serial.BytesToRead);
 
             byte[] buffer = null;
             buffer = new byte[len];
