@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace WeldaVo
@@ -77,9 +78,9 @@ namespace WeldaVo
                             char[] chArray = new char[] { ' ', '(' };
 
                             // The value is the first token after ':', up to a space or '('. The
-                            // dot is turned into a comma before TryParse, which parses with the
-                            // current culture.
-                            if (double.TryParse(line[1].Trim().Split(chArray)[0].Replace("?C", "").Replace(".", ",").Trim(), out double result))
+                            // comma is turned into a dot before TryParse, which parses with the
+                            // invariant culture.
+                            if (double.TryParse(line[1].Trim().Split(chArray)[0].Replace("?C", "").Replace(",", ".").Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double result))
                             {
                                 // Air readings are divided by 10, so 123 becomes 12.3. The fluid
                                 // reading is stored as read.
