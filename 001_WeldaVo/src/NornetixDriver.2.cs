@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using static WeldaVo.Constants;
@@ -45,13 +46,13 @@ namespace WeldaVo
                             else if (parameter.Contains("heater relay 2"))
                             { if (Boolean.TryParse(value, out bool res)) boilerCtrlInfo.HeaterRelay2 = res; }
                             else if (parameter.Contains("temp sensor 1"))
-                            { if (Double.TryParse(value.Replace(".", ",").Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor1 = res; }
+                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor1 = res; }
                             else if (parameter.Contains("temp sensor 2"))
-                            { if (Double.TryParse(value.Replace(".", ",").Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor2 = res; }
+                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor2 = res; }
                             else if (parameter.Contains("temp sensor 3"))
-                            { if (Double.TryParse(value.Replace(".", ",").Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor3 = res; }
+                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor3 = res; }
                             else if (parameter.Contains("temp sensor 4"))
-                            { if (Double.TryParse(value.Replace(".", ",").Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor4 = res; }
+                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor4 = res; }
                             else if (parameter.Contains("circ pump output"))
                                 boilerCtrlInfo.CirculationPumpOutput = value;
                             else if (parameter.Contains("circ pump state"))
@@ -247,6 +248,7 @@ namespace WeldaVo
             do
             {
                 List<string> response = Connection_sendCommandWithResponse("CommNlInfo");
+                c.rfStats.Clear();
 
                 string[] responseStateSplit;
                 string[] hexRssiSplit;
@@ -1006,7 +1008,7 @@ namespace WeldaVo
 
         public bool Eev_CtrlParaSet(int parameter, int value)
         {
-            return CommandSetList("EevParaSet", parameter, value, -1, -1);
+            return CommandSetList("EevCtrlParaSet", parameter, value, -1, -1);
         }
 
         public Dictionary<Constants.Setting, Constants.ConfigRow> Eev_ParaGet()
@@ -1017,7 +1019,7 @@ namespace WeldaVo
 
         public bool Eev_ParaSet(int parameter, int value)
         {
-            return CommandSetList("EevCtrlParaSet", parameter, value, -1, -1);
+            return CommandSetList("EevParaSet", parameter, value, -1, -1);
         }
 
         public Dictionary<Constants.Setting, Constants.ConfigRow> TcpIp_infoGet()
