@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace WeldaVo
@@ -266,11 +267,11 @@ namespace WeldaVo
                                 break;
                         }
                         double result = -1.0;
-                        // The dot is swapped for a comma, then the text is parsed with the current
-                        // culture, so the result depends on that culture's decimal separator.
-                        // "12.5" becomes "12,5" before parsing. Only the first word after the
+                        // A comma is swapped for a dot, then the text is parsed with the invariant
+                        // culture, so the result does not depend on the current culture.
+                        // "12,5" becomes "12.5" before parsing. Only the first word after the
                         // separator is read, so trailing units are dropped.
-                        if (double.TryParse(array[1].Trim().Split()[0].Replace(".", ","), out result))
+                        if (double.TryParse(array[1].Trim().Split()[0].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out result))
                         {
                             if (key == Constants.FanPerform.PwmLevel || key == Constants.FanPerform.PwmEta || key == Constants.FanPerform.PwmSup)
                             {
@@ -1018,7 +1019,7 @@ namespace WeldaVo
                         {
                             result.TsupStatus = text2;
                         }
-                        else if (text.Contains("aquastat"))
+                        else if (text.Contains("aquastat") && !text.Contains("aquastat dhw") && !text.Contains("aquastat ch"))
                         {
                             if (bool.TryParse(text2, out var result11))
                             {
@@ -1029,7 +1030,7 @@ namespace WeldaVo
                         {
                             result.DhwMode = text2;
                         }
-                        else if (text.Contains("hp air input temp"))
+                        else if (text.Contains("hp air input temp") && !text.Contains("hp air input temp min") && !text.Contains("hp air input temp max") && !text.Contains("hp air input temp hyst"))
                         {
                             if (double.TryParse(text2, out var result12))
                             {
