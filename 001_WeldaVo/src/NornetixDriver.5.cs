@@ -129,6 +129,8 @@ namespace WeldaVo
                     break;
                 --sdcardInfoTries;
                 System.Threading.Thread.Sleep(500);
+                if (sdcardInfoTries > 0)
+                    stringList = Connection_sendCommandWithResponse("SdcardInfo");
             }
             return new Constants.SoftwareUpload()
             {
