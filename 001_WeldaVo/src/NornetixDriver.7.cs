@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -169,10 +170,10 @@ namespace WeldaVo
                             var tempData = result[i].Split(':');
                             var sensorName = tempData[0].Trim().ToLower();
                             // The value is cut at the first "(" or "[", unit suffixes are removed,
-                            // and the decimal point becomes a comma before TryParse, which uses
-                            // the current culture. E.g. "21.5 C (x)" becomes "21,5".
-                            var tempValueString = tempData[1].Split(new char[] { '(', '[' })[0].Replace("?C", "").Replace("C", "").Replace(".", ",").Trim();
-                            if (double.TryParse(tempValueString, out double tempValue))
+                            // and a decimal comma becomes a point before TryParse, which uses
+                            // the invariant culture. E.g. "21.5 C (x)" becomes "21.5".
+                            var tempValueString = tempData[1].Split(new char[] { '(', '[' })[0].Replace("?C", "").Replace("C", "").Replace(",", ".").Trim();
+                            if (double.TryParse(tempValueString, NumberStyles.Float, CultureInfo.InvariantCulture, out double tempValue))
                             {
                                 // Names are matched by substring on the lowercased text. The
                                 // blanks inside the parentheses are part of the match, so "(liq )"
@@ -775,7 +776,11 @@ namespace WeldaVo
                         {
                             var data = result[i].Split(new char[] { ':', '[' });
                             var sensor = data[0].Trim().ToLower();
-                            if (double.TryParse(data[1], out double value))
+                            if (sensor.Contains("time condition ok"))
+                            {
+                                nightBoostInfo.Add(SensorType.NightBoostTimeConditionOk, data[1].Trim().ToLower() == "true" ? 1 : 0);
+                            }
+                            else if (double.TryParse(data[1], out double value))
                             {
                                 if (sensor.Contains("temperature outside"))
                                 {
@@ -798,10 +803,6 @@ namespace WeldaVo
                                 {
                                     value /= 10.0;
                                     nightBoostInfo.Add(SensorType.NightBoostTemperatureTinComfort, value);
-                                }
-                                else if (sensor.Contains("time condition ok"))
-                                {
-                                    nightBoostInfo.Add(SensorType.NightBoostTimeConditionOk, data[1].ToLower() == "true" ? 1 : 0);
                                 }
                             }
                         }
