@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -970,9 +971,9 @@ namespace WeldaVo
 
                             double pressure;
                             // The number is cut at the first '(' or '[', and "°C" and "C" are
-                            // stripped. '.' is turned into ',' before parsing with the current
+                            // stripped. ',' is turned into '.' before parsing with the invariant
                             // culture. Only text before the second colon is used.
-                            if (double.TryParse(param_value[1].Split('(', '[')[0].Replace("°C", "").Replace("C", "").Replace(".", ",").Trim(), out pressure) && label.Contains("actual barometric pressure"))
+                            if (double.TryParse(param_value[1].Split('(', '[')[0].Replace("°C", "").Replace("C", "").Replace(",", ".").Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out pressure) && label.Contains("actual barometric pressure"))
                             {
                                 // Add throws on a second matching line, and the catch skips that
                                 // line, so the first value wins.
@@ -1139,7 +1140,7 @@ namespace WeldaVo
 				List<string> lines = Connection_sendCommandWithResponse("Unlock " + subtype.ToString() + " " + code.ToString());
 				foreach (string line in lines)
 				{
-					if (line.ToLower().Contains("unlocked") || !line.ToLower().Contains("failed")) { unlocked = true; }
+					if (line.ToLower().Contains("unlocked") && !line.ToLower().Contains("failed")) { unlocked = true; }
 				}
 
 				// The cached command list is rebuilt so that later existence checks match what the
