@@ -956,7 +956,7 @@ namespace WeldaVo
                 switch (shortDescription)
                 {
                     case "n set":
-                        return Constants.Setting.HygroCFan;
+                        return Constants.Setting.HygroNSet;
                     case "p factor 1":
                         return Constants.Setting.HygroPFactor1;
                     case "i factor 1":
