@@ -488,8 +488,8 @@ namespace WeldaVo
                 // entered.
                 if (value < 1)
                     p_modBusAddress = 1;
-                else if (value > 100)
-                    p_modBusAddress = 100;
+                else if (value > 99)
+                    p_modBusAddress = 99;
                 else
                     p_modBusAddress = value;
             }
