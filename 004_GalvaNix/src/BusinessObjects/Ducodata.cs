@@ -546,6 +546,7 @@ namespace GalvaNix.BusinessObjects
         public object nodelist
         {
             get { return _nodelist; }
+            set { _nodelist = value == null ? null : JToken.FromObject(value).ToObject<List<Int64>>(); }
         }
 
         public NodeList()
