@@ -141,5 +141,29 @@ namespace WeldaVo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EcoTemperaturesReadTheSameWithADecimalPoint()
+        {
+            using (new DeviceStandIn("network-eco.json"))
+            {
+                var driver = new NornetixDriver();
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Assert.True(driver.Connection_connect());
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                    // "21.5 C" is 21.5 in a culture whose decimal separator is a point, too.
+                    Dictionary<SensorType, double> temperatures = driver.Temperature_InfoGet();
+                    Assert.NotEmpty(temperatures);
+                    Assert.All(temperatures.Values, t => Assert.InRange(t, -30, 100));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                    driver.Connection_disconnect();
+                }
+            }
+        }
     }
 }

@@ -31,6 +31,9 @@ namespace WeldaVo.Tests
                 Assert.Equal(new[] { 1, 2, 3, 4 }, events.Where(e => e.Item1 == ActionType.Refresh && !e.Item3 && e.Item2 > 0).Select(e => e.Item2));
                 Assert.All(Network.Instance.Components.Values, c => Assert.True(c.IsInitialUpdated));
                 Assert.Equal(10, Network.Instance.Component(2).UserSettings[SettingType.NodeConfig][Setting.NodeConfigAutomaticMinimum].value);
+                // The box's ModBus registers hold both its automatic maximum and minimum.
+                var modbus = Network.Instance.Component(1).ModBusAddressList;
+                Assert.Equal(new[] { 100, 10 }, new[] { modbus[15].writeValue, modbus[16].writeValue });
             }
         }
 

@@ -59,5 +59,33 @@ namespace WeldaVo.Tests
                 File.Delete(pdf);
             }
         }
+
+        /// <summary>
+        /// A service setting of a valve whose earlier parameters are unassigned (read back empty,
+        /// so they get no service row) goes to the parameter of the row it was set on.
+        /// </summary>
+        [Fact]
+        public void ServiceSettingReachesTheParameterOfItsRow()
+        {
+            using (new DeviceStandIn(Path.GetFullPath(Path.Combine("data", "old", "network-valve.json"))))
+            {
+                ModuleDriver_2013 driver = new ModuleDriver_2013();
+                try
+                {
+                    Assert.True(driver.connection_connect());
+                    ClassComponentsVcb valve = new ClassComponentsVcb();
+                    valve.setupComponent(driver, new[] { "2", "2", "vlv", "0", "0", "1", "1", "auto", "auto", "0", "0", "0", "0", "0", "255", "50", "0", "1.2", "21.5", "" });
+                    valve.refreshParams(true);
+                    ClassComponents.updateComponentsList(new List<ClassComponentsInterface> { valve });
+
+                    ClassComponents.setServiceSetting("2", "MAX MOTOR STEPS", "900");
+                    Assert.Equal("900", driver.node_paraGet("2", "199"));
+                }
+                finally
+                {
+                    driver.connection_disconnect();
+                }
+            }
+        }
     }
 }

@@ -128,7 +128,7 @@ namespace WeldaVo.Tests
                 Assert.True(Network.Instance.UnlockComponent);
                 Assert.Equal(1, unlock.Asked);
                 // The code taken is kept: the box takes it again without a question.
-                eco.Unlock(true);
+                Assert.True(eco.Unlock(true));
                 Assert.Equal(1, unlock.Asked);
                 eco.Unlock(false);
 
