@@ -1053,7 +1053,7 @@ namespace WeldaVo.GUI
 
                                                     if (component.FanPerformance.ContainsKey(Constants.FanPerform.PressureTotal))
                                                     {
-                                                        ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].AxisValue = (object)component.FanPerformance[Constants.FanPerform.PressureTotal];
+                                                        ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].AxisValue = component.FanPerformance[Constants.FanPerform.PressureTotal];
                                                         ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].Title.Text = "System Pressure: " + component.FanPerformance[Constants.FanPerform.PressureTotal] + " Pa";
                                                     }
 
@@ -1098,7 +1098,7 @@ namespace WeldaVo.GUI
                                                         // the output bar and the "All" k-value are drawn, so
                                                         // the valve series is taken out of the legend.
                                                         series0.ShowInLegend = false;
-                                                        ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].AxisValue = (object)totalPressure;
+                                                        ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].AxisValue = totalPressure;
                                                         ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].Title.Text = "System Pressure: " + totalPressure + " Pa";
                                                     }
                                                     else
@@ -1159,7 +1159,7 @@ namespace WeldaVo.GUI
 
                                                     if (component.FanPerformance.ContainsKey(Constants.FanPerform.PressureTotal))
                                                     {
-                                                        ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].AxisValue = (object)component.FanPerformance[Constants.FanPerform.PressureTotal];
+                                                        ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].AxisValue = component.FanPerformance[Constants.FanPerform.PressureTotal];
                                                         ((XYDiagram)chartControl1.Diagram).AxisY.ConstantLines[0].Title.Text = "System Pressure: " + component.FanPerformance[Constants.FanPerform.PressureTotal] + " Pa";
                                                     }
 

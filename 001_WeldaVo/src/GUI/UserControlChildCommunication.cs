@@ -871,10 +871,10 @@ namespace WeldaVo.GUI {
                         // control, and labels do not pile up across refreshes.
                         foreach(var item in this.layoutControlGroupHealth.Items) {
                             LayoutControlItem layoutControlItem = item as LayoutControlItem;
-                            if(!object.ReferenceEquals((object)layoutControlItem, null)) {
+                            if(!object.ReferenceEquals(layoutControlItem, null)) {
                                 Control control = layoutControlItem.Control;
                                 layoutControlItem.Control = null;
-                                if(!object.ReferenceEquals((object)control, null)) {
+                                if(!object.ReferenceEquals(control, null)) {
                                     control.Visible = false;
                                     control.Dispose();
                                 }

@@ -238,14 +238,14 @@ namespace WeldaVo.GUI
       // Sections are joined in a fixed order: project information, startup control, network
       // overview, then each selected component. The first section built becomes the host report,
       // and every later section's pages are appended to it.
-      XtraReport xtraReport1 = (XtraReport) null;
+      XtraReport xtraReport1 = null;
       if (this.checkEditProjectInformation.Checked)
       {
         ReportProjectInformation reportProjectInformation = new ReportProjectInformation();
         // Pages exist only after CreateDocument, so each section is generated before its pages are
         // taken.
         reportProjectInformation.CreateDocument();
-        xtraReport1 = (XtraReport) reportProjectInformation;
+        xtraReport1 = reportProjectInformation;
       }
       // The startup section also needs its item to be visible. Visibility is set only for the
       // startup report and startup wizard intervention types, so a box left checked under another
@@ -256,10 +256,10 @@ namespace WeldaVo.GUI
         reportEcoStartupControl.CreateDocument();
 
         if (xtraReport1 == null)
-          xtraReport1 = (XtraReport) reportEcoStartupControl;
+          xtraReport1 = reportEcoStartupControl;
         else
         {
-          xtraReport1.Pages.AddRange((IEnumerable) reportEcoStartupControl.Pages);
+          xtraReport1.Pages.AddRange(reportEcoStartupControl.Pages);
           // Makes page numbers run on across the appended sections instead of restarting in each
           // one.
           xtraReport1.PrintingSystem.ContinuousPageNumbering = true;
@@ -277,10 +277,10 @@ namespace WeldaVo.GUI
         ReportNetworkOverview reportNetworkOverview = new ReportNetworkOverview(pdfComponents);
         reportNetworkOverview.CreateDocument();
         if (xtraReport1 == null)
-          xtraReport1 = (XtraReport) reportNetworkOverview;
+          xtraReport1 = reportNetworkOverview;
         else
         {
-          xtraReport1.Pages.AddRange((IEnumerable) reportNetworkOverview.Pages);
+          xtraReport1.Pages.AddRange(reportNetworkOverview.Pages);
           xtraReport1.PrintingSystem.ContinuousPageNumbering = true;
         }
       }
@@ -288,7 +288,7 @@ namespace WeldaVo.GUI
       {
         // Each checked value starts with the node key before the first '-'. For example, "3-x"
         // selects key 3.
-        List<int> list = checkedComboBoxEditComponents.Properties.Items.GetCheckedValues().Cast<string>().Select(x => int.Parse(((string)x).Split('-')[0]))
+        List<int> list = checkedComboBoxEditComponents.Properties.Items.GetCheckedValues().Cast<string>().Select(x => int.Parse(x.Split('-')[0]))
                 .ToList();
         foreach (KeyValuePair<int, InterfaceComponentsV2> keyValuePair in Components.Network.Instance.Components)
         {
@@ -324,10 +324,10 @@ namespace WeldaVo.GUI
             reportComponent1.Bands["DetailReportBandModBus"].PageBreak = this.checkEditUserSettings.Checked ? PageBreak.BeforeBand : PageBreak.None;
             reportComponent1.CreateDocument();
             if (xtraReport1 == null)
-              xtraReport1 = (XtraReport) reportComponent1;
+              xtraReport1 = reportComponent1;
             else
             {
-              xtraReport1.Pages.AddRange((IEnumerable) reportComponent1.Pages);
+              xtraReport1.Pages.AddRange(reportComponent1.Pages);
               xtraReport1.PrintingSystem.ContinuousPageNumbering = true;
             }
           }
@@ -336,7 +336,7 @@ namespace WeldaVo.GUI
       // With no section selected nothing is built and no preview opens.
       if (xtraReport1 == null)
         return;
-      ReportPrintTool reportPrintTool = new ReportPrintTool((IReport) xtraReport1, false);
+      ReportPrintTool reportPrintTool = new ReportPrintTool(xtraReport1, false);
       // The listed preview commands are hidden from the combined report's ribbon.
       reportPrintTool.PrintingSystem.SetCommandVisibility((PrintingSystemCommand) 64, CommandVisibility.None);
       reportPrintTool.PrintingSystem.SetCommandVisibility((PrintingSystemCommand) 65, CommandVisibility.None);
@@ -438,7 +438,7 @@ namespace WeldaVo.GUI
             // The calibration report opens on its own, keeping the default preview commands.
             WeldaVo.PDF.ReportCalibration reportCalibration = new WeldaVo.PDF.ReportCalibration();
             reportCalibration.CreateDocument();
-            ReportPrintTool reportPrintTool = new ReportPrintTool((IReport) reportCalibration, false);
+            ReportPrintTool reportPrintTool = new ReportPrintTool(reportCalibration, false);
             reportPrintTool.ShowRibbonPreviewDialog();
         }
 

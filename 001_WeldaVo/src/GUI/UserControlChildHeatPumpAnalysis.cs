@@ -163,9 +163,9 @@ namespace WeldaVo.GUI
         {
             InitializeComponent();
 
-            ((RepositoryItem)pictureEditConcept.Properties).ContextMenuStrip = new ContextMenuStrip();
-            ((RepositoryItem)pictureEditHeatpump.Properties).ContextMenuStrip = new ContextMenuStrip();
-            ((RepositoryItem)pictureEditPhDiagram.Properties).ContextMenuStrip = new ContextMenuStrip();
+            pictureEditConcept.Properties.ContextMenuStrip = new ContextMenuStrip();
+            pictureEditHeatpump.Properties.ContextMenuStrip = new ContextMenuStrip();
+            pictureEditPhDiagram.Properties.ContextMenuStrip = new ContextMenuStrip();
 
             // The buttons start disabled while a refresh is already running or the tool is
             // offline. Later they follow only the start and end events handled in ActionProgress.
