@@ -307,7 +307,7 @@ namespace WeldaVo
             }
 
             // Invalid type, convert to default (component type default). 
-            return ((ComponentSubTypeDefault)ComponentSubTypeDefault.Default).ToString();
+            return ComponentSubTypeDefault.Default.ToString();
         }
 
         /// <summary>

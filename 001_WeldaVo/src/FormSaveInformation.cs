@@ -416,7 +416,7 @@ namespace WeldaVo
 
             // The logo resource is converted as a JPEG and shown at 40% of its size.
             MemoryStream logoJpeg = new MemoryStream();
-            ((System.Drawing.Image)WeldaVo.Properties.Resources.Ducologo_white).Save(logoJpeg, ImageFormat.Jpeg);
+            WeldaVo.Properties.Resources.Ducologo_white.Save(logoJpeg, ImageFormat.Jpeg);
             Image nornetix_logo = Image.GetInstance(logoJpeg.ToArray());
             nornetix_logo.ScalePercent(40f);
             headerCell = new PdfPCell(nornetix_logo);
