@@ -14,7 +14,7 @@ namespace WeldaVo
         public Dictionary<Constants.FanCalib, Constants.FanCalibRow> Fan_calibGet()
         {
             Dictionary<Constants.FanCalib, Constants.FanCalibRow> dictionary = new Dictionary<Constants.FanCalib, Constants.FanCalibRow>();
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> data;
                 // The Eco box is asked with FanCalibInfo. Every other device is asked with
@@ -27,7 +27,7 @@ namespace WeldaVo
                 {
                     data = Connection_sendCommandWithResponse("FanCalib", 3);
                 }
-                bool flag = false;
+                bool headerSeen = false;
                 for (int i = 0; i < data.Count; i++)
                 {
                     if (data[i].ToLower().Contains("fan calib"))
@@ -35,20 +35,20 @@ namespace WeldaVo
                         // The status is the text between the first pair of brackets, lower-cased.
                         // For example, "Fan calib [Done]" gives "done". A line without a bracket
                         // adds no status.
-                        string[] array = data[i].Split(new char[2]
+                        string[] statusParts = data[i].Split(new char[2]
                         {
                             '[',
                             ']'
                         });
-                        if (array.Length > 1)
+                        if (statusParts.Length > 1)
                         {
-                            Constants.FanCalibRow value = new Constants.FanCalibRow
+                            Constants.FanCalibRow statusRow = new Constants.FanCalibRow
                             {
-                                Status = array[1].ToLower()
+                                Status = statusParts[1].ToLower()
                             };
                             try
                             {
-                                dictionary.Add(Constants.FanCalib.Status, value);
+                                dictionary.Add(Constants.FanCalib.Status, statusRow);
                             }
                             catch (Exception)
                             {
@@ -61,73 +61,73 @@ namespace WeldaVo
                         {
                             continue;
                         }
-                        if (flag)
+                        if (headerSeen)
                         {
                             try
                             {
-                                string[] array2 = data[i].Split('|');
-                                Constants.FanCalib item = Constants.FanCalib.All;
-                                Constants.FanCalibRow value2 = default(Constants.FanCalibRow);
+                                string[] cells = data[i].Split('|');
+                                Constants.FanCalib node = Constants.FanCalib.All;
+                                Constants.FanCalibRow row = default(Constants.FanCalibRow);
                                 // A five-column row names its node in the first cell. A row with
                                 // any other column count is stored as Calib80, with speed and dPf
                                 // from cells 1 and 2, and qOut and kValue set to -1.
-                                if (array2.Length == 5)
+                                if (cells.Length == 5)
                                 {
-                                    if (array2[0].ToLower().Trim() == "all")
+                                    if (cells[0].ToLower().Trim() == "all")
                                     {
-                                        item = Constants.FanCalib.All;
+                                        node = Constants.FanCalib.All;
                                     }
-                                    else if (array2[0].ToLower().Trim() == "oda")
+                                    else if (cells[0].ToLower().Trim() == "oda")
                                     {
-                                        item = Constants.FanCalib.Oda;
+                                        node = Constants.FanCalib.Oda;
                                     }
-                                    else if (array2[0].ToLower().Trim() == "eta_1")
+                                    else if (cells[0].ToLower().Trim() == "eta_1")
                                     {
-                                        item = Constants.FanCalib.Eta1;
+                                        node = Constants.FanCalib.Eta1;
                                     }
-                                    else if (array2[0].ToLower().Trim() == "eta_2")
+                                    else if (cells[0].ToLower().Trim() == "eta_2")
                                     {
-                                        item = Constants.FanCalib.Eta2;
+                                        node = Constants.FanCalib.Eta2;
                                     }
-                                    else if (int.TryParse(array2[0].Trim(), out var result))
+                                    else if (int.TryParse(cells[0].Trim(), out var nodeNumber))
                                     {
-                                        item = (Constants.FanCalib)result;
+                                        node = (Constants.FanCalib)nodeNumber;
                                     }
-                                    int.TryParse(array2[1], out value2.speed);
-                                    int.TryParse(array2[2], out value2.dPf);
-                                    int.TryParse(array2[3], out value2.qOut);
+                                    int.TryParse(cells[1], out row.speed);
+                                    int.TryParse(cells[2], out row.dPf);
+                                    int.TryParse(cells[3], out row.qOut);
                                     // Removes the channel prefix before parsing, so "K_ODA 123"
                                     // yields 123. A cell that still fails to parse leaves the
                                     // field at 0.
-                                    int.TryParse(array2[4].Replace("K_ODA", "").Replace("K_ETA_1", "").Replace("K_ETA_2", "").Replace("K_OUT", "").Trim(), out value2.kValue);
+                                    int.TryParse(cells[4].Replace("K_ODA", "").Replace("K_ETA_1", "").Replace("K_ETA_2", "").Replace("K_OUT", "").Trim(), out row.kValue);
                                 }
                                 else
                                 {
-                                    item = Constants.FanCalib.Calib80;
-                                    int.TryParse(array2[1], out value2.speed);
-                                    int.TryParse(array2[2], out value2.dPf);
+                                    node = Constants.FanCalib.Calib80;
+                                    int.TryParse(cells[1], out row.speed);
+                                    int.TryParse(cells[2], out row.dPf);
                                     // -1 marks fields that this row format does not carry.
-                                    value2.qOut = -1;
-                                    value2.kValue = -1;
+                                    row.qOut = -1;
+                                    row.kValue = -1;
                                 }
                                 // Add throws on a repeated key and the catch ignores it, so the
                                 // first row for each node wins.
-                                dictionary.Add(item, value2);
+                                dictionary.Add(node, row);
                             }
                             catch (Exception)
                             {
                             }
                         }
-                        // The flag is set only after the parse step above, so the header row
+                        // headerSeen is set only after the parse step above, so the header row
                         // itself is never parsed as data. Only "|" rows below a header containing
                         // "node" and "speed" are read.
                         if (data[i].Contains("node") && data[i].Contains("speed"))
                         {
-                            flag = true;
+                            headerSeen = true;
                         }
                     }
                 }
-                if (dictionary.Count > 0 || num == 0)
+                if (dictionary.Count > 0 || attemptsLeft == 0)
                 {
                     break;
                 }
@@ -144,7 +144,7 @@ namespace WeldaVo
         {
             Dictionary<Constants.FanPerform, double> dictionary = new Dictionary<Constants.FanPerform, double>();
             // Two requests at most. The loop stops at the first reply that yields any value.
-            for (int num = 1; num >= 0; num--)
+            for (int attemptsLeft = 1; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> list = new List<string>();
                 if (connectedDevice == Constants.ComponentType.NornetixBoxEco)
@@ -168,18 +168,18 @@ namespace WeldaVo
                 {
                     list = Connection_sendCommandWithResponse("FanPerformGet", 3);
                 }
-                foreach (string item in list)
+                foreach (string line in list)
                 {
                     try
                     {
                         // The label is the text before the first ':', '(' or '['. A line without a
-                        // value after it throws on array[1], and the catch skips that line.
-                        string[] array = item.Split(new char[3] { ':', '(', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        // value after it throws on parts[1], and the catch skips that line.
+                        string[] parts = line.Split(new char[3] { ':', '(', '[' }, StringSplitOptions.RemoveEmptyEntries);
                         // A label that matches no case keeps the key Unknown. The first such line
                         // that has a number is stored under Unknown. Later ones throw on the
                         // duplicate key and are skipped.
                         Constants.FanPerform key = Constants.FanPerform.Unknown;
-                        switch (array[0].Trim().ToLower())
+                        switch (parts[0].Trim().ToLower())
                         {
                             case "- press total":
                                 key = Constants.FanPerform.PressureTotal;
@@ -266,27 +266,27 @@ namespace WeldaVo
                                 key = Constants.FanPerform.PwmSup;
                                 break;
                         }
-                        double result = -1.0;
+                        double value = -1.0;
                         // A comma is swapped for a dot, then the text is parsed with the invariant
                         // culture, so the result does not depend on the current culture.
                         // "12,5" becomes "12.5" before parsing. Only the first word after the
                         // separator is read, so trailing units are dropped.
-                        if (double.TryParse(array[1].Trim().Split()[0].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out result))
+                        if (double.TryParse(parts[1].Trim().Split()[0].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                         {
                             if (key == Constants.FanPerform.PwmLevel || key == Constants.FanPerform.PwmEta || key == Constants.FanPerform.PwmSup)
                             {
                                 // Scales a raw 0..65535 PWM value to 0..100 percent. For example,
                                 // 32768 / 655.35 is about 50.0.
-                                result /= 655.35;
+                                value /= 655.35;
                             }
-                            dictionary.Add(key, result);
+                            dictionary.Add(key, value);
                         }
                     }
                     catch (Exception)
                     {
                     }
                 }
-                if (dictionary.Count > 0 || num == 0)
+                if (dictionary.Count > 0 || attemptsLeft == 0)
                 {
                     break;
                 }
@@ -298,67 +298,67 @@ namespace WeldaVo
         {
             Dictionary<Constants.SensorType, int> dictionary = new Dictionary<Constants.SensorType, int>();
             // Up to three requests. The loop stops at the first one that yields any value.
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> list = new List<string>();
-                string text = "";
-                bool flag = false;
-                int num2 = -1;
+                string fanName = "";
+                bool namedFan = false;
+                int stage = -1;
                 switch (fantype)
                 {
                     case Constants.FanType.Exhaust:
                         list = Connection_sendCommandWithResponse("FanInfo", 3);
-                        text = "exhaust";
-                        flag = true;
+                        fanName = "exhaust";
+                        namedFan = true;
                         break;
                     case Constants.FanType.Supply:
                         list = Connection_sendCommandWithResponse("FanInfo", 3);
-                        text = "supply";
-                        flag = true;
+                        fanName = "supply";
+                        namedFan = true;
                         break;
                     default:
                         list = Connection_sendCommandWithResponse("FanSpeed", 3);
                         // For the default fan type the replies of both commands are joined into
-                        // one list. Scanning starts at once in the actual stage (num2 = 0) instead
+                        // one list. Scanning starts at once in the actual stage (stage = 0) instead
                         // of waiting for a fan name.
                         list.AddRange(Connection_sendCommandWithResponse("FanGetSpeed", 3));
-                        num2 = 0;
+                        stage = 0;
                         break;
                 }
                 for (int i = 0; i < list.Count; i++)
                 {
-                    // For a named fan, stage parsing stays off (num2 = -1) until a line mentions
+                    // For a named fan, stage parsing stays off (stage = -1) until a line mentions
                     // that fan. A later line naming it again resets the stage to 0.
-                    if (flag && (text == "" || list[i].ToLower().Contains(text)))
+                    if (namedFan && (fanName == "" || list[i].ToLower().Contains(fanName)))
                     {
-                        num2 = 0;
+                        stage = 0;
                     }
                     // This handles a one-line reply such as "actual 1200 filtered 1180": each
                     // number is the word after its label. If this fails, for example because a
                     // word is missing or is not an integer, the line is skipped. The staged
                     // parsing below is not tried for it.
-                    if (num2 >= 0 && list[i].ToLower().Contains("actual") && list[i].ToLower().Contains("filtered"))
+                    if (stage >= 0 && list[i].ToLower().Contains("actual") && list[i].ToLower().Contains("filtered"))
                     {
                         try
                         {
-                            int result4 = 0;
-                            int result5 = 0;
-                            string[] array3 = list[i].Split(' ');
-                            for (int num4 = 0; num4 < array3.Length; num4++)
+                            int actual = 0;
+                            int filtered = 0;
+                            string[] words = list[i].Split(' ');
+                            for (int j = 0; j < words.Length; j++)
                             {
-                                if (array3[num4].ToLower().Contains("actual"))
+                                if (words[j].ToLower().Contains("actual"))
                                 {
-                                    result4 = int.Parse(array3[num4 + 1].Trim());
+                                    actual = int.Parse(words[j + 1].Trim());
                                 }
-                                if (array3[num4].ToLower().Contains("filtered"))
+                                if (words[j].ToLower().Contains("filtered"))
                                 {
-                                    result5 = int.Parse(array3[num4 + 1].Trim());
+                                    filtered = int.Parse(words[j + 1].Trim());
                                 }
                             }
                             // If the filtered value is already present, Add throws here and the
                             // catch moves on to the next line.
-                            dictionary.Add(Constants.SensorType.FanspeedActual, result4);
-                            dictionary.Add(Constants.SensorType.FanspeedFiltered, result5);
+                            dictionary.Add(Constants.SensorType.FanspeedActual, actual);
+                            dictionary.Add(Constants.SensorType.FanspeedFiltered, filtered);
                         }
                         catch (Exception)
                         {
@@ -367,50 +367,50 @@ namespace WeldaVo
                         break;
                     }
                     // For a multi-line reply, the values must appear in order: actual, then
-                    // filtered, then average. num2 counts the stages done, and a line out of order
+                    // filtered, then average. stage counts the stages done, and a line out of order
                     // is ignored.
-                    if (num2 == 0 && list[i].ToLower().Contains("actual"))
+                    if (stage == 0 && list[i].ToLower().Contains("actual"))
                     {
-                        string[] array4 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        int result6 = -1;
-                        // If parsing fails, TryParse sets result6 to 0, not -1, and that 0 is
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        int speed = -1;
+                        // If parsing fails, TryParse sets speed to 0, not -1, and that 0 is
                         // still stored.
-                        int.TryParse(array4[1].Trim().Split()[0], out result6);
+                        int.TryParse(parts[1].Trim().Split()[0], out speed);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.FanspeedActual, result6);
+                            dictionary.Add(Constants.SensorType.FanspeedActual, speed);
                         }
                         catch (Exception)
                         {
                         }
-                        num2++;
+                        stage++;
                     }
-                    else if (num2 == 1 && list[i].ToLower().Contains("filtered"))
+                    else if (stage == 1 && list[i].ToLower().Contains("filtered"))
                     {
-                        string[] array5 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        int result7 = -1;
-                        int.TryParse(array5[1].Trim().Split()[0], out result7);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        int speed = -1;
+                        int.TryParse(parts[1].Trim().Split()[0], out speed);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.FanspeedFiltered, result7);
+                            dictionary.Add(Constants.SensorType.FanspeedFiltered, speed);
                         }
                         catch (Exception)
                         {
                         }
-                        num2++;
+                        stage++;
                     }
                     else
                     {
-                        if (num2 != 2 || !list[i].ToLower().Contains("average"))
+                        if (stage != 2 || !list[i].ToLower().Contains("average"))
                         {
                             continue;
                         }
-                        string[] array6 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        int result8 = -1;
-                        int.TryParse(array6[1].Trim().Split()[0], out result8);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        int speed = -1;
+                        int.TryParse(parts[1].Trim().Split()[0], out speed);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.FanspeedAverage, result8);
+                            dictionary.Add(Constants.SensorType.FanspeedAverage, speed);
                         }
                         catch (Exception)
                         {
@@ -420,7 +420,7 @@ namespace WeldaVo
                         break;
                     }
                 }
-                if (dictionary.Count > 0 || num == 0)
+                if (dictionary.Count > 0 || attemptsLeft == 0)
                 {
                     break;
                 }
@@ -431,108 +431,108 @@ namespace WeldaVo
         public Dictionary<Constants.SensorType, double> Fan_infoGet(Constants.FanType fantype)
         {
             Dictionary<Constants.SensorType, double> dictionary = new Dictionary<Constants.SensorType, double>();
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> list = new List<string>();
-                string text = "";
+                string fanName = "";
                 switch (fantype)
                 {
                     case Constants.FanType.Exhaust:
                         list = Connection_sendCommandWithResponse("FanInfo", 3);
-                        text = "exhaust";
+                        fanName = "exhaust";
                         break;
                     case Constants.FanType.Supply:
                         list = Connection_sendCommandWithResponse("FanInfo", 3);
-                        text = "supply";
+                        fanName = "supply";
                         break;
                     default:
                         // Only Exhaust and Supply are supported. Any other type returns an empty
                         // dictionary without sending a command.
                         return dictionary;
                 }
-                int num2 = -1;
+                int stage = -1;
                 // The reply holds a speed block (actual, filtered, pwm) and then a pressure block
-                // (actual, filtered). flag is true while the speed block is read. After pwm, num2
+                // (actual, filtered). readingSpeed is true while the speed block is read. After pwm, stage
                 // goes back to -1, so pressure is read only after another line names the fan.
-                bool flag = true;
+                bool readingSpeed = true;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    if (list[i].ToLower().Contains(text))
+                    if (list[i].ToLower().Contains(fanName))
                     {
-                        num2 = 0;
+                        stage = 0;
                     }
-                    if (flag && num2 == 0 && list[i].ToLower().Contains("actual"))
+                    if (readingSpeed && stage == 0 && list[i].ToLower().Contains("actual"))
                     {
-                        string[] array = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        double result = -1.0;
-                        // If parsing fails, TryParse sets result to 0, and that 0 is still stored.
-                        double.TryParse(array[1].Trim().Split()[0], out result);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        double value = -1.0;
+                        // If parsing fails, TryParse sets value to 0, and that 0 is still stored.
+                        double.TryParse(parts[1].Trim().Split()[0], out value);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.FanspeedActual, result);
+                            dictionary.Add(Constants.SensorType.FanspeedActual, value);
                         }
                         catch (Exception)
                         {
                         }
-                        num2++;
+                        stage++;
                     }
-                    else if (flag && num2 == 1 && list[i].ToLower().Contains("filtered"))
+                    else if (readingSpeed && stage == 1 && list[i].ToLower().Contains("filtered"))
                     {
-                        string[] array2 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        double result2 = -1.0;
-                        double.TryParse(array2[1].Trim().Split()[0], out result2);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        double value = -1.0;
+                        double.TryParse(parts[1].Trim().Split()[0], out value);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.FanspeedFiltered, result2);
+                            dictionary.Add(Constants.SensorType.FanspeedFiltered, value);
                         }
                         catch (Exception)
                         {
                         }
-                        num2++;
+                        stage++;
                     }
-                    else if (flag && num2 == 2 && list[i].ToLower().Contains("pwm"))
+                    else if (readingSpeed && stage == 2 && list[i].ToLower().Contains("pwm"))
                     {
-                        string[] array3 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        double result3 = -1.0;
-                        double.TryParse(array3[1].Trim().Split()[0], out result3);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        double value = -1.0;
+                        double.TryParse(parts[1].Trim().Split()[0], out value);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.Pwm, result3);
+                            dictionary.Add(Constants.SensorType.Pwm, value);
                         }
                         catch (Exception)
                         {
                         }
-                        flag = false;
-                        num2 = -1;
+                        readingSpeed = false;
+                        stage = -1;
                     }
-                    else if (!flag && num2 == 0 && list[i].ToLower().Contains("actual"))
+                    else if (!readingSpeed && stage == 0 && list[i].ToLower().Contains("actual"))
                     {
-                        string[] array4 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        double result4 = -1.0;
-                        double.TryParse(array4[1].Trim().Split()[0], out result4);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        double value = -1.0;
+                        double.TryParse(parts[1].Trim().Split()[0], out value);
                         try
                         {
                             // The pressure is scaled down by ten, so a reading of 1234 is stored
                             // as 123.4.
-                            dictionary.Add(Constants.SensorType.PressureActual, result4 / 10.0);
+                            dictionary.Add(Constants.SensorType.PressureActual, value / 10.0);
                         }
                         catch (Exception)
                         {
                         }
-                        num2++;
+                        stage++;
                     }
                     else
                     {
-                        if (flag || num2 != 1 || !list[i].ToLower().Contains("filtered"))
+                        if (readingSpeed || stage != 1 || !list[i].ToLower().Contains("filtered"))
                         {
                             continue;
                         }
-                        string[] array5 = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
-                        double result5 = -1.0;
-                        double.TryParse(array5[1].Trim().Split()[0], out result5);
+                        string[] parts = list[i].Split(new char[2] { ':', '[' }, StringSplitOptions.RemoveEmptyEntries);
+                        double value = -1.0;
+                        double.TryParse(parts[1].Trim().Split()[0], out value);
                         try
                         {
-                            dictionary.Add(Constants.SensorType.PressureFiltered, result5 / 10.0);
+                            dictionary.Add(Constants.SensorType.PressureFiltered, value / 10.0);
                         }
                         catch (Exception)
                         {
@@ -541,7 +541,7 @@ namespace WeldaVo
                         break;
                     }
                 }
-                if (dictionary.Count > 0 || num == 0)
+                if (dictionary.Count > 0 || attemptsLeft == 0)
                 {
                     break;
                 }
@@ -560,93 +560,93 @@ namespace WeldaVo
             // result is created once, outside the retry loop, so values parsed in an earlier
             // attempt stay unless a later reply overwrites them.
             Constants.FanCtrlInfo result = new Constants.FanCtrlInfo();
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> list = Connection_sendCommandWithResponse("fanctrlinfo", 3);
-                int num2 = 0;
+                int section = 0;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    // A line without a colon is a section header. num2 records the section so that
+                    // A line without a colon is a section header. section records which one so that
                     // the zone 1 and zone 2 "p in x" and "q in" values go to the Sup1 and Sup2
                     // fields.
                     if (!list[i].Contains(":"))
                     {
                         if (list[i].ToLower().Contains("calibration information"))
                         {
-                            num2 = 1;
+                            section = 1;
                         }
                         else if (list[i].ToLower().Contains("calib information of zone 1"))
                         {
-                            num2 = 2;
+                            section = 2;
                         }
                         else if (list[i].ToLower().Contains("calib information of zone 2"))
                         {
-                            num2 = 3;
+                            section = 3;
                         }
                         else if (list[i].ToLower().Contains("calib information of out channel"))
                         {
-                            num2 = 4;
+                            section = 4;
                         }
                         else if (list[i].ToLower().Contains("pre-calibration information"))
                         {
-                            num2 = 5;
+                            section = 5;
                         }
                         else if (list[i].ToLower().Contains("device information"))
                         {
-                            num2 = 6;
+                            section = 6;
                         }
                         continue;
                     }
                     try
                     {
-                        string[] array = list[i].Split(':');
-                        string text = array[0].Trim().ToLower();
-                        string text2 = array[1].Trim().Split()[0];
-                        if (text.Contains("calib_state"))
+                        string[] parts = list[i].Split(':');
+                        string label = parts[0].Trim().ToLower();
+                        string value = parts[1].Trim().Split()[0];
+                        if (label.Contains("calib_state"))
                         {
-                            result.state = text2;
+                            result.state = value;
                         }
-                        else if (num2 == 2 && text.Contains("p in x"))
+                        else if (section == 2 && label.Contains("p in x"))
                         {
-                            int.TryParse(text2, out result.PinXSup1);
+                            int.TryParse(value, out result.PinXSup1);
                         }
-                        else if (num2 == 2 && text.Contains("q in"))
+                        else if (section == 2 && label.Contains("q in"))
                         {
-                            int.TryParse(text2, out result.QinSup1);
+                            int.TryParse(value, out result.QinSup1);
                         }
-                        else if (num2 == 3 && text.Contains("p in x"))
+                        else if (section == 3 && label.Contains("p in x"))
                         {
-                            int.TryParse(text2, out result.PinXSup2);
+                            int.TryParse(value, out result.PinXSup2);
                         }
-                        else if (num2 == 3 && text.Contains("q in"))
+                        else if (section == 3 && label.Contains("q in"))
                         {
-                            int.TryParse(text2, out result.QinSup2);
+                            int.TryParse(value, out result.QinSup2);
                         }
-                        else if (text.Contains("p out"))
+                        else if (label.Contains("p out"))
                         {
-                            int.TryParse(text2, out result.Pout);
+                            int.TryParse(value, out result.Pout);
                         }
-                        else if (text.Contains("q out"))
+                        else if (label.Contains("q out"))
                         {
-                            int.TryParse(text2, out result.Qout);
+                            int.TryParse(value, out result.Qout);
                         }
-                        else if (text.Contains("pre-calibration done"))
+                        else if (label.Contains("pre-calibration done"))
                         {
                             // Only the exact text "1" counts as done. Any other value sets the
                             // flag to false.
-                            result.preCalibDone = text2 == "1";
+                            result.preCalibDone = value == "1";
                         }
-                        else if (text.Contains("p exhaust"))
+                        else if (label.Contains("p exhaust"))
                         {
-                            if (double.TryParse(text2, out var result2))
+                            if (double.TryParse(value, out var pressure))
                             {
                                 // Tenths are turned into units, so 25 becomes 2.5.
-                                result.pEha = result2 / 10.0;
+                                result.pEha = pressure / 10.0;
                             }
                         }
-                        else if (text.Contains("p supply") && double.TryParse(text2, out var result3))
+                        else if (label.Contains("p supply") && double.TryParse(value, out var pressure))
                         {
-                            result.pSup = result3 / 10.0;
+                            result.pSup = pressure / 10.0;
                         }
                     }
                     catch (Exception)
@@ -655,7 +655,7 @@ namespace WeldaVo
                 }
                 // The loop stops as soon as state differs from the empty string. It also stops
                 // after the third request, whatever state holds.
-                if (result.state != "" || num == 0)
+                if (result.state != "" || attemptsLeft == 0)
                 {
                     break;
                 }
@@ -666,21 +666,21 @@ namespace WeldaVo
         public Dictionary<Constants.Setting, Constants.ConfigRow> Fan_calibByCodeGet()
         {
             // Nine zeros is the value returned when no line carries a code.
-            string text = "000000000";
+            string calibCode = "000000000";
             List<string> list = Connection_sendCommandWithResponse("getcalibcode", 3);
-            foreach (string item in list)
+            foreach (string line in list)
             {
-                if (item.ToLower().Contains("calib code is"))
+                if (line.ToLower().Contains("calib code is"))
                 {
-                    string[] array = item.Split(':');
+                    string[] parts = line.Split(':');
                     // A line with more than one colon is ignored, so the default stays unless
                     // another line matches.
-                    if (array.Length == 2)
+                    if (parts.Length == 2)
                     {
                         // Pads to nine digits, so "1234" becomes "000001234". If several lines
                         // match, the last one wins. If none does, the nine-zero default is
                         // returned. Only one request is made, with no retry.
-                        text = array[1].Trim().PadLeft(9, '0');
+                        calibCode = parts[1].Trim().PadLeft(9, '0');
                     }
                 }
             }
@@ -692,7 +692,7 @@ namespace WeldaVo
                     {
                         parameterId = 1,
                         setting = Constants.Setting.FanCalibByCode,
-                        valueString = text
+                        valueString = calibCode
                     }
                 }
             };
@@ -713,7 +713,7 @@ namespace WeldaVo
         public Constants.FanPressureCtrlInfo fan_PressureCtrlInfo(Constants.FanType fantype)
         {
             Constants.FanPressureCtrlInfo result = default(Constants.FanPressureCtrlInfo);
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 // Selector 1 is sent for Supply and 0 for every other fan type.
                 List<string> list = Connection_sendCommandWithResponse("fanPressureCtrlInfo " + ((fantype == Constants.FanType.Supply) ? "1" : "0"), 3);
@@ -721,12 +721,12 @@ namespace WeldaVo
                 {
                     try
                     {
-                        string[] array = list[i].Split(':');
-                        string text = array[0].Trim().ToLower();
-                        string text2 = array[1].Trim().Split()[0];
-                        if (text.Contains("p pid err prev"))
+                        string[] parts = list[i].Split(':');
+                        string label = parts[0].Trim().ToLower();
+                        string value = parts[1].Trim().Split()[0];
+                        if (label.Contains("p pid err prev"))
                         {
-                            int.TryParse(text2, out result.pPidErrPrev);
+                            int.TryParse(value, out result.pPidErrPrev);
                         }
                     }
                     catch (Exception)
@@ -735,7 +735,7 @@ namespace WeldaVo
                 }
                 // A reading of 0 cannot be told apart from "no value", so a real zero costs all
                 // three requests.
-                if (result.pPidErrPrev != 0 || num == 0)
+                if (result.pPidErrPrev != 0 || attemptsLeft == 0)
                 {
                     break;
                 }
@@ -747,7 +747,7 @@ namespace WeldaVo
         {
             Constants.FilterInfo result = default(Constants.FilterInfo);
             // Up to three requests. A reply that ends with "Done" returns early.
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> list = Connection_sendCommandWithResponse("filterinfo", 3);
                 for (int i = 0; i < list.Count; i++)
@@ -758,31 +758,31 @@ namespace WeldaVo
                         {
                             // Empty pieces are dropped and only the text after the first colon is
                             // used as the value. Text after a second colon is lost.
-                            string[] array = list[i].Split(new char[1] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-                            string[] array2 = array[1].Trim().Split(' ');
-                            switch (array[0].Trim().ToLower())
+                            string[] parts = list[i].Split(new char[1] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] words = parts[1].Trim().Split(' ');
+                            switch (parts[0].Trim().ToLower())
                             {
                                 case "filter lifetime":
                                     // A value that fails to parse throws, and the catch skips only
                                     // that line. The field keeps its earlier value.
-                                    result.filterLifetime = int.Parse(array2[0]);
+                                    result.filterLifetime = int.Parse(words[0]);
                                     break;
                                 case "install time":
                                     // The value is read as seconds since the Unix epoch in UTC.
                                     // For example, 86400 gives 1970-01-02 00:00 UTC.
-                                    result.installTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(int.Parse(array2[0]));
+                                    result.installTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(int.Parse(words[0]));
                                     break;
                                 case "boot time":
-                                    result.bootTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(int.Parse(array2[0]));
+                                    result.bootTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(int.Parse(words[0]));
                                     break;
                                 case "current time":
-                                    result.currentTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(int.Parse(array2[0]));
+                                    result.currentTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(int.Parse(words[0]));
                                     break;
                                 case "remaining lifetime":
                                     // Keeps the full value text, including any unit. The number
                                     // before the first space goes into remainingLifetimeDays.
-                                    result.remainingLifetimeString = array[1].Trim();
-                                    result.remainingLifetimeDays = int.Parse(array2[0]);
+                                    result.remainingLifetimeString = parts[1].Trim();
+                                    result.remainingLifetimeDays = int.Parse(words[0]);
                                     break;
                             }
                         }
@@ -797,7 +797,7 @@ namespace WeldaVo
                 }
                 // There is no pause after the last attempt. Partial values from earlier attempts
                 // stay in result.
-                if (num != 0)
+                if (attemptsLeft != 0)
                 {
                     System.Threading.Thread.Sleep(1000);
                 }
@@ -819,7 +819,7 @@ namespace WeldaVo
         {
             Constants.FrostProtectInfo result = default(Constants.FrostProtectInfo);
             // Up to three requests. A reply that reaches a separator or "done" returns early.
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 List<string> list = Connection_sendCommandWithResponse("FreezeprotectInfo", 3);
                 for (int i = 0; i < list.Count; i++)
@@ -828,49 +828,49 @@ namespace WeldaVo
                     {
                         try
                         {
-                            string[] array = list[i].Split(new char[1] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-                            string[] array2 = array[1].Trim().Split(' ');
-                            switch (array[0].Trim().ToLower())
+                            string[] parts = list[i].Split(new char[1] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] words = parts[1].Trim().Split(' ');
+                            switch (parts[0].Trim().ToLower())
                             {
                                 case "state":
                                     {
                                         // Joins the words of the state back together with single
                                         // spaces. For example, "heater  on" becomes "heater on".
-                                        string text = "";
-                                        string[] array3 = array2;
-                                        foreach (string text2 in array3)
+                                        string state = "";
+                                        string[] array3 = words;
+                                        foreach (string word in array3)
                                         {
-                                            text = text + text2 + " ";
+                                            state = state + word + " ";
                                         }
-                                        result.state = text.Trim();
+                                        result.state = state.Trim();
                                         break;
                                     }
                                 case "pressure reduction percentage":
                                     // The percentage is sent in tenths, so 125 becomes 12.5.
-                                    result.pressureReductionPercentage = double.Parse(array2[0]) / 10.0;
+                                    result.pressureReductionPercentage = double.Parse(words[0]) / 10.0;
                                     break;
                                 case "heater level":
-                                    result.heaterLevel = int.Parse(array2[0]);
+                                    result.heaterLevel = int.Parse(words[0]);
                                     break;
                                 case "time until next evaluation":
-                                    result.timeUntilNextEvaluation = int.Parse(array2[0]);
+                                    result.timeUntilNextEvaluation = int.Parse(words[0]);
                                     break;
                                 case "heater time at 100%":
                                     // Strips a leading ">" so that ">3600" parses as 3600.
-                                    result.heaterTimeAt100percent = int.Parse(array2[0].Replace(">", ""));
+                                    result.heaterTimeAt100percent = int.Parse(words[0].Replace(">", ""));
                                     break;
                                 case "t_eha_min active":
-                                    result.tEhaMinActive = int.Parse(array2[0]);
+                                    result.tEhaMinActive = int.Parse(words[0]);
                                     break;
                                 case "t_eha_min counter":
-                                    result.tEhaMinCounter = int.Parse(array2[0]);
+                                    result.tEhaMinCounter = int.Parse(words[0]);
                                     break;
                                 case "frost protect last start time":
                                     // Only the first space-separated word of the value is parsed.
-                                    result.lastStartTime = DateTime.Parse(array2[0]);
+                                    result.lastStartTime = DateTime.Parse(words[0]);
                                     break;
                                 case "frost protect last end time":
-                                    result.lastEndTime = DateTime.Parse(array2[0]);
+                                    result.lastEndTime = DateTime.Parse(words[0]);
                                     break;
                             }
                         }
@@ -883,7 +883,7 @@ namespace WeldaVo
                         return result;
                     }
                 }
-                if (num != 0)
+                if (attemptsLeft != 0)
                 {
                     System.Threading.Thread.Sleep(1000);
                 }
@@ -915,7 +915,7 @@ namespace WeldaVo
         public Constants.HeatingCtrlInput HeatingCtrl_Input()
         {
             Constants.HeatingCtrlInput result = default(Constants.HeatingCtrlInput);
-            for (int num = 2; num >= 0; num--)
+            for (int attemptsLeft = 2; attemptsLeft >= 0; attemptsLeft--)
             {
                 // The boolean and sort arguments are passed to the send call as they stand.
                 List<string> list = Connection_sendCommandWithResponse("HeatingCtrlInput", 3, false, /*sort*/true);
@@ -929,215 +929,215 @@ namespace WeldaVo
                     {
                         // The value is the text between the first colon and the first "[" that
                         // follows it.
-                        string[] array = list[i].Split(new char[2] { ':', '[' });
-                        string text = array[0].Trim().ToLower();
-                        string text2 = array[1].Trim();
+                        string[] parts = list[i].Split(new char[2] { ':', '[' });
+                        string label = parts[0].Trim().ToLower();
+                        string value = parts[1].Trim();
                         // The branches are tried in order and matched with Contains, so a label
                         // that contains the text of an earlier branch is taken by that earlier
                         // branch. For example, "aquastat dhw" also contains "aquastat". Keep this
                         // in mind when adding or reordering keys.
-                        if (text.Contains("ch sp l"))
+                        if (label.Contains("ch sp l"))
                         {
-                            if (double.TryParse(text2, out var result2))
+                            if (double.TryParse(value, out var parsed))
                             {
                                 // Temperatures and set points come in tenths, so 215 becomes 21.5.
                                 // A value that does not parse leaves the field at its default.
-                                result.ChSpL = result2 / 10.0;
+                                result.ChSpL = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("dhw sp l"))
+                        else if (label.Contains("dhw sp l"))
                         {
-                            if (double.TryParse(text2, out var result3))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.DhwSpL = result3 / 10.0;
+                                result.DhwSpL = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("snst1.value"))
+                        else if (label.Contains("snst1.value"))
                         {
-                            if (double.TryParse(text2, out var result4))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.Snst1Value = result4 / 10.0;
+                                result.Snst1Value = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("snst1.status"))
+                        else if (label.Contains("snst1.status"))
                         {
-                            result.Snst1Status = text2;
+                            result.Snst1Status = value;
                         }
-                        else if (text.Contains("snst2.value"))
+                        else if (label.Contains("snst2.value"))
                         {
-                            if (double.TryParse(text2, out var result5))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.Snst2Value = result5 / 10.0;
+                                result.Snst2Value = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("snst2.status"))
+                        else if (label.Contains("snst2.status"))
                         {
-                            result.Snst2Status = text2;
+                            result.Snst2Status = value;
                         }
-                        else if (text.Contains("powerdemand power hp"))
+                        else if (label.Contains("powerdemand power hp"))
                         {
-                            if (int.TryParse(text2, out var result6))
+                            if (int.TryParse(value, out var parsed))
                             {
-                                result.PowerDemandPowerHp = result6;
+                                result.PowerDemandPowerHp = parsed;
                             }
                         }
-                        else if (text.Contains("bcb vf contact1.value"))
+                        else if (label.Contains("bcb vf contact1.value"))
                         {
                             // bool.TryParse accepts only "true" or "false", in any case. Any other
                             // text, such as "1", leaves the field at false.
-                            if (bool.TryParse(text2, out var result7))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.BcbVfContact1Value = result7;
+                                result.BcbVfContact1Value = parsed;
                             }
                         }
-                        else if (text.Contains("bcb vf contact1.status"))
+                        else if (label.Contains("bcb vf contact1.status"))
                         {
-                            if (bool.TryParse(text2, out var result8))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.BcbVfContact1Status = result8;
+                                result.BcbVfContact1Status = parsed;
                             }
                         }
-                        else if (text.Contains("hp error air input temp"))
+                        else if (label.Contains("hp error air input temp"))
                         {
-                            result.HpErrorAirInputTemp = text2;
+                            result.HpErrorAirInputTemp = value;
                         }
-                        else if (text.Contains("thermostat"))
+                        else if (label.Contains("thermostat"))
                         {
-                            if (bool.TryParse(text2, out var result9))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.Thermostat = result9;
+                                result.Thermostat = parsed;
                             }
                         }
-                        else if (text.Contains("tsup.value"))
+                        else if (label.Contains("tsup.value"))
                         {
-                            if (double.TryParse(text2, out var result10))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.TsupValue = result10 / 10.0;
+                                result.TsupValue = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("tsup.status"))
+                        else if (label.Contains("tsup.status"))
                         {
-                            result.TsupStatus = text2;
+                            result.TsupStatus = value;
                         }
-                        else if (text.Contains("aquastat") && !text.Contains("aquastat dhw") && !text.Contains("aquastat ch"))
+                        else if (label.Contains("aquastat") && !label.Contains("aquastat dhw") && !label.Contains("aquastat ch"))
                         {
-                            if (bool.TryParse(text2, out var result11))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.Aquastat = result11;
+                                result.Aquastat = parsed;
                             }
                         }
-                        else if (text.Contains("dhw mode"))
+                        else if (label.Contains("dhw mode"))
                         {
-                            result.DhwMode = text2;
+                            result.DhwMode = value;
                         }
-                        else if (text.Contains("hp air input temp") && !text.Contains("hp air input temp min") && !text.Contains("hp air input temp max") && !text.Contains("hp air input temp hyst"))
+                        else if (label.Contains("hp air input temp") && !label.Contains("hp air input temp min") && !label.Contains("hp air input temp max") && !label.Contains("hp air input temp hyst"))
                         {
-                            if (double.TryParse(text2, out var result12))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.HpAirInputTemp = result12 / 10.0;
+                                result.HpAirInputTemp = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("tret.value"))
+                        else if (label.Contains("tret.value"))
                         {
-                            if (double.TryParse(text2, out var result13))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.TretValue = result13 / 10.0;
+                                result.TretValue = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("tret.status"))
+                        else if (label.Contains("tret.status"))
                         {
-                            result.TretStatus = text2;
+                            result.TretStatus = value;
                         }
-                        else if (text.Contains("heatpump state"))
+                        else if (label.Contains("heatpump state"))
                         {
-                            result.HeatpumpState = text2;
+                            result.HeatpumpState = value;
                         }
-                        else if (text.Contains("hp air input temp min"))
+                        else if (label.Contains("hp air input temp min"))
                         {
-                            if (double.TryParse(text2, out var result14))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.HpAirInputTempMin = result14 / 10.0;
+                                result.HpAirInputTempMin = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("hp air input temp max"))
+                        else if (label.Contains("hp air input temp max"))
                         {
-                            if (double.TryParse(text2, out var result15))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.HpAirInputTempMax = result15 / 10.0;
+                                result.HpAirInputTempMax = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("hp air input temp hyst"))
+                        else if (label.Contains("hp air input temp hyst"))
                         {
-                            if (double.TryParse(text2, out var result16))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.HpAirInputTempHyst = result16 / 10.0;
+                                result.HpAirInputTempHyst = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("hp in error"))
+                        else if (label.Contains("hp in error"))
                         {
-                            result.HpInError = text2;
+                            result.HpInError = value;
                         }
-                        else if (text.Contains("aquastat dhw"))
+                        else if (label.Contains("aquastat dhw"))
                         {
-                            if (bool.TryParse(text2, out var result17))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.AquastatDhw = result17;
+                                result.AquastatDhw = parsed;
                             }
                         }
-                        else if (text.Contains("timenow"))
+                        else if (label.Contains("timenow"))
                         {
-                            if (int.TryParse(text2, out var result18))
+                            if (int.TryParse(value, out var parsed))
                             {
-                                result.TimeNow = result18;
+                                result.TimeNow = parsed;
                             }
                         }
-                        else if (text.Contains("ibsmode"))
+                        else if (label.Contains("ibsmode"))
                         {
-                            result.IbsMode = text2;
+                            result.IbsMode = value;
                         }
-                        else if (text.Contains("hp avoidreq air input temp"))
+                        else if (label.Contains("hp avoidreq air input temp"))
                         {
-                            if (bool.TryParse(text2, out var result19))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.HpAvoidReqAirInputTemp = result19;
+                                result.HpAvoidReqAirInputTemp = parsed;
                             }
                         }
-                        else if (text.Contains("overrule 3way ena"))
+                        else if (label.Contains("overrule 3way ena"))
                         {
-                            if (bool.TryParse(text2, out var result20))
+                            if (bool.TryParse(value, out var parsed))
                             {
-                                result.Overrule3wayEna = result20;
+                                result.Overrule3wayEna = parsed;
                             }
                         }
-                        else if (text.Contains("ch mode"))
+                        else if (label.Contains("ch mode"))
                         {
-                            result.ChMode = text2;
+                            result.ChMode = value;
                         }
-                        else if (text.Contains("snstext dhw.value"))
+                        else if (label.Contains("snstext dhw.value"))
                         {
-                            if (double.TryParse(text2, out var result21))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.SnstextDhwValue = result21 / 10.0;
+                                result.SnstextDhwValue = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("snstext dhw.status"))
+                        else if (label.Contains("snstext dhw.status"))
                         {
-                            result.SnsTextDhwStatus = text2;
+                            result.SnsTextDhwStatus = value;
                         }
-                        else if (text.Contains("snstext ch.value"))
+                        else if (label.Contains("snstext ch.value"))
                         {
-                            if (double.TryParse(text2, out var result22))
+                            if (double.TryParse(value, out var parsed))
                             {
-                                result.SnsTextChValue = result22 / 10.0;
+                                result.SnsTextChValue = parsed / 10.0;
                             }
                         }
-                        else if (text.Contains("snstext ch.status"))
+                        else if (label.Contains("snstext ch.status"))
                         {
-                            result.SnsTextChStatus = text2;
+                            result.SnsTextChStatus = value;
                         }
-                        else if (text.Contains("aquastat ch") && bool.TryParse(text2, out var result23))
+                        else if (label.Contains("aquastat ch") && bool.TryParse(value, out var parsed))
                         {
-                            result.AquastatCh = result23;
+                            result.AquastatCh = parsed;
                         }
                     }
                     catch (Exception)
@@ -1146,7 +1146,7 @@ namespace WeldaVo
                 }
                 // The loop stops once DhwMode has been read, or after the third request. Fields
                 // from earlier attempts are kept.
-                if (!string.IsNullOrEmpty(result.DhwMode) || num == 0)
+                if (!string.IsNullOrEmpty(result.DhwMode) || attemptsLeft == 0)
                 {
                     break;
                 }
