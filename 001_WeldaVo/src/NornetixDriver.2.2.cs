@@ -245,16 +245,16 @@ namespace WeldaVo
                     if (stringList[i].ToLower().Contains("pwm in"))
                     {
                         char[] separator = new char[] { ' ' };
-                        string[] strArray = stringList[i].Split(separator);
+                        string[] tokens = stringList[i].Split(separator);
                         int switchCase = 0;
                         // Empty tokens from repeated spaces are skipped. A token containing
                         // "value", "period" or "duty" selects which field the next non-empty token
                         // is parsed into.
-                        for (int j = 0; j < strArray.Length; ++j)
+                        for (int j = 0; j < tokens.Length; ++j)
                         {
                             try
                             {
-                                if (strArray[j] != "")
+                                if (tokens[j] != "")
                                 {
                                     // The switch runs before the keyword checks, so the keyword
                                     // token itself is never parsed and the number must come
@@ -264,26 +264,26 @@ namespace WeldaVo
                                         case 1:
                                             // A failed TryParse sets the field to 0, so a bad
                                             // token after a keyword overwrites an earlier value.
-                                            if (int.TryParse(strArray[j], out pwmValue))
+                                            if (int.TryParse(tokens[j], out pwmValue))
                                                 found = true;
                                             switchCase = 0;
                                             break;
                                         case 2:
-                                            if (int.TryParse(strArray[j], out pwmPeriod))
+                                            if (int.TryParse(tokens[j], out pwmPeriod))
                                                 found = true;
                                             switchCase = 0;
                                             break;
                                         case 3:
-                                            if (int.TryParse(strArray[j], out pwmDutyCycle))
+                                            if (int.TryParse(tokens[j], out pwmDutyCycle))
                                                 found = true;
                                             switchCase = 0;
                                             break;
                                     }
-                                    if (strArray[j].ToLower().Contains("value"))
+                                    if (tokens[j].ToLower().Contains("value"))
                                         switchCase = 1;
-                                    if (strArray[j].ToLower().Contains("period"))
+                                    if (tokens[j].ToLower().Contains("period"))
                                         switchCase = 2;
-                                    if (strArray[j].ToLower().Contains("duty"))
+                                    if (tokens[j].ToLower().Contains("duty"))
                                         switchCase = 3;
                                 }
                             }

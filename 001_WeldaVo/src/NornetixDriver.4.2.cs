@@ -34,9 +34,9 @@ namespace WeldaVo
                                 if (stringList[i].Contains("--- end list ---"))
                                     break;
                                 char[] separator = new char[] { '|' };
-                                string[] strArray = stringList[i].Split(separator);
+                                string[] cells = stringList[i].Split(separator);
                                 Constants.RfSwitchInfo rfSwitch = new Constants.RfSwitchInfo();
-                                for (int j = 0; j < strArray.Length; ++j)
+                                for (int j = 0; j < cells.Length; ++j)
                                 {
                                     // A row with more cells than the header makes this lookup
                                     // throw, and the catch drops that row.
@@ -45,19 +45,19 @@ namespace WeldaVo
                                         case "node":
                                             // A cell that does not parse leaves its field unset,
                                             // and the loop moves on to the next cell.
-                                            if (!int.TryParse(strArray[j], out int node))
+                                            if (!int.TryParse(cells[j], out int node))
                                                 continue;
 
                                             rfSwitch.node = node;
                                             break;
                                         case "wired":
-                                            if (!int.TryParse(strArray[j], out int wired))
+                                            if (!int.TryParse(cells[j], out int wired))
                                                 continue;
 
                                             rfSwitch.wired = wired;
                                             break;
                                         case "rf":
-                                            if (!int.TryParse(strArray[j], out int rf))
+                                            if (!int.TryParse(cells[j], out int rf))
                                                 continue;
 
                                             rfSwitch.rf = rf;

@@ -28,8 +28,8 @@ namespace WeldaVo
                         // skipped, not the whole reply.
                         if (stringList[i].Contains("-") && stringList[i].Contains(":"))
                         {
-                            string[] strArray1 = stringList[i].Split(new char[] { ':' });
-                            if (strArray1[0].ToLower().Contains("state"))
+                            string[] parts = stringList[i].Split(new char[] { ':' });
+                            if (parts[0].ToLower().Contains("state"))
                             {
                                 // An idle state ends parsing, so any later lines are ignored.
                                 if (stringList[i].ToLower().Contains("idle"))
@@ -46,16 +46,16 @@ namespace WeldaVo
                                 else if (stringList[i].ToLower().Contains("download sdcard"))
                                     uploadStatus = Constants.UploadStatus.DownloadSdcard;
                             }
-                            else if (strArray1[0].ToLower().Contains("node"))
-                                updateNodeNumber = int.Parse(strArray1[1].Trim());
-                            else if (strArray1[0].ToLower().Contains("product"))
+                            else if (parts[0].ToLower().Contains("node"))
+                                updateNodeNumber = int.Parse(parts[1].Trim());
+                            else if (parts[0].ToLower().Contains("product"))
                             {
-                                string[] strArray2 = strArray1[1].Split(new char[] { '.' });
-                                updateProductVersion = int.Parse(strArray2[0]);
-                                softwareVersions.Add(updateProductVersion, strArray2[1] + "." + strArray2[2] + "." + strArray2[3]);
+                                string[] versionParts = parts[1].Split(new char[] { '.' });
+                                updateProductVersion = int.Parse(versionParts[0]);
+                                softwareVersions.Add(updateProductVersion, versionParts[1] + "." + versionParts[2] + "." + versionParts[3]);
                             }
-                            else if (strArray1[0].ToLower().Contains("progress"))
-                                updatePercentage = int.Parse(strArray1[1].Split(new char[] { '(', ')' })[1].Replace("%", ""));
+                            else if (parts[0].ToLower().Contains("progress"))
+                                updatePercentage = int.Parse(parts[1].Split(new char[] { '(', ')' })[1].Replace("%", ""));
                         }
                     }
                     catch (Exception ex)

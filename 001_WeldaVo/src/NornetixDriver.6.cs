@@ -159,7 +159,7 @@ namespace WeldaVo
         {
             // Up to four attempts: the first one plus three retries, one second apart. An
             // exception from the send counts as a failed attempt.
-            int num = 3;
+            int retriesLeft = 3;
             while (true)
             {
                 try
@@ -181,9 +181,9 @@ namespace WeldaVo
                 catch (Exception ex)
                 {
                 }
-                if (num != 0)
+                if (retriesLeft != 0)
                 {
-                    --num;
+                    --retriesLeft;
                     System.Threading.Thread.Sleep(1000);
                 }
                 else
@@ -208,7 +208,7 @@ namespace WeldaVo
         {
             Dictionary<string, int> stringToIntDictionary = new Dictionary<string, int>();
             // Up to three sends, with no delay between them, while the list stays empty.
-            int num = 2;
+            int retriesLeft = 2;
             while (true)
             {
                 List<string> stringList = Connection_sendCommandWithResponse("NodeParaList");
@@ -219,16 +219,16 @@ namespace WeldaVo
                         try
                         {
                             char[] chArray = new char[] { '-' };
-                            string[] strArray = stringList[index].Split(chArray);
+                            string[] parts = stringList[index].Split(chArray);
                             // Lines have the shape "number - name". The number is the text before
                             // the first '-'. The name is the text up to the next '-', trimmed and
                             // lower-cased. A line without a number there is skipped.
-                            if (int.TryParse(strArray[0], out int local))
+                            if (int.TryParse(parts[0], out int number))
                             {
-                                string key = strArray[1].Trim().ToLower();
+                                string key = parts[1].Trim().ToLower();
                                 // Add throws on a duplicate name, and the catch drops that line,
                                 // so the first entry for a name is kept.
-                                stringToIntDictionary.Add(key, local);
+                                stringToIntDictionary.Add(key, number);
                             }
                         }
                         catch (Exception ex)
@@ -236,8 +236,8 @@ namespace WeldaVo
                         }
                     }
                 }
-                if (stringToIntDictionary.Count <= 0 && num != 0)
-                    --num;
+                if (stringToIntDictionary.Count <= 0 && retriesLeft != 0)
+                    --retriesLeft;
                 else
                     break;
             }
@@ -268,19 +268,19 @@ namespace WeldaVo
         /// <param name="nodenummer"></param>
         public bool Node_loadDefaults(int nodenummer)
         {
-            bool flag = false;
+            bool loaded = false;
             if (nodenummer == 1)
             {
                 // For node 1 the result comes only from "DataDefaults". The "nodeLoadDefaults 1"
                 // that follows is sent, but its result is ignored.
-                flag = Connection_sendCommand("DataDefaults", true);
+                loaded = Connection_sendCommand("DataDefaults", true);
                 Connection_sendCommand("nodeLoadDefaults " + nodenummer.ToString(), true);
             }
             else
-                flag = Connection_sendCommand("nodeLoadDefaults " + nodenummer.ToString(), true);
+                loaded = Connection_sendCommand("nodeLoadDefaults " + nodenummer.ToString(), true);
             // Data is saved whether or not loading the defaults succeeded.
             Node_saveData(nodenummer);
-            return flag;
+            return loaded;
         }
         /// <summary>
         /// Reset the node with the inserted node number.
