@@ -75,12 +75,11 @@ namespace WeldaVo
                             char[] separator = new char[] { ':' };
                             string[] line = stringList[i].Split(separator);
                             string key = line[0].Trim().ToLower();
-                            char[] chArray = new char[] { ' ', '(' };
 
                             // The value is the first token after ':', up to a space or '('. The
                             // comma is turned into a dot before TryParse, which parses with the
                             // invariant culture.
-                            if (double.TryParse(line[1].Trim().Split(chArray)[0].Replace("?C", "").Replace(",", ".").Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double result))
+                            if (double.TryParse(line[1].Trim().Split(' ', '(')[0].Replace("?C", "").Replace(",", ".").Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double result))
                             {
                                 // Air readings are divided by 10, so 123 becomes 12.3. The fluid
                                 // reading is stored as read.

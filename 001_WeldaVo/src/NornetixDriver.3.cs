@@ -837,8 +837,7 @@ namespace WeldaVo
                                         // Joins the words of the state back together with single
                                         // spaces. For example, "heater  on" becomes "heater on".
                                         string state = "";
-                                        string[] array3 = words;
-                                        foreach (string word in array3)
+                                        foreach (string word in words)
                                         {
                                             state = state + word + " ";
                                         }

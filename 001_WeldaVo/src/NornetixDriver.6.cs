@@ -169,11 +169,10 @@ namespace WeldaVo
                     {
                         if (stringList[index].Contains("-->"))
                         {
-                            char[] chArray = new char[] { '>' };
                             // The value is the text after the first '>'. For example, "5 --> 42"
                             // gives " 42", which TryParse reads as 42 because it allows
                             // surrounding whitespace.
-                            if (int.TryParse(stringList[index].Split(chArray)[1], out int result))
+                            if (int.TryParse(stringList[index].Split('>')[1], out int result))
                                 return result;
                         }
                     }
@@ -218,8 +217,7 @@ namespace WeldaVo
                     {
                         try
                         {
-                            char[] chArray = new char[] { '-' };
-                            string[] parts = stringList[index].Split(chArray);
+                            string[] parts = stringList[index].Split('-');
                             // Lines have the shape "number - name". The number is the text before
                             // the first '-'. The name is the text up to the next '-', trimmed and
                             // lower-cased. A line without a number there is skipped.
