@@ -238,14 +238,14 @@ namespace WeldaVo.GUI
       // Sections are joined in a fixed order: project information, startup control, network
       // overview, then each selected component. The first section built becomes the host report,
       // and every later section's pages are appended to it.
-      XtraReport xtraReport1 = null;
+      XtraReport report = null;
       if (this.checkEditProjectInformation.Checked)
       {
         ReportProjectInformation reportProjectInformation = new ReportProjectInformation();
         // Pages exist only after CreateDocument, so each section is generated before its pages are
         // taken.
         reportProjectInformation.CreateDocument();
-        xtraReport1 = reportProjectInformation;
+        report = reportProjectInformation;
       }
       // The startup section also needs its item to be visible. Visibility is set only for the
       // startup report and startup wizard intervention types, so a box left checked under another
@@ -255,14 +255,14 @@ namespace WeldaVo.GUI
         ReportEcoStartupControl reportEcoStartupControl = new ReportEcoStartupControl(new WeldaVo.GUI.PdfEcoStartupControl(this.fileInformation));
         reportEcoStartupControl.CreateDocument();
 
-        if (xtraReport1 == null)
-          xtraReport1 = reportEcoStartupControl;
+        if (report == null)
+          report = reportEcoStartupControl;
         else
         {
-          xtraReport1.Pages.AddRange(reportEcoStartupControl.Pages);
+          report.Pages.AddRange(reportEcoStartupControl.Pages);
           // Makes page numbers run on across the appended sections instead of restarting in each
           // one.
-          xtraReport1.PrintingSystem.ContinuousPageNumbering = true;
+          report.PrintingSystem.ContinuousPageNumbering = true;
         }
       }
       if (this.checkEditNetworkOverview.Checked)
@@ -276,67 +276,67 @@ namespace WeldaVo.GUI
         }
         ReportNetworkOverview reportNetworkOverview = new ReportNetworkOverview(pdfComponents);
         reportNetworkOverview.CreateDocument();
-        if (xtraReport1 == null)
-          xtraReport1 = reportNetworkOverview;
+        if (report == null)
+          report = reportNetworkOverview;
         else
         {
-          xtraReport1.Pages.AddRange(reportNetworkOverview.Pages);
-          xtraReport1.PrintingSystem.ContinuousPageNumbering = true;
+          report.Pages.AddRange(reportNetworkOverview.Pages);
+          report.PrintingSystem.ContinuousPageNumbering = true;
         }
       }
       if (this.checkEditComponentInformation.Checked || this.checkEditModBus.Checked || (this.checkEditCommunicationInfo.Checked || this.checkEditErrors.Checked) || (this.checkEditFanPerformance.Checked || this.checkEditUserSettings.Checked))
       {
         // Each checked value starts with the node key before the first '-'. For example, "3-x"
         // selects key 3.
-        List<int> list = checkedComboBoxEditComponents.Properties.Items.GetCheckedValues().Cast<string>().Select(x => int.Parse(x.Split('-')[0]))
+        List<int> selectedKeys = checkedComboBoxEditComponents.Properties.Items.GetCheckedValues().Cast<string>().Select(x => int.Parse(x.Split('-')[0]))
                 .ToList();
         foreach (KeyValuePair<int, InterfaceComponentsV2> keyValuePair in Components.Network.Instance.Components)
         {
           // A selected key is still skipped if its component type is unknown.
-          if (list.Contains(keyValuePair.Key) && keyValuePair.Value.Type != Constants.ComponentType.Unknown)
+          if (selectedKeys.Contains(keyValuePair.Key) && keyValuePair.Value.Type != Constants.ComponentType.Unknown)
           {
-            ReportComponent reportComponent1 = new ReportComponent(new PdfComponent(this.main, keyValuePair.Value, this.main.imageComponentIcons(keyValuePair.Value.Type.ToString()), this.main.imageComponentLarge(keyValuePair.Value.Type, keyValuePair.Value.Subtype), this.main.imageRfStatistics(keyValuePair.Value.RfStatistics.rssiLevel)));
+            ReportComponent componentReport = new ReportComponent(new PdfComponent(this.main, keyValuePair.Value, this.main.imageComponentIcons(keyValuePair.Value.Type.ToString()), this.main.imageComponentLarge(keyValuePair.Value.Type, keyValuePair.Value.Subtype), this.main.imageRfStatistics(keyValuePair.Value.RfStatistics.rssiLevel)));
             // All band visibility and page breaks must be set before CreateDocument below, because
             // the layout is fixed when the document is generated.
-            reportComponent1.Bands["GroupHeaderComponentInfomation"].Visible = this.checkEditComponentInformation.Checked;
-            reportComponent1.Bands["DetailComponentInformation"].Visible = this.checkEditComponentInformation.Checked;
+            componentReport.Bands["GroupHeaderComponentInfomation"].Visible = this.checkEditComponentInformation.Checked;
+            componentReport.Bands["DetailComponentInformation"].Visible = this.checkEditComponentInformation.Checked;
             // The errors band appears only when the component actually has errors. The
             // communication band appears only for RF components.
-            reportComponent1.Bands["DetailReportBandErrors"].Visible = this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0;
-            reportComponent1.Bands["DetailReportBandCommunicationInfo"].Visible = this.checkEditCommunicationInfo.Checked && keyValuePair.Value.Communication == Constants.Communication.Rf;
+            componentReport.Bands["DetailReportBandErrors"].Visible = this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0;
+            componentReport.Bands["DetailReportBandCommunicationInfo"].Visible = this.checkEditCommunicationInfo.Checked && keyValuePair.Value.Communication == Constants.Communication.Rf;
             // The hop panel is hidden when the hop node is -1.
-            reportComponent1.Bands["DetailReportBandCommunicationInfo"].Controls["DetailRfCommunication"].Controls["xrPanelRfHop"].Visible = keyValuePair.Value.RfStatistics.hopNode != -1;
+            componentReport.Bands["DetailReportBandCommunicationInfo"].Controls["DetailRfCommunication"].Controls["xrPanelRfHop"].Visible = keyValuePair.Value.RfStatistics.hopNode != -1;
             // Fan performance is shown only for node 1. Its calibration sub-bands are hidden when
             // calibration status is Error.
-            reportComponent1.Bands["DetailReportBandFanPerformance"].Visible = this.checkEditFanPerformance.Checked && keyValuePair.Value.Nodenumber == 1;
-            reportComponent1.Bands["DetailReportBandFanPerformance"].Controls["groupHeaderBandCalibration"].Visible = keyValuePair.Value.FanCalibrationStatus != Constants.ErrorPriority.Error;
-            reportComponent1.Bands["DetailReportBandFanPerformance"].Controls["detailBandCalibration"].Visible = keyValuePair.Value.FanCalibrationStatus != Constants.ErrorPriority.Error;
-            reportComponent1.Bands["DetailReportBandUserSettings"].Visible = this.checkEditUserSettings.Checked;
+            componentReport.Bands["DetailReportBandFanPerformance"].Visible = this.checkEditFanPerformance.Checked && keyValuePair.Value.Nodenumber == 1;
+            componentReport.Bands["DetailReportBandFanPerformance"].Controls["groupHeaderBandCalibration"].Visible = keyValuePair.Value.FanCalibrationStatus != Constants.ErrorPriority.Error;
+            componentReport.Bands["DetailReportBandFanPerformance"].Controls["detailBandCalibration"].Visible = keyValuePair.Value.FanCalibrationStatus != Constants.ErrorPriority.Error;
+            componentReport.Bands["DetailReportBandUserSettings"].Visible = this.checkEditUserSettings.Checked;
             // User settings start on a new page only when component information is shown and one
             // of these holds: node 1 with errors listed, node 1 with fan performance, or RF
             // communication info shown together with errors.
-            reportComponent1.Bands["DetailReportBandUserSettings"].PageBreak = this.checkEditComponentInformation.Checked && (keyValuePair.Value.Nodenumber == 1 && this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0 || keyValuePair.Value.Nodenumber == 1 && this.checkEditFanPerformance.Checked || this.checkEditCommunicationInfo.Checked && keyValuePair.Value.Communication == Constants.Communication.Rf && this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0) ? PageBreak.BeforeBand : PageBreak.None;
+            componentReport.Bands["DetailReportBandUserSettings"].PageBreak = this.checkEditComponentInformation.Checked && (keyValuePair.Value.Nodenumber == 1 && this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0 || keyValuePair.Value.Nodenumber == 1 && this.checkEditFanPerformance.Checked || this.checkEditCommunicationInfo.Checked && keyValuePair.Value.Communication == Constants.Communication.Rf && this.checkEditErrors.Checked && keyValuePair.Value.Errors.Count > 0) ? PageBreak.BeforeBand : PageBreak.None;
             // Service settings also need the Service flag, so a user-settings-only report leaves
             // them out.
-            reportComponent1.Bands["DetailReportBandServiceSettings"].Visible = this.checkEditUserSettings.Checked && Main.Service;
-            reportComponent1.Bands["DetailReportBandModBus"].Visible = this.checkEditModBus.Checked;
+            componentReport.Bands["DetailReportBandServiceSettings"].Visible = this.checkEditUserSettings.Checked && Main.Service;
+            componentReport.Bands["DetailReportBandModBus"].Visible = this.checkEditModBus.Checked;
             // ModBus starts a new page whenever user settings precede it.
-            reportComponent1.Bands["DetailReportBandModBus"].PageBreak = this.checkEditUserSettings.Checked ? PageBreak.BeforeBand : PageBreak.None;
-            reportComponent1.CreateDocument();
-            if (xtraReport1 == null)
-              xtraReport1 = reportComponent1;
+            componentReport.Bands["DetailReportBandModBus"].PageBreak = this.checkEditUserSettings.Checked ? PageBreak.BeforeBand : PageBreak.None;
+            componentReport.CreateDocument();
+            if (report == null)
+              report = componentReport;
             else
             {
-              xtraReport1.Pages.AddRange(reportComponent1.Pages);
-              xtraReport1.PrintingSystem.ContinuousPageNumbering = true;
+              report.Pages.AddRange(componentReport.Pages);
+              report.PrintingSystem.ContinuousPageNumbering = true;
             }
           }
         }
       }
       // With no section selected nothing is built and no preview opens.
-      if (xtraReport1 == null)
+      if (report == null)
         return;
-      ReportPrintTool reportPrintTool = new ReportPrintTool(xtraReport1, false);
+      ReportPrintTool reportPrintTool = new ReportPrintTool(report, false);
       // The listed preview commands are hidden from the combined report's ribbon.
       reportPrintTool.PrintingSystem.SetCommandVisibility((PrintingSystemCommand) 64, CommandVisibility.None);
       reportPrintTool.PrintingSystem.SetCommandVisibility((PrintingSystemCommand) 65, CommandVisibility.None);
@@ -445,11 +445,11 @@ namespace WeldaVo.GUI
     private void comboBoxEdit1_SelectedIndexChanged(object sender, EventArgs e)
     {
       // The combo text is matched to the enum name without regard to case.
-      object obj = Enum.Parse(typeof (Constants.InterventionType), this.comboBoxEditInterventionType.Text, true);
+      object parsedType = Enum.Parse(typeof (Constants.InterventionType), this.comboBoxEditInterventionType.Text, true);
       bool handled = false;
-      if (obj is Constants.InterventionType)
+      if (parsedType is Constants.InterventionType)
       {
-        switch ((Constants.InterventionType) obj)
+        switch ((Constants.InterventionType) parsedType)
         {
           case Constants.InterventionType.EcoStartupReport:
             // Startup report: only the startup control section and its report option are shown.
