@@ -362,11 +362,11 @@ namespace WeldaVo.GUI
                                     if (Network.Instance.Component(1).FanCalibrationStatus != Constants.ErrorPriority.Unknown)
                                     {
                                         Constants.ErrorPriority priority = Network.Instance.Component(1).FanCalibrationStatus;
-                                        // A status value of 0 or Warning shows the maximum flow in
+                                        // A status of Normal or Warning shows the maximum flow in
                                         // the label and enables clearing the calibration. Any
                                         // other known status disables clearing and shows the 'High
                                         // level' percentage instead.
-                                        if ((int)priority == 0 || priority == Constants.ErrorPriority.Warning)
+                                        if (priority == Constants.ErrorPriority.Normal || priority == Constants.ErrorPriority.Warning)
                                         {
                                             // For example, a VentilationMaxFlow of 300 gives
                                             // "Maximum mode (maximum ventilation: 300m³/h)".
