@@ -47,7 +47,7 @@ namespace WeldaVo
 
         #endregion
 
-        /// <summary>The older components (ClassComponentsBase.2.cs) build the grid without a node number.</summary>
+        /// <summary>The older components (ClassComponentsBase.SetupAndRefresh.cs) build the grid without a node number.</summary>
         public PropertyGridClass() { }
 
         #region Properties
