@@ -12,7 +12,7 @@ namespace ESR
 {
     /// <summary>
     /// The Eco box's concept and sensor numbers, as the heat-pump analysis draws them
-    /// (UserControlChildHeatPumpAnalysis.2.cs): DHW sensor 0 aquastat, 1 external sensor, 2 boiler
+    /// (UserControlChildHeatPumpAnalysis.RefreshAnalysis.cs): DHW sensor 0 aquastat, 1 external sensor, 2 boiler
     /// sensor; CH sensor 0 thermostat, 1 aquastat, 2 external sensor, 3 boiler sensor; CH backup 0
     /// boiler control relay, 1 gas boiler output, 2 flow-through heater.
     /// </summary>

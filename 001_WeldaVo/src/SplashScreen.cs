@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace WeldaVo
 {
     /// <summary>
-    /// Start-up window of the older version (Program.2.cs, FormNetworkTree): the logo, a status
+    /// Start-up window of the older version (Program.MainClassic.cs, FormNetworkTree): the logo, a status
     /// text and a 0-100 progress bar while the driver connects and the network is scanned. The
     /// scan runs on the UI thread, so each update repaints the window at once.
     /// </summary>

@@ -1012,7 +1012,7 @@ namespace WeldaVo.Components
         }
 
         /// <summary>
-        /// Reads back what ConvertNetworkToJsonDntFile (Network.3.cs) writes: one component per info
+        /// Reads back what ConvertNetworkToJsonDntFile (Network.ConvertToDntFile.cs) writes: one component per info
         /// node with its network row, versions, serial, sensors, RF values and node settings; node 1
         /// also gets the box data. A file without info nodes is no network file: false, and the
         /// components stay as they are.

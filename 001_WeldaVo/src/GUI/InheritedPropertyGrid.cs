@@ -6,7 +6,7 @@ namespace WeldaVo.GUI
 {
     /// <summary>
     /// The settings grid of the tree and calibration views: a PropertyGridControl that, as
-    /// WeldaVo.InheritedPropertyGrid (PropertyGridClass.2.cs) does for the Windows Forms grid,
+    /// WeldaVo.InheritedPropertyGrid (PropertyGridClass.OlderVersion.cs) does for the Windows Forms grid,
     /// copies the edited property's TagAttribute (its SettingType) onto the changed row before
     /// CellValueChanged is raised, so that the handlers can read it from e.Row.Tag.
     /// </summary>

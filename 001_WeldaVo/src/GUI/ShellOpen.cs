@@ -6,7 +6,7 @@ namespace WeldaVo.GUI
 {
     /// <summary>
     /// Opens a web address or a document with the system's opener, as Process.Start(address) does on
-    /// Windows (used by the help items in Main.2.cs). Mono 6.6 to 6.12.0.1xx on Linux never passes the
+    /// Windows (used by the help items in Main.RibbonHandlers.cs). Mono 6.6 to 6.12.0.1xx on Linux never passes the
     /// address on to xdg-open (mono/mono#19836) and throws instead, so there xdg-open is called here.
     /// Like Process.Start it throws when the address or file cannot be opened.
     /// </summary>
