@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the cloud service that 002_WeldeRa's NornetixCloudAPI talks to.
+"""Stand-in for the cloud service that WeldeRa's NornetixCloudAPI talks to.
 
 Not the real service: a small HTTP server on 127.0.0.1 (Python 3 standard library only) that
 serves the endpoints the client calls, with state kept in memory (and uploaded files in a folder

@@ -39,7 +39,7 @@ Wire format (both driver generations):
   Numbers are sent as integers (tenths, hundredths) as the parsers expect.
 
 Firmware update (the CSM frames of ZenveRa.NornetixCsm, framing as in the top comment of
-003_ZenveRa/src/NornetixCsm.cs): a line holding "$" is a CSM frame "$SERIAL;LIST;ACTION;ID;NAME;
+ZenveRa/src/NornetixCsm.cs): a line holding "$" is a CSM frame "$SERIAL;LIST;ACTION;ID;NAME;
 VALUE*CRC\r" (CRC-16/CCITT from 0xFFFF over the text between "$" and "*"), answered without echo
 by one reply frame "$<box serial>;LIST;5;ID;NAME;VALUE*CRC\r" from Box.csm_message(); frames with
 a wrong CRC, or addressed to another serial number, get no reply. The box answers discovery
