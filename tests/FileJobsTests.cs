@@ -16,7 +16,7 @@ using Xunit;
 namespace WeldaVo.Tests
 {
     /// <summary>
-    /// Jobs N19-N22 (issue 15): save / save as, open (.dnt v4 and v1, .dva, .dntj; a bad file is
+    /// Jobs N19-N22: save / save as, open (.dnt v4 and v1, .dva, .dntj; a bad file is
     /// refused), close file and e-mail, through Main's own methods on a UI thread of their own,
     /// and the .dntj round trip through Network.
     /// </summary>

@@ -13,7 +13,7 @@ using static WeldaVo.Constants_DNT;
 namespace WeldaVo.Tests
 {
     /// <summary>
-    /// Issue 14, jobs N5, N6, N7, N9, N16, N17, N18 through Network.Instance against the device
+    /// Jobs N5, N6, N7, N9, N16, N17, N18 through Network.Instance against the device
     /// stand-in (network-ventilation.json; network-eco.json for N7 and N16).
     /// </summary>
     [Collection("Network")]
