@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Threading;
 using static WeldaVo.Constants;
@@ -46,13 +45,13 @@ namespace WeldaVo
                             else if (parameter.Contains("heater relay 2"))
                             { if (Boolean.TryParse(value, out bool res)) boilerCtrlInfo.HeaterRelay2 = res; }
                             else if (parameter.Contains("temp sensor 1"))
-                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor1 = res; }
+                            { if (TryParseDecimal(value.Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor1 = res; }
                             else if (parameter.Contains("temp sensor 2"))
-                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor2 = res; }
+                            { if (TryParseDecimal(value.Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor2 = res; }
                             else if (parameter.Contains("temp sensor 3"))
-                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor3 = res; }
+                            { if (TryParseDecimal(value.Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor3 = res; }
                             else if (parameter.Contains("temp sensor 4"))
-                            { if (Double.TryParse(value.Replace(",", ".").Replace("°C", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double res)) boilerCtrlInfo.TemperatureSensor4 = res; }
+                            { if (TryParseDecimal(value.Replace("°C", ""), out double res)) boilerCtrlInfo.TemperatureSensor4 = res; }
                             else if (parameter.Contains("circ pump output"))
                                 boilerCtrlInfo.CirculationPumpOutput = value;
                             else if (parameter.Contains("circ pump state"))

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 
 namespace WeldaVo
@@ -267,11 +266,10 @@ namespace WeldaVo
                                 break;
                         }
                         double value = -1.0;
-                        // A comma is swapped for a dot, then the text is parsed with the invariant
-                        // culture, so the result does not depend on the current culture.
-                        // "12,5" becomes "12.5" before parsing. Only the first word after the
-                        // separator is read, so trailing units are dropped.
-                        if (double.TryParse(parts[1].Trim().Split()[0].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                        // TryParseDecimal reads "12.5" (or "12,5") whatever the current culture.
+                        // Only the first word after the separator is read, so trailing units are
+                        // dropped.
+                        if (TryParseDecimal(parts[1].Trim().Split()[0], out value))
                         {
                             if (key == Constants.FanPerform.PwmLevel || key == Constants.FanPerform.PwmEta || key == Constants.FanPerform.PwmSup)
                             {

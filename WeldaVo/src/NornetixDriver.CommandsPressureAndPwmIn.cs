@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 
 namespace WeldaVo
@@ -76,10 +75,9 @@ namespace WeldaVo
                             string[] line = stringList[i].Split(separator);
                             string key = line[0].Trim().ToLower();
 
-                            // The value is the first token after ':', up to a space or '('. The
-                            // comma is turned into a dot before TryParse, which parses with the
-                            // invariant culture.
-                            if (double.TryParse(line[1].Trim().Split(' ', '(')[0].Replace("?C", "").Replace(",", ".").Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double result))
+                            // The value is the first token after ':', up to a space or '(', read
+                            // by TryParseDecimal whatever the current culture.
+                            if (TryParseDecimal(line[1].Trim().Split(' ', '(')[0].Replace("?C", "").Trim(), out double result))
                             {
                                 // Air readings are divided by 10, so 123 becomes 12.3. The fluid
                                 // reading is stored as read.

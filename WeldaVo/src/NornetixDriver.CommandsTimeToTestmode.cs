@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -169,11 +168,11 @@ namespace WeldaVo
                         {
                             var tempData = result[i].Split(':');
                             var sensorName = tempData[0].Trim().ToLower();
-                            // The value is cut at the first "(" or "[", unit suffixes are removed,
-                            // and a decimal comma becomes a point before TryParse, which uses
-                            // the invariant culture. E.g. "21.5 C (x)" becomes "21.5".
-                            var tempValueString = tempData[1].Split(new char[] { '(', '[' })[0].Replace("?C", "").Replace("C", "").Replace(",", ".").Trim();
-                            if (double.TryParse(tempValueString, NumberStyles.Float, CultureInfo.InvariantCulture, out double tempValue))
+                            // The value is cut at the first "(" or "[", and unit suffixes are
+                            // removed before TryParseDecimal reads it. E.g. "21.5 C (x)" becomes
+                            // "21.5".
+                            var tempValueString = tempData[1].Split(new char[] { '(', '[' })[0].Replace("?C", "").Replace("C", "").Trim();
+                            if (TryParseDecimal(tempValueString, out double tempValue))
                             {
                                 // Names are matched by substring on the lowercased text. The
                                 // blanks inside the parentheses are part of the match, so "(liq )"

@@ -971,9 +971,9 @@ namespace WeldaVo
 
                             double pressure;
                             // The number is cut at the first '(' or '[', and "°C" and "C" are
-                            // stripped. ',' is turned into '.' before parsing with the invariant
-                            // culture. Only text before the second colon is used.
-                            if (double.TryParse(param_value[1].Split('(', '[')[0].Replace("°C", "").Replace("C", "").Replace(",", ".").Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out pressure) && label.Contains("actual barometric pressure"))
+                            // stripped before TryParseDecimal reads it. Only text before the
+                            // second colon is used.
+                            if (TryParseDecimal(param_value[1].Split('(', '[')[0].Replace("°C", "").Replace("C", "").Trim(), out pressure) && label.Contains("actual barometric pressure"))
                             {
                                 // Add throws on a second matching line, and the catch skips that
                                 // line, so the first value wins.
@@ -987,6 +987,15 @@ namespace WeldaVo
             }
 
             return dict;
+        }
+
+        /// <summary>
+        /// Reads a decimal value of the box ("21.5") whatever the current culture; a decimal
+        /// comma is taken as a point.
+        /// </summary>
+        private static bool TryParseDecimal(string text, out double value)
+        {
+            return double.TryParse(text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
         }
         #endregion
         #region Central Heating Demand
