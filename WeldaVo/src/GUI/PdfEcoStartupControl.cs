@@ -41,7 +41,7 @@ namespace WeldaVo.GUI
                 }
 
                 // The null-conditional makes a null statusComponents compare as false, so a null
-                // list and an empty list take the same branch.
+                // list and an empty list add no status rows.
                 if (bmb.StatusMonitor.statusComponents?.Count > 0)
                 {
                     foreach (Constants.StatusComponent component in bmb.StatusMonitor.statusComponents)
@@ -50,14 +50,6 @@ namespace WeldaVo.GUI
                         // as the name and Status as the value, so they print in the same
                         // name/value table as the readings.
                         heatPumpMonitor.Add(new PdfHeatpumpMonitor(new Constants.HeatPumpMonitor { name = component.Component, value = component.Status }));
-                    }
-                }
-                else
-                {
-                    heatPumpMonitor.Clear();
-                    foreach (Constants.HeatPumpMonitor pair in bmb.HeatPumpMonitor)
-                    {
-                        heatPumpMonitor.Add(new PdfHeatpumpMonitor(pair));
                     }
                 }
             }
