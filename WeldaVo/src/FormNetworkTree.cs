@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Net;
 using System.IO;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using NAppUpdate.Framework;
 using NAppUpdate.Framework.Sources;
@@ -694,7 +693,7 @@ namespace WeldaVo
                 {
                     Stream file = File.OpenRead(path);
                     BinaryFormatter bin = new BinaryFormatter();
-                    bin.Binder = new SaveObjectBinder();
+                    bin.Binder = new GUI.SaveObjectBinder();
                     SaveObject so = (SaveObject)bin.Deserialize(file);
                     file.Close();
 
@@ -715,36 +714,6 @@ namespace WeldaVo
             catch (Exception ex)
             {
                 MessageBox.Show("An error has happend during opening: " + ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-        internal sealed class SaveObjectBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type type = Type.GetType(typeName + ", " + assemblyName, false);
-                if (type == null || !isAllowedType(type))
-                {
-                    throw new SerializationException("Unexpected type in network file: " + typeName);
-                }
-                return type;
-            }
-
-            private static bool isAllowedType(Type type)
-            {
-                if (type.IsArray) return isAllowedType(type.GetElementType());
-                if (type.IsGenericType)
-                {
-                    Type def = type.GetGenericTypeDefinition();
-                    bool collection = def.Namespace == "System.Collections.Generic" && (def.Assembly == typeof(object).Assembly || def.Assembly == typeof(SortedDictionary<,>).Assembly);
-                    if (!collection && def != typeof(Nullable<>) && !def.FullName.StartsWith("System.Tuple`")) return false;
-                    foreach (Type arg in type.GetGenericArguments())
-                    {
-                        if (!isAllowedType(arg)) return false;
-                    }
-                    return true;
-                }
-                return type.Assembly == typeof(SaveObject).Assembly || type.IsPrimitive || type.IsEnum || type == typeof(string)
-                    || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Color) || typeof(Image).IsAssignableFrom(type);
             }
         }
         #endregion

@@ -165,7 +165,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
+                        deserializer.Binder = new SaveObjectBinder();
                         SaveObjectV4 saveObject = (SaveObjectV4)deserializer.Deserialize(openFileStream);
                         network.Components = saveObject.components;
                         network.FileInformation = saveObject.fileInformation;
@@ -189,7 +189,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
+                        deserializer.Binder = new SaveObjectBinder();
                         SaveObjectV3 saveObject = (SaveObjectV3)deserializer.Deserialize(openFileStream);
                         network.Components = saveObject.components;
                         network.FileInformation = new Constants.FileInformation();
@@ -213,7 +213,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
+                        deserializer.Binder = new SaveObjectBinder();
                         SaveObjectV2 saveObject = (SaveObjectV2)deserializer.Deserialize(openFileStream);
                         network.Components = new SortedDictionary<int, InterfaceComponentsV2>(saveObject.components);
                         network.FileInformation = new Constants.FileInformation();
@@ -237,7 +237,7 @@ namespace WeldaVo.GUI
                     try
                     {
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        deserializer.Binder = new FormNetworkTree.SaveObjectBinder();
+                        deserializer.Binder = new SaveObjectBinder();
                         SaveObject saveObject = (SaveObject)deserializer.Deserialize(openFileStream);
                         loadingSucces = network.ConvertFromOldV1File(saveObject.networkList, saveObject.components);
                         if (loadingSucces)
