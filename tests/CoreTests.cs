@@ -102,6 +102,11 @@ namespace WeldaVo.Tests
                 var controller = make(5, "ucco2", 0);
                 Assert.IsType<Components.ComponentChildUcb>(controller);
                 Assert.Equal(Constants.ComponentType.UserControllerCo2, controller.Type);
+                // The Perilex controller has the user controller's ModBus rows.
+                var perilex = (InterfaceComponentsV2)create.Invoke(Components.Network.Instance,
+                    new object[] { device.Driver, new Constants.NetworkRow { node = 32, addr = 134, type = "uc", netw = Constants.Communication.Wired, stts = "-", tree = "1" }, 0, "1.2.3", "ABCDEF123456", true });
+                Assert.IsType<Components.ComponentChildUcbPerilex>(perilex);
+                Assert.Equal(Constants.ModBusParameter.ReadType, perilex.ModBusAddressList[320].readParameter);
                 // Nothing matches (and no weather station is configured): an unknown component.
                 Assert.IsType<ComponentChildUnknown>(make(6, "xyz", 0));
                 Assert.Contains("WeatherStationInfo", device.Received);

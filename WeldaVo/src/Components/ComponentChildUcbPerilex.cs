@@ -111,11 +111,13 @@ namespace WeldaVo.Components
 
                 Dictionary<int, Constants.ModBusRow> rows = new Dictionary<int, Constants.ModBusRow>();
 
-                // The three user-controller types share one identical layout. Any other type falls
-                // to the default branch, which still fills all ten keys, with no read or write
-                // parameter and -1 values, so the node always occupies its full block.
+                // The Perilex type that the constructor sets and the three user-controller types
+                // share one identical layout. Any other type falls to the default branch, which
+                // still fills all ten keys, with no read or write parameter and -1 values, so the
+                // node always occupies its full block.
                 switch (this.type)
                 {
+                    case Constants.ComponentType.UserControllerPerilex:
                     case Constants.ComponentType.UserController:
                         // Row 0 writes the overrule value and row 2 reads the dbt value. Both come
                         // straight from this node's network row, so nodeNetworkRow must be set
