@@ -34,6 +34,14 @@ namespace WeldaVo.Tests
                 // The box's ModBus registers hold both its automatic maximum and minimum.
                 var modbus = Network.Instance.Component(1).ModBusAddressList;
                 Assert.Equal(new[] { 100, 10 }, new[] { modbus[15].writeValue, modbus[16].writeValue });
+
+                // A rescan where node 4 stood as node 5 before: same count, the box keeps its location.
+                var before = new SortedDictionary<int, InterfaceComponentsV2>(Network.Instance.Components.ToDictionary(c => c.Key == 4 ? 5 : c.Key, c => c.Value));
+                before[1].Location = "Technical room";
+                Network.Instance.Components = before;
+                Network.Instance.InitialScanNetwork();
+                Assert.Equal(new[] { 1, 2, 3, 4 }, Network.Instance.Components.Keys);
+                Assert.Equal("Technical room", Network.Instance.Component(1).Location);
             }
         }
 

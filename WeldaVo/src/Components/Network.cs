@@ -332,13 +332,14 @@ namespace WeldaVo.Components
                     newComponents.Add(item.Key, CreateComponent(driver, node, productVersion, version, productSerial));
                 }
 
-                // Locations carry over only when the node count is unchanged. Every old key must
-                // then also exist in the new scan, because indexing a missing key throws.
+                // Locations carry over only when the node count is unchanged, and only to the
+                // nodes whose number is in both scans.
                 if (components != null && components.Count == newComponents.Count)
                 {
                     foreach (int key in components.Keys)
                     {
-                        newComponents[key].Location = components[key].Location;
+                        if (newComponents.TryGetValue(key, out InterfaceComponentsV2 newComponent))
+                            newComponent.Location = components[key].Location;
                     }
                 }
                 // The whole set is replaced at once, so readers of components never see a
