@@ -876,7 +876,7 @@ namespace WeldaVo
             { Setting.HygroDpiStable, 23 },
             { Setting.HygroPwmStable, 24 },
             { Setting.HygroQuadInterp, 25 },
-            { Setting.HygroPwmMax, 25 },
+            { Setting.HygroPwmMax, 26 },
         };
 
         #endregion
