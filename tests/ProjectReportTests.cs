@@ -197,6 +197,13 @@ namespace WeldaVo.Tests
                 Assert.Equal(new[] { "Node config manual button 2", "60" }, texts.SkipWhile(t => t != "Node config manual button 2").Take(2));
                 Assert.Equal(1, texts.Count(t => t == "User settings"));
                 Assert.Contains("ModBus", texts);
+
+                // A network of a ventilation box and a humidity controller only is named for its CO2 or RH sensors.
+                MethodInfo create = typeof(Network).GetMethod("CreateComponent", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<int, string, int, InterfaceComponentsV2> make = (node, type, productVersion) => (InterfaceComponentsV2)create.Invoke(Network.Instance,
+                    new object[] { null, new Constants.NetworkRow { node = node, type = type, netw = Constants.Communication.Wired, stts = "-", tree = "1" }, productVersion, "1.2.3", "ABCDEF123456", true });
+                Network.Instance.Components = new SortedDictionary<int, InterfaceComponentsV2> { { 1, make(1, "box", 16056) }, { 2, make(2, "ucrh", 0) } };
+                Assert.Equal(Strings.CommercialName_Box_NoValves_CO2OrRHSensors, Field<TextEdit>(ProjectReportView(main), "textEditSystem").Text);
             });
         }
 

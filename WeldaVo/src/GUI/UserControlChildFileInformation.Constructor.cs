@@ -322,15 +322,13 @@ namespace WeldaVo.GUI
             {
                 // The checks run in order and the first match wins. Energy and Eco units are named
                 // by component 1 alone, before any component scan. The other checks compare
-                // lowercased type names by substring. A network with co2 and rh types but no valve
-                // skips the first two branches and lands on the CO2OrRH name. A network with rh
-                // types but no co2 and no valve matches no branch and leaves the system text
-                // empty.
+                // lowercased type names by substring. A network with rh types, with or without co2
+                // types, but no valve skips the first two branches and lands on the CO2OrRH name.
                 if (WeldaVo.Components.Network.Instance.Component(1)?.Type == Constants.ComponentType.NornetixBoxEnergy) tmpTextEditSystem = Strings.CommercialName_Box_Energy;
                 else if (WeldaVo.Components.Network.Instance.Component(1)?.Type == Constants.ComponentType.NornetixBoxEco) tmpTextEditSystem = Strings.CommercialName_Box_Eco;
                 else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve") || x.Value.Type.ToString().ToLower().Contains("co2") || x.Value.Type.ToString().ToLower().Contains("rh"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_NoSensors;
                 else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve") || x.Value.Type.ToString().ToLower().Contains("rh")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("co2"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_OnlyCO2Sensors;
-                else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("co2")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("rh"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_CO2OrRHSensors;
+                else if (!WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("co2") || x.Value.Type.ToString().ToLower().Contains("rh"))) tmpTextEditSystem = Strings.CommercialName_Box_NoValves_CO2OrRHSensors;
                 else if (WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve")) && !WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("controlunit"))) tmpTextEditSystem = Strings.CommercialName_Box_Valves_NoControlUnit;
                 else if (WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("valve")) && WeldaVo.Components.Network.Instance.Components.Any(x => x.Value.Type.ToString().ToLower().Contains("controlunit"))) tmpTextEditSystem = Strings.CommercialName_Box_Valves_ControlUnit;
             }
