@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using WeldeRa;
+using WeldeRa.BusinessObjects.Companies;
 using WeldeRa.BusinessObjects.Project;
 using WeldeRa.Infra;
 using WeldeRa.Infra.Constants;
@@ -23,7 +26,10 @@ namespace WeldaVo.Tests
         public string Url { get; }
         public string DataFolder { get; }
 
-        public CloudStandIn()
+        public CloudStandIn() : this(3600) { }
+
+        /// <summary>A stand-in whose access tokens last expiresIn seconds.</summary>
+        internal CloudStandIn(int expiresIn)
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "stubs", "cloud", "cloud.py")))
@@ -34,7 +40,7 @@ namespace WeldaVo.Tests
             DataFolder = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N"));
             var users = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cloud", "users.json");
             process = Process.Start(new ProcessStartInfo("python3",
-                $"\"{Path.Combine(dir.FullName, "stubs", "cloud", "cloud.py")}\" \"{users}\" --port 0 --data \"{DataFolder}\"")
+                $"\"{Path.Combine(dir.FullName, "stubs", "cloud", "cloud.py")}\" \"{users}\" --port 0 --data \"{DataFolder}\" --expires-in {expiresIn}")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -93,6 +99,27 @@ namespace WeldaVo.Tests
             Assert.Equal(GlobalRoleInstaller.SERVICEENGINEER, user.GlobalRole);
             // The role is read from the access token's claim as well.
             Assert.Equal("SERVICEENGINEER", api.GetGlobalRole(Env));
+
+            // Another api type gets its own token for the next call.
+            string userToken = api.GetRefreshToken(Env);
+            api.SetApi(ApiType.INSTALLER);
+            Assert.Equal(Email, (await api.GetUserAsync(Env)).emailAddress);
+            Assert.NotEqual(userToken, api.GetRefreshToken(Env));
+        }
+
+        [Fact]
+        public async Task EachEnvironmentKeepsTheAgeOfItsOwnToken()
+        {
+            using (var shortLived = new CloudStandIn(2))
+            {
+                var api = new NornetixCloudAPI(shortLived.Url);
+                Assert.True(await api.Authenticate(Env, Email, Password));
+                await Task.Delay(1500);
+                Assert.True(await api.Authenticate(CloudEnvironment.DEV, Email, Password));
+                await Task.Delay(1200);
+                // The PRD token has run out while the DEV one is fresh: PRD's is renewed.
+                Assert.Equal(Email, (await api.GetUserAsync(Env)).emailAddress);
+            }
         }
 
         [Fact]
@@ -104,6 +131,41 @@ namespace WeldaVo.Tests
 
             var none = await Assert.ThrowsAsync<CloudException>(() => new NornetixCloudAPI(cloud.Url).GetUserAsync(Env));
             Assert.Equal("Credentials needed", none.Message);
+
+            // A wrong password is refused while the token of an earlier login is still valid.
+            var api = new NornetixCloudAPI(cloud.Url);
+            Assert.True(await api.Authenticate(Env, Email, Password));
+            await Assert.ThrowsAsync<CloudException>(() => api.Authenticate(Env, Email, "not-the-password"));
+        }
+
+        [Fact]
+        public async Task ATokenReplyThatIsNoTokenEndsInCloudException()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            try
+            {
+                var reply = Task.Run(async () =>
+                {
+                    var context = await listener.GetContextAsync();
+                    byte[] page = Encoding.UTF8.GetBytes("<html>Maintenance</html>");
+                    context.Response.OutputStream.Write(page, 0, page.Length);
+                    context.Response.Close();
+                });
+                var api = new NornetixCloudAPI($"http://127.0.0.1:{port}");
+                api.SetRefreshToken(Env, "saved-refresh-token");
+                var error = await Assert.ThrowsAsync<CloudException>(() => api.GetUserAsync(Env));
+                Assert.Equal("Request failed", error.Message);
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]
@@ -160,6 +222,19 @@ namespace WeldaVo.Tests
             Assert.Equal(new[] { serial }, (await api.GetProjectDevices(Env, projectId)).Select(d => d.serialNumber));
             string stored = Path.Combine(cloud.DataFolder, "projects", projectId.ToString(), installationId.ToString(), "DntFileJson", "network.dntj");
             Assert.Equal(file, File.ReadAllBytes(stored));
+        }
+
+        [Fact]
+        public async Task RegisteredCompanyIsVerifiedWithItsRequest()
+        {
+            var api = new NornetixCloudAPI(cloud.Url);
+            api.SetApi(ApiType.INSTALLER);
+            Assert.True(await api.Authenticate(Env, Email, Password));
+
+            var company = await api.RegisterCompany(Env, new NewCompany { name = "Peeters Installaties" });
+            var request = (await api.GetAllVerificationRequests(Env)).Single(r => r.companyId == company.id);
+            await api.VerifyRequest(Env, company.id, request);
+            Assert.True((await api.GetCompany(Env, company.id)).verified);
         }
     }
 }

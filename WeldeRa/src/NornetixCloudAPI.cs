@@ -35,7 +35,7 @@ namespace WeldeRa
     {
         #region Fields
 
-        private DateTime authenticationTime;
+        private Dictionary<CloudEnvironment, DateTime> authenticationTime = new Dictionary<CloudEnvironment, DateTime>();
 
         private const string clientID_User = "<user-client-id>";
         private const string clientID_Installer = "<installer-client-id>";
@@ -211,15 +211,15 @@ namespace WeldeRa
         }
 
         /// <summary>
-        /// Only the client id and base URLs change here. Cached tokens and authenticationTime are
-        /// kept, so after switching between user and installer types, calls send the previous
-        /// type's access token until the clock check in GetTokenAsync renews it. INSTALLER and
+        /// The client id and base URLs change here, and the token clocks are cleared, so the next
+        /// call fetches a token with this type's client id and scopes. INSTALLER and
         /// INSTALLER_APIM assign identical values, and USER_APIM differs from USER only in the
         /// registration and system URLs.
         /// </summary>
         public void SetApi(ApiType apiType)
         {
             this.apiType = apiType;
+            authenticationTime.Clear();
             switch (apiType)
             {
                 case ApiType.USER:
@@ -314,8 +314,8 @@ namespace WeldeRa
         #region Authentication
         /// <summary>
         /// Credentials are stored before the token lookup, and each new value applies to every
-        /// environment. While the current token is inside its expires_in window no request is made,
-        /// so new credentials take effect only at the next renewal. Returns false only when a token
+        /// environment. New credentials always go to the token endpoint; without them the current
+        /// token is kept while it is inside its expires_in window. Returns false only when a token
         /// was obtained without an access_token; request failures throw CloudException.
         /// </summary>
         public async Task<bool> Authenticate(CloudEnvironment environment, string username = "", string password = "", CancellationToken cancellationToken = default)
@@ -326,6 +326,8 @@ namespace WeldeRa
                 this.username = username;
             if (password != "")
                 this.password = password;
+            if (username != "" || password != "")
+                authenticationTime.Remove(environment);
 
             Token token = await GetTokenAsync(environment, cancellationToken);
             return (token != null && token.access_token != null);
@@ -474,8 +476,7 @@ namespace WeldeRa
 
             string apiEndpoint = "/api/v1/firmware/gateways/" + gatewaySerialNumber;
             string body = "{\"firmwareName\":\"" + firmwareName + "\"}";
-            // The reply is not read. True means only that no exception escaped, and that includes
-            // the case where GetStringResponseAsync caught one and returned null.
+            // The reply is not read. True means only that no exception escaped.
             await GetStringResponseAsync(environment, HttpMethod.Put, NornetixApi.DUCOSYSTEM, apiEndpoint, BodyType.raw_json, body, null, true, cancellationToken);
             return true;
         }
@@ -485,8 +486,7 @@ namespace WeldeRa
             if (apiType != ApiType.USER && apiType != ApiType.USER_APIM) throw new Exception("Wrong API TYPE");
 
             string apiEndpoint = "/api/v1/service/gateways/" + gatewaySerial + "/reboot";
-            // Returns the reply text as reformatted by GetStringResponseAsync, or null if an
-            // unexpected error was caught there.
+            // Returns the reply text as reformatted by GetStringResponseAsync.
             return await GetStringResponseAsync(environment, HttpMethod.Post, NornetixApi.DUCOSYSTEM, apiEndpoint, BodyType.none, null, null, true, cancellationToken);
         }
         #endregion Service
@@ -590,7 +590,7 @@ namespace WeldeRa
             if (apiType != ApiType.INSTALLER && apiType != ApiType.INSTALLER_APIM) throw new Exception("Wrong API TYPE");
 
             string body = "{\"inviteToken\":\"" + verificationRequest.inviteToken + "\"}";
-            await GetStringResponseAsync(environment, HttpMethod.Put, NornetixApi.REGISTRATION, string.Format("/api/v1/companies/\u200Bcompanies\u200B/{0}\u200B/verification\u200B/{1}", companyId, verificationRequest.id), BodyType.raw_json, body, null, true, cancellationToken: cancellationToken);
+            await GetStringResponseAsync(environment, HttpMethod.Put, NornetixApi.REGISTRATION, string.Format("/api/v1/companies/{0}/verification/{1}", companyId, verificationRequest.id), BodyType.raw_json, body, null, true, cancellationToken: cancellationToken);
         }
 
         #endregion Companies
@@ -679,12 +679,12 @@ namespace WeldeRa
                     break;
             }
 
-            // authenticationTime is one field for all four environments, so this measures age from
-            // the latest token fetch in any environment, not the one being asked for. It starts at
-            // DateTime.MinValue, so for any realistic expires_in the first call in a process
+            // authenticationTime holds the fetch time of each environment's token. An environment
+            // without one reads DateTime.MinValue, so for any realistic expires_in its first call
             // requests a token. Example: a token received at 10:00:00 with expires_in 3600 is
             // reused until 11:00:00 and renewed on the first call after that.
-            if (authenticationTime.AddSeconds(token.expires_in) < DateTime.Now)
+            authenticationTime.TryGetValue(environment, out DateTime fetched);
+            if (fetched.AddSeconds(token.expires_in) < DateTime.Now)
             {
                 // ServicePointManager.SecurityProtocol is process-wide. This adds TLS 1.2 and
                 // removes TLS 1.0 and 1.1 for every later connection in the process, keeping any
@@ -793,8 +793,8 @@ namespace WeldeRa
                                 }
                                 // The clock starts when the response arrives, before the body is
                                 // read or parsed. A reply that then fails to deserialize has still
-                                // reset authenticationTime for every environment.
-                                authenticationTime = DateTime.Now;
+                                // reset the clock of this environment.
+                                authenticationTime[environment] = DateTime.Now;
                                 string reply = await response.Content.ReadAsStringAsync();
 
                                 // The stored Token is replaced, not updated. A refresh token set
@@ -961,7 +961,7 @@ namespace WeldeRa
                         {
                             // The token is fetched inside the try, so its CloudException passes
                             // through the handler below. A JsonException from the token reply ends
-                            // in the catch-all and yields null.
+                            // in the catch-all and is wrapped in CloudException.
                             Token token = await GetTokenAsync(environment, cancellationToken);
                             // The scheme comes from token_type in the token reply, not a fixed
                             // string.
@@ -1078,12 +1078,15 @@ namespace WeldeRa
             {
                 throw cex;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any other exception, for example a JsonException while reading the token reply,
-                // becomes null. The public methods report that as null or false, or for the box
-                // update as true, rather than as an error.
-                return null;
+                // is wrapped the same way, so the public methods report it as an error.
+                Dictionary<string, string> details = new Dictionary<string, string>
+                    { { "Url", url.ToString() },
+                    { "Reason", ex.Message },
+                };
+                throw new CloudException("Request failed", details, ex);
             }
 
 

@@ -276,7 +276,7 @@ class Handler(BaseHTTPRequestHandler):
 
     def _handle(self, method):
         url = urlsplit(self.path)
-        path = unquote(url.path).replace("\u200b", "").rstrip("/")
+        path = unquote(url.path).rstrip("/")
         query = {k: v[0] for k, v in parse_qs(url.query).items()}
         raw = self._body()
         try:
@@ -413,9 +413,9 @@ def companies(c, method, rest, raw, read_json):
             return 201, company
     if rest == ["verifications"] and method == "GET":
         return 200, list(c.verifications.values())
-    if len(rest) == 4 and rest[0] == "companies" and rest[2] == "verification" and method == "PUT":
-        request = c.verifications.get(rest[3].lower())
-        company = c.companies.get(rest[1].lower())
+    if len(rest) == 3 and rest[1] == "verification" and method == "PUT":
+        request = c.verifications.get(rest[2].lower())
+        company = c.companies.get(rest[0].lower())
         if request is None or company is None or request["companyId"] != company["id"]:
             raise HttpError(404, "not_found", "verification request")
         if (read_json(raw) or {}).get("inviteToken") != request["inviteToken"]:
