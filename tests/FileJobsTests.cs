@@ -217,6 +217,9 @@ namespace WeldaVo.Tests
                         component.refreshUserSettings();
                         component.refreshSensors();
                     }
+                    // The box's IO board gave no product version: the rest of the box and the nodes are still written.
+                    ((ComponentBase)Network.Instance.Component(1)).SetBmbIoInfo(new Dictionary<Constants.Setting, string>
+                        { { Constants.Setting.IoBoardInfoSoftwareVersion, "4" }, { Constants.Setting.IoBoardInfoSoftwareRevision, "2" }, { Constants.Setting.IoBoardInfoSoftwareTest, "0" } });
                     written = Snapshot(Network.Instance.Components, fromJson: true);
                     string json = JsonConvert.SerializeObject(Network.Instance.ConvertNetworkToJsonDntFile());
                     dntFile = JsonConvert.DeserializeObject<DorvoVan.DntFile>(json);

@@ -30,6 +30,15 @@ namespace WeldaVo.Components
 
                     if (pair.Key == 1)
                     {
+                        // The node lists are built first in the key-1 block and not before the
+                        // loop, so a failure later in the box's data leaves them in place. Each
+                        // component's own InfoNode and ConfigNode, including key 1's, is appended
+                        // to them.
+                        dntFile.InfoNodes = new InfoNodesOverview();
+                        dntFile.InfoNodes.Nodes = new List<InfoNode>();
+                        dntFile.ConfigNodes = new ConfigNodeOverview();
+                        dntFile.ConfigNodes.Nodes = new List<ConfigNode>();
+
                         #region Info General
                         dntFile.Info = new Info();
                         dntFile.Info.General = new General();
@@ -53,7 +62,7 @@ namespace WeldaVo.Components
                         // stay null, while the box's own fields above are still set.
                         if (component.BmbIoInfo != null)
                         {
-                            if (component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoSoftwareVersion) && component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoSoftwareRevision) && component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoSoftwareTest))
+                            if (component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoProductVersion) && component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoSoftwareVersion) && component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoSoftwareRevision) && component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoSoftwareTest))
                             {
                                 dntFile.Info.General.Board.SwVersionComm = new SwVersionComm()
                                 {
@@ -69,8 +78,7 @@ namespace WeldaVo.Components
                             if (component.BmbIoInfo.ContainsKey(Setting.IoBoardInfoUptime))
                             {
                                 // int.Parse throws FormatException on a non-numeric uptime string.
-                                // The catch then drops everything after this point for the box,
-                                // including the node lists.
+                                // The catch then drops everything after this point for the box.
                                 dntFile.Info.General.Board.UpTime = new InfoValue() { Val = int.Parse(component.BmbIoInfo[Setting.IoBoardInfoUptime]) };
                             }
                         }
@@ -455,7 +463,7 @@ namespace WeldaVo.Components
                             dntFile.Info.HeatPump.ChCtrl.Avoid = new InfoValueBool() { Val = ChildComponent.HeatPumpHeatingCtrlOutput.ChAvoid };
                             dntFile.Info.HeatPump.ChDemand = new ChDemand();
                             dntFile.Info.HeatPump.ChDemand.SetPointLow = new InfoValue() { Val = (int)ChildComponent.HeatPumpHeatingCtrlOutput.ChSpLow };
-                            dntFile.Info.HeatPump.ChDemand.ThermostatIn = new InfoValue() { Val = Convert.ToInt32(ChildComponent.HeatPumpHeatingCtrlOutput.ThermostatOut) };
+                            dntFile.Info.HeatPump.ChDemand.ThermostatIn = new InfoValue() { Val = Convert.ToInt32(ChildComponent.HeatPumpHeatingCtrlInput.Thermostat) };
                             dntFile.Info.HeatPump.DhwCtrl = new DhwCtrl();
                             // The DHW state is also parsed case-sensitively into the same
                             // DHwChState enum as the CH state.
@@ -499,8 +507,7 @@ namespace WeldaVo.Components
                         dntFile.Info.HeatRecovery = new HeatRecovery();
                         dntFile.Info.HeatRecovery.General = new General5();
                         // FilterInfo, BypassInfo and FrostProtectInfo must be non-null. A null
-                        // object throws and the catch drops the rest of the box data, including
-                        // the node lists.
+                        // object throws and the catch drops the rest of the box data.
                         dntFile.Info.HeatRecovery.General.TimeFilterRemain = new InfoValue() { Val = component.FilterInfo.remainingLifetimeDays };
                         dntFile.Info.HeatRecovery.Bypass = new Bypass();
                         dntFile.Info.HeatRecovery.Bypass.Pos = new InfoValue() { Val = component.BypassInfo.bypassPosition };
@@ -1137,9 +1144,9 @@ namespace WeldaVo.Components
                             }
 
                             if (ChildComponent.UserSettings.ContainsKey(SettingType.Defrost) &&
-                                ChildComponent.UserSettings[SettingType.Defrost].ContainsKey(Setting.DefrostTimeUnderStopPressureTreshold))
+                                ChildComponent.UserSettings[SettingType.Defrost].ContainsKey(Setting.DefrostStopPressureTreshold))
                             {
-                                dntFile.Config.HeatPump.ProtectFrost.TempEvapStop = new ConfigValue() { Val = ChildComponent.UserSettings[SettingType.Defrost][Setting.DefrostTimeUnderStopPressureTreshold].value };
+                                dntFile.Config.HeatPump.ProtectFrost.TempEvapStop = new ConfigValue() { Val = ChildComponent.UserSettings[SettingType.Defrost][Setting.DefrostStopPressureTreshold].value };
                             }
 
                             dntFile.Config.HeatPump.AntiLegionella = new AntiLegionella();
@@ -1271,14 +1278,6 @@ namespace WeldaVo.Components
                             dntFile.Config.VentCool.General.SpeedWindMax = new ConfigValue() { Val = component.UserSettings[SettingType.VentCool][Setting.VentCoolMaxWindSpeed].value };
                         }
                         #endregion
-
-                        // The node lists are built here, inside the key-1 block, and not before
-                        // the loop. Each component's own InfoNode and ConfigNode, including key
-                        // 1's, is appended after this point.
-                        dntFile.InfoNodes = new InfoNodesOverview();
-                        dntFile.InfoNodes.Nodes = new List<InfoNode>();
-                        dntFile.ConfigNodes = new ConfigNodeOverview();
-                        dntFile.ConfigNodes.Nodes = new List<ConfigNode>();
                     }
 
                     #region Nodes
@@ -1487,9 +1486,7 @@ namespace WeldaVo.Components
                 catch (Exception)
                 {
                     // Any exception abandons only the rest of the current component. Sections it
-                    // already filled stay in dntFile half-built. If key 1 fails before the node
-                    // lists are created, every other component then fails on its Add and is
-                    // skipped too.
+                    // already filled stay in dntFile half-built.
                     continue;
                 }
             }
