@@ -1064,10 +1064,12 @@ namespace WeldeRa
                     }
                 }
             }
-            catch (Exception cex) when (cex is HttpRequestException | cex is OperationCanceledException)
+            catch (Exception cex) when (!(cex is CloudException))
             {
                 // As in GetTokenAsync, cancellation and timeouts are rethrown as CloudException
-                // with the original exception inside.
+                // with the original exception inside. So is any other exception, for example a
+                // JsonException while reading the token reply, so the public methods report it as
+                // an error.
                 Dictionary<string, string> details = new Dictionary<string, string>
                     { { "Url", url.ToString() },
                     { "Reason", cex.Message },
@@ -1077,16 +1079,6 @@ namespace WeldeRa
             catch (CloudException cex)
             {
                 throw cex;
-            }
-            catch (Exception ex)
-            {
-                // Any other exception, for example a JsonException while reading the token reply,
-                // is wrapped the same way, so the public methods report it as an error.
-                Dictionary<string, string> details = new Dictionary<string, string>
-                    { { "Url", url.ToString() },
-                    { "Reason", ex.Message },
-                };
-                throw new CloudException("Request failed", details, ex);
             }
 
 
